@@ -47,7 +47,7 @@ public class CaptureTheFlagP1 : MonoBehaviour {
 	public bool OlheFlagBool;
 
 	[System.NonSerialized]
-	public static object PegouFlag;
+	public static bool PegouFlag;
 
 
 	public IEnumerator Start () {

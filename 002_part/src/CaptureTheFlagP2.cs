@@ -37,7 +37,7 @@ public class CaptureTheFlagP2 : MonoBehaviour
 	public Quaternion OlheFlag;
 	public bool OlheFlagBool;
 	[NonSerialized]
-	public static System.Object PegouFlag;
+	public static bool PegouFlag;
 	public Transform CAFireTrans;
 	public GameObject FireEffect;
 	[NonSerialized]

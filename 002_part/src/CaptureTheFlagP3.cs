@@ -35,7 +35,7 @@ public class CaptureTheFlagP3 : MonoBehaviour
     public Quaternion OlheFlag;
     public bool OlheFlagBool;
 
-    public static object PegouFlag;
+    public static bool PegouFlag;
 
     public Transform CAFireTrans;
     public GameObject FireEffect;

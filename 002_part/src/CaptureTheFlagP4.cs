@@ -32,7 +32,7 @@ public class CaptureTheFlagP4 : MonoBehaviour {
 
 	public Quaternion OlheFlag;
 	public bool OlheFlagBool;
-	public static object PegouFlag;
+	public static bool PegouFlag;
 	
 	public Transform CAFireTrans;
 	public GameObject FireEffect;

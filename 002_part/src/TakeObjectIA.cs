@@ -58,7 +58,7 @@ public static object LanceObjeto ;
 /// Pegou is recomputed at the top of every FixedUpdate from whether any ball is parented to
 /// MaoDireita. Setting it elsewhere only lasts until the next physics step.
 /// </summary>
-public static object Pegou ;
+public static bool Pegou ;
 private GameObject BolaPraiaGO  ;
 private GameObject BolaPraia2GO  ;
 private GameObject BolaPraia3GO  ;

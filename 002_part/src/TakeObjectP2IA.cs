@@ -121,7 +121,7 @@ public RaycastHit Colidido;
  public static object LanceObjeto;
 public bool EvitarLoop;
 [System.NonSerialized]
- public static object Pegou;
+ public static bool Pegou;
 public virtual
  void Start (){
 

@@ -126,7 +126,7 @@ public class TakeObjectP4IA : MonoBehaviour
 	
 	public bool EvitarLoop;
     [System.NonSerialized]
-    public static object Pegou;
+    public static bool Pegou;
 
 	/// <summary>
 	/// LanceObjeto and Pegou are stored as object, so this helper treats any non-bool value,

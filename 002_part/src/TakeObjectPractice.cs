@@ -60,7 +60,7 @@ public class TakeObjectPractice : MonoBehaviour
     /// it.
     /// </summary>
     [System.NonSerialized]
-    public static object Pegou;
+    public static bool Pegou;
 	// Start is called before the first frame update
 	public virtual void  Start()
 	{

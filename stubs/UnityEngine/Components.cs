@@ -1,0 +1,203 @@
+// Stand-in for the Unity engine's built-in components. Plain: no physics solver and no renderer.
+// Rigidbodies and colliders hold their values, a raycast hits nothing, renderers, meshes and
+// materials hold what is assigned, audio and animator calls are kept and not played.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	[Flags]
+	public enum RigidbodyConstraints
+	{
+		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64,
+		FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
+	}
+
+	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity;
+		public Vector3 angularVelocity;
+		public bool useGravity = true;
+		public bool isKinematic;
+		public bool freezeRotation;
+		public RigidbodyConstraints constraints;
+		public float drag;
+		public float mass = 1;
+		public Vector3 centerOfMass;
+		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
+		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
+		public ConstantForce constantForce { get { return GetComponent<ConstantForce>(); } }
+		public void AddForce(Vector3 force) { velocity += force / mass * Time.fixedDeltaTime; }
+		public void AddForce(Vector3 force, ForceMode mode) { velocity += mode == ForceMode.Impulse || mode == ForceMode.VelocityChange ? force / (mode == ForceMode.Impulse ? mass : 1) : force / mass * Time.fixedDeltaTime; }
+	}
+
+	public class ConstantForce : Behaviour
+	{
+		public Vector3 force;
+		public Vector3 torque;
+	}
+
+	public class Collider : Component
+	{
+		public bool enabled = true;
+		public bool isTrigger;
+		// Size of the collider's box in world units; the scene table may set it.
+		public Vector3 size = Vector3.one;
+		public Bounds bounds { get { return new Bounds(transform.position, Vector3.Scale(size, transform.lossyScale)); } }
+		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
+	}
+	public class BoxCollider : Collider { }
+	public class SphereCollider : Collider { public float radius = 0.5f; }
+	public class CapsuleCollider : Collider { public float radius = 0.5f; public float height = 2; }
+	public class MeshCollider : Collider { }
+	public class CharacterController : Collider
+	{
+		public Vector3 velocity;
+	}
+
+	public struct RaycastHit
+	{
+		public Transform transform { get { return null; } }
+		public Vector3 point { get { return Vector3.zero; } }
+		public float distance { get { return 0; } }
+		public Collider collider { get { return null; } }
+	}
+
+	public static class Physics
+	{
+		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
+		public static void IgnoreCollision(Collider a, Collider b) { }
+		public static void IgnoreCollision(Collider a, Collider b, bool ignore) { }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { hit = new RaycastHit(); return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
+	}
+
+	public class Mesh : Object { }
+	public class Texture : Object { }
+	public class Texture2D : Texture
+	{
+		public Texture2D() { }
+		public Texture2D(int width, int height) { }
+	}
+	public class Material : Object
+	{
+		public Color color = Color.white;
+		public Texture mainTexture;
+		readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+		public void SetTexture(string property, Texture texture) { textures[property] = texture; if (property == "_MainTex") mainTexture = texture; }
+		public Texture GetTexture(string property) { Texture t; return textures.TryGetValue(property, out t) ? t : null; }
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled = true;
+		Material[] mats;
+		public Material material
+		{
+			get { if (mats == null || mats.Length == 0) mats = new[] { new Material { name = name } }; return mats[0]; }
+			set { if (mats == null || mats.Length == 0) mats = new Material[1]; mats[0] = value; }
+		}
+		public Material[] materials
+		{
+			get { if (mats == null || mats.Length == 0) mats = new[] { new Material { name = name } }; return mats; }
+			set { mats = value; }
+		}
+		public Material sharedMaterial { get { return material; } set { material = value; } }
+	}
+	public class MeshRenderer : Renderer { }
+	public class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh; }
+	public class MeshFilter : Component { public Mesh sharedMesh; public Mesh mesh { get { return sharedMesh; } set { sharedMesh = value; } } }
+
+	public class Camera : Behaviour
+	{
+		public float fieldOfView = 60;
+		public static Camera main
+		{
+			get
+			{
+				GameObject tagged = GameObject.FindGameObjectWithTag("MainCamera");
+				if (tagged != null && tagged.GetComponent<Camera>() != null) return tagged.GetComponent<Camera>();
+				Object[] all = Object.FindObjectsOfType(typeof(Camera));
+				return all.Length > 0 ? (Camera)all[0] : null;
+			}
+		}
+		public Vector3 ScreenToViewportPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
+	}
+
+	public enum LightShadows { None, Hard, Soft }
+	public class Light : Behaviour
+	{
+		public Color color = Color.white;
+		public float intensity = 1;
+		public LightShadows shadows;
+	}
+
+	public class ParticleSystem : Component
+	{
+		public Color startColor = Color.white;
+		public void Play() { }
+		public void Stop() { }
+	}
+
+	public class TextMesh : Component
+	{
+		string shown = "";
+		public string text
+		{
+			get { return shown; }
+			set { value = value ?? ""; if (value != shown && gameObjectRef != null) Engine.Log(name + ": " + Engine.OneLine(value)); shown = value; }
+		}
+	}
+
+	public class AudioClip : Object
+	{
+		// A blank clip: silent, one second long unless the scene table says otherwise.
+		public float length = 1;
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public bool loop;
+		public float volume = 1;
+		double playingUntil = -1;
+		public bool isPlaying { get { return clip != null && (loop ? playingUntil >= 0 : Engine.Now < playingUntil); } }
+		public void Play() { playingUntil = Engine.Now + (clip != null ? clip.length : 0); }
+		public void Stop() { playingUntil = -1; }
+		public void PlayOneShot(AudioClip clip) { }
+		public void PlayOneShot(AudioClip clip, float volume) { }
+	}
+
+	public class AudioListener : Behaviour
+	{
+		static float level = 1;
+		public static float volume
+		{
+			get { return level; }
+			set { if (value != level) Engine.Log("== audio volume " + Engine.Format(value)); level = value; }
+		}
+	}
+
+	public struct AnimatorStateInfo
+	{
+		internal string state;
+		public bool IsName(string name) { return state == name; }
+	}
+
+	public class Animator : Behaviour
+	{
+		public float speed = 1;
+		string state;
+		readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
+		public void SetBool(string name, bool value) { bools[name] = value; }
+		public bool GetBool(string name) { bool b; return bools.TryGetValue(name, out b) && b; }
+		public void SetTrigger(string name) { state = name; }
+		public void ResetTrigger(string name) { }
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo { state = state }; }
+	}
+
+	public class Canvas : Behaviour { }
+}
