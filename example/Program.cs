@@ -30,6 +30,7 @@ namespace Play
 			if (stepFile != null && !File.Exists(stepFile)) { Console.Error.WriteLine("no step file " + stepFile); return 2; }
 
 			Hosts.Load(Environment.GetEnvironmentVariable("UNITY_HOSTS") ?? Path.Combine(home, "hosts.txt"));
+			Hosts.Serve("GameServer", GameServer.Server.Answer);
 			Table = new SceneTable(Path.Combine(home, "scenes"));
 			Engine.Scenes.AddRange(Table.SceneNames);
 			Engine.SceneBuilder = Table.Build;
