@@ -2,7 +2,7 @@
 // their components and inspector values; and the prefabs the code instantiates. Read from the
 // text files in scenes/:
 //
-//   scene NAME [like OTHER]       a scene (with OTHER's objects first)
+//   scene NAME [like OTHER]       a scene (with OTHER's objects first); its parts may be in several files
 //   prefab NAME [props]           a prefab; its "object" lines are its children
 //   object PATH [props]           an object; parents on the path are made as needed
 //     Type Field=value ...        (indented) a component and the values it is given
@@ -79,8 +79,10 @@ namespace Play
 				switch (t[0])
 				{
 					case "scene":
-						group = new Group { Name = t[1], Like = t.Count > 3 && t[2] == "like" ? t[3] : null };
-						scenes.Add(group);
+						// A scene may be given in several files; its parts add up.
+						group = scenes.FirstOrDefault(s => s.Name == t[1]);
+						if (group == null) scenes.Add(group = new Group { Name = t[1] });
+						if (t.Count > 3 && t[2] == "like") group.Like = t[3];
 						current = null;
 						break;
 					case "prefab":
