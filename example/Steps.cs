@@ -13,6 +13,7 @@
 //   peer [N] rpc OBJ Method [args]            an RPC from player N (default 1) on OBJ's view
 //   peer instantiate PREFAB [x,y,z] [N]       player N's Network.Instantiate
 //   peer host TYPE "NAME" [comment=C] [players=1/4] [password=P] [ip=A]   a room the master server lists
+//   include NAME                the steps of example/steps/NAME.txt, here
 //   show                        print the texts on screen
 //   peek Class.Field | peek OBJ Component.Field    print a script's value (for checks)
 using System;
@@ -101,6 +102,7 @@ namespace Play
 						if (g.activeInHierarchy) foreach (Text text in g.GetComponents<Text>()) if (text.text != "") Engine.Log("show " + g.name + ": " + Engine.OneLine(text.text));
 					break;
 				case "peek": Peek(t); break;
+				case "include": Run(System.IO.File.ReadAllLines(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "steps", t[1] + ".txt"))); break;
 				default: throw new FormatException("unknown step " + t[0]);
 			}
 		}
