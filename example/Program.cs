@@ -31,6 +31,7 @@ namespace Play
 
 			Hosts.Load(Environment.GetEnvironmentVariable("UNITY_HOSTS") ?? Path.Combine(home, "hosts.txt"));
 			Hosts.Serve("GameServer", GameServer.Server.Answer);
+			Hosts.Serve("ChatServer", GameServer.Server.Answer); // the chat server's host also serves its icon pages
 			Table = new SceneTable(Path.Combine(home, "scenes"));
 			Engine.Scenes.AddRange(Table.SceneNames);
 			Engine.SceneBuilder = Table.Build;

@@ -15,7 +15,7 @@
 //   peer host TYPE "NAME" [comment=C] [players=1/4] [password=P] [ip=A]   a room the master server lists
 //   include NAME                the steps of example/steps/NAME.txt, here
 //   show                        print the texts on screen
-//   peek Class.Field | peek OBJ Component.Field    print a script's value (for checks)
+//   peek Class.Field | peek OBJ Component.Field    print a script's value or property (for checks)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -122,9 +122,11 @@ namespace Play
 				if (target == null) throw new ArgumentException(t[1] + " has no " + member[0]);
 			}
 			if (type == null) throw new ArgumentException("no class " + member[0]);
-			System.Reflection.FieldInfo f = type.GetField(member[1], any | (target == null ? System.Reflection.BindingFlags.Static : System.Reflection.BindingFlags.Instance));
-			if (f == null) throw new ArgumentException(member[0] + " has no field " + member[1]);
-			Engine.Log("== peek " + (target == null ? "" : t[1] + " ") + member[0] + "." + member[1] + " = " + Engine.Format(f.GetValue(target)));
+			System.Reflection.BindingFlags flags = any | (target == null ? System.Reflection.BindingFlags.Static : System.Reflection.BindingFlags.Instance);
+			System.Reflection.FieldInfo f = type.GetField(member[1], flags);
+			System.Reflection.PropertyInfo p = f == null ? type.GetProperty(member[1], flags) : null;
+			if (f == null && p == null) throw new ArgumentException(member[0] + " has no field " + member[1]);
+			Engine.Log("== peek " + (target == null ? "" : t[1] + " ") + member[0] + "." + member[1] + " = " + Engine.Format(f != null ? f.GetValue(target) : p.GetValue(target, null)));
 		}
 
 		static List<string> Tokens(string line)

@@ -133,13 +133,12 @@ public class KitPlayerMenu : MonoBehaviour
 			KitOlympicRaceSelected = 0;
 		}
 		print (w.error);	
+		ThisMaterial = Ninja1GO.GetComponent<Renderer> ();
 		SetTexture ();
 		// End Get texture selected by user
 
 		yield return new WaitForSeconds (2);
 		RecordLevel = Database.PlayerLevel;
-
-		ThisMaterial = Ninja1GO.GetComponent<Renderer> ();
 
 		Kit0OlympicRaceUnlocked = true;
 		if (Database.SpecialKit1 == 1) {

@@ -1,5 +1,6 @@
 // Stand-in for the game's web server: the PHP pages the game posts to (allgames/ account and
-// ranking pages, the kit pages), answered in process from the account store (Accounts.cs). The
+// ranking pages, the kit pages) and the GET pages of the chat, billboard and news hosts, answered
+// in process from the account store (Accounts.cs) and the server's content (Content.cs). The
 // start registers Server.Answer with Hosts.Serve("GameServer", ...); the Hosts setting maps the
 // code's hosts to it. The e-mails the server would send are printed as "== mail to ADDRESS: ...".
 // A page is found by its file name; to serve another, add it to Pages.
@@ -32,6 +33,11 @@ namespace GameServer
 			{ "returnranking.php", Ranking },
 			{ "checkkitselected.php", f => SignedIn(f) != null ? SignedIn(f).Kit.ToString(CultureInfo.InvariantCulture) : "0" },
 			{ "updatekitselected.php", f => Change(SignedIn(f), a => a.Kit = int.Parse(Field(f, "KitOlympicRaceSelectedInGame"), CultureInfo.InvariantCulture), Invalid) },
+			{ "versiongame.php", f => Content.Version(Field(f, "SelectedGame")) },
+			{ "iconlinks.php", f => string.Join(",", Content.ChatIcons.ToArray()) },
+			{ "sendautoMSG.php", f => Content.ChatAutoMessages ? "1" : "0" },
+			{ "list.php", f => string.Join(",", Content.Billboards.ToArray()) },
+			{ "msgforuser.php", f => string.Join(",", Content.News("1").Concat(Content.News("2")).Concat(new[] { Content.NewsColour("news-color"), Content.NewsColour("news-outline") }).ToArray()) },
 		};
 
 		// The answer to a request (url, posted fields).
@@ -39,8 +45,9 @@ namespace GameServer
 		{
 			string page = new Uri(url).Segments.Last();
 			Func<Dictionary<string, string>, string> answer;
-			if (!Pages.TryGetValue(page, out answer)) throw new InvalidOperationException("no page " + url);
-			return answer(fields);
+			if (Pages.TryGetValue(page, out answer)) return answer(fields);
+			if (Content.IsPicture(url)) return "picture " + page;
+			throw new InvalidOperationException("no page " + url);
 		}
 
 		public static string Field(Dictionary<string, string> f, string name) { string v; return f.TryGetValue(name, out v) ? v : ""; }
