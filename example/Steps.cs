@@ -8,7 +8,8 @@
 //   key NAME [FRAMES]           a key held for one frame (or FRAMES)
 //   mouse X Y | mouseup         the mouse (or a touch) held at screen point X,Y, then let go
 //   accel X Y Z                 the device's tilt
-//   trigger OBJ OTHER [exit]    OnTriggerEnter (OnTriggerExit) on OBJ's scripts with OTHER's collider
+//   trigger OBJ OTHER [exit]    OnTriggerEnter (OnTriggerExit) on OBJ's scripts with OTHER's collider;
+//                               till the exit, a ray may hit either (see Physics.Raycast)
 //   peer join | peer leave N | peer close
 //   peer [N] rpc OBJ Method [args]            an RPC from player N (default 1) on OBJ's view
 //   peer instantiate PREFAB [x,y,z] [N]       player N's Network.Instantiate
@@ -176,6 +177,7 @@ namespace Play
 			bool made = other == null;
 			if (made) { other = new GameObject(otherName); other.AddComponent<BoxCollider>(); }
 			Collider col = other.GetComponent<Collider>() ?? (Collider)other.AddComponent<BoxCollider>();
+			Physics.Touch(target, col, message == "OnTriggerEnter");
 			Engine.OnPhysicsStep(() => Engine.SendToObject(target, message, col));
 			Frame();
 			if (made) UnityEngine.Object.Destroy(other);

@@ -21,9 +21,9 @@ public class FADownloadOBBButtonClick : MonoBehaviour
 	
 	public virtual void Start()
 	{
+		ThisText = (Text)base.GetComponent(typeof(Text)) ;
 		ThisText.color = DefaultColor;
 		BlockClick = false;
-		ThisText = (Text)base.GetComponent(typeof(Text)) ;
 	}
 	
 	/// <summary>

@@ -390,8 +390,8 @@ public class Options : MonoBehaviour
 			BolaPraia8MeshFilter.sharedMesh = BolaPraia8MeshLow;
 			PlayerSkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshLow;
 			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshLow;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshLow;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshLow;
+			Player3SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshLow;
+			Player4SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshLow;
 		}
 		if (GraphicsValue == 2)
 		{
@@ -406,8 +406,8 @@ public class Options : MonoBehaviour
 			BolaPraia8MeshFilter.sharedMesh = BolaPraia8MeshMed;
 			PlayerSkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshMed;
 			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshMed;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshMed;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshMed;
+			Player3SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshMed;
+			Player4SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshMed;
 		}
 		if (GraphicsValue == 3)
 		{
@@ -422,8 +422,8 @@ public class Options : MonoBehaviour
 			BolaPraia8MeshFilter.sharedMesh = BolaPraia8MeshHigh;
 			PlayerSkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshHigh;
 			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshHigh;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshHigh;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshHigh;
+			Player3SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshHigh;
+			Player4SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshHigh;
 		}
 		if (GraphicsValue == 4)
 		{
@@ -438,8 +438,8 @@ public class Options : MonoBehaviour
 			BolaPraia8MeshFilter.sharedMesh = BolaPraia8MeshUltra;
 			PlayerSkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshUltra;
 			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshUltra;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshUltra;
-			Player2SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshUltra;
+			Player3SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshUltra;
+			Player4SkinnedMeshRenderer.sharedMesh = PlayerFootballerMeshUltra;
 		}	
 	}
 

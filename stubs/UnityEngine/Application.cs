@@ -88,7 +88,12 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static void Log(object message) { Engine.Log("== log " + Engine.OneLine(message == null ? "Null" : message.ToString())); }
+		// A line the same as the last one printed is not printed again: a print every frame shows once.
+		public static void Log(object message)
+		{
+			string line = "== log " + Engine.OneLine(message == null ? "Null" : message.ToString());
+			if (line != Engine.LastLine) Engine.Log(line);
+		}
 		public static void LogError(object message) { Log(message); }
 		public static void LogWarning(object message) { Log(message); }
 	}

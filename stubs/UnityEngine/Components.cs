@@ -1,8 +1,10 @@
 // Stand-in for the Unity engine's built-in components. Plain: no physics solver and no renderer.
-// Rigidbodies and colliders hold their values, a raycast hits nothing, renderers, meshes and
-// materials hold what is assigned, audio and animator calls are kept and not played.
+// Rigidbodies and colliders hold their values, a raycast hits only what a step put in touch,
+// renderers, meshes and materials hold what is assigned, audio and animator calls are kept and not
+// played.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -59,10 +61,13 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		public Transform transform { get { return null; } }
-		public Vector3 point { get { return Vector3.zero; } }
-		public float distance { get { return 0; } }
-		public Collider collider { get { return null; } }
+		internal Collider hit;
+		internal float at;
+		internal Vector3 where;
+		public Transform transform { get { return hit == null ? null : hit.transform; } }
+		public Vector3 point { get { return where; } }
+		public float distance { get { return at; } }
+		public Collider collider { get { return hit; } }
 	}
 
 	public static class Physics
@@ -70,9 +75,39 @@ namespace UnityEngine
 		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 		public static void IgnoreCollision(Collider a, Collider b) { }
 		public static void IgnoreCollision(Collider a, Collider b, bool ignore) { }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { hit = new RaycastHit(); return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
+		// A ray hits only what the step file has put in touch (a trigger step, until its exit): the
+		// nearest of those colliders whose box it crosses within its length, not one it starts in.
+		static readonly List<KeyValuePair<GameObject, Collider>> touching = new List<KeyValuePair<GameObject, Collider>>();
+		public static void Touch(GameObject go, Collider other, bool on)
+		{
+			touching.RemoveAll(p => p.Value == null || (p.Key == go && p.Value == other));
+			if (on) touching.Add(new KeyValuePair<GameObject, Collider>(go, other));
+		}
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
+		{
+			hit = new RaycastHit { at = distance };
+			Vector3 d = direction.normalized;
+			foreach (KeyValuePair<GameObject, Collider> p in touching.ToArray())
+				foreach (Collider c in p.Key == null ? new[] { p.Value } : p.Key.GetComponents<Collider>().Concat(new[] { p.Value }))
+				{
+					if (c == null || !c.enabled || !c.gameObject.activeInHierarchy) continue;
+					Bounds b = c.bounds;
+					float near = 0, far = float.MaxValue;
+					bool inside = true;
+					for (int i = 0; i < 3; i++)
+					{
+						float lo = At(b.center - b.extents - origin, i), hi = At(b.center + b.extents - origin, i), di = At(d, i);
+						inside &= lo <= 0 && hi >= 0;
+						if (Math.Abs(di) < 1e-6f) { if (lo > 0 || hi < 0) far = -1; continue; }
+						near = Math.Max(near, Math.Min(lo / di, hi / di)); far = Math.Min(far, Math.Max(lo / di, hi / di));
+					}
+					if (!inside && near <= far && near <= hit.at) hit = new RaycastHit { hit = c, at = near, where = origin + d * near };
+				}
+			return hit.hit != null;
+		}
+		static float At(Vector3 v, int i) { return i == 0 ? v.x : i == 1 ? v.y : v.z; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { RaycastHit hit; return Raycast(origin, direction, out hit, distance); }
+		public static bool Raycast(Vector3 origin, Vector3 direction) { return Raycast(origin, direction, float.PositiveInfinity); }
 	}
 
 	public class Mesh : Object { }

@@ -36,7 +36,8 @@ namespace UnityEngine
 		static string pendingLevel;
 		static AsyncOperation pendingOp;
 
-		public static void Log(string line) { Output(line); }
+		public static string LastLine { get; private set; }
+		public static void Log(string line) { LastLine = line; Output(line); }
 		public static string OneLine(string s) { return s == null ? "" : s.Replace("\r", "").Replace("\n", "\\n"); }
 		public static string Args(object[] args) { return args == null ? "" : string.Join(", ", args.Select(Format).ToArray()); }
 		public static string Format(object a)
