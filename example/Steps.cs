@@ -3,6 +3,7 @@
 //   click OBJ                   OnClick on the object's scripts (a button wired to its own script)
 //   press OBJ | release OBJ     OnPointerDown / OnPointerUp on the object's scripts
 //   call OBJ Method [args]      a button wired in the inspector to a method of a script on OBJ
+//   call OBJ SetActive true|false   a button wired to the object's SetActive (OBJ may be inactive)
 //   type OBJ "TEXT"             the InputField's text
 //   toggle OBJ on|off | slider OBJ VALUE
 //   key NAME [FRAMES]           a key held for one frame (or FRAMES)
@@ -75,7 +76,10 @@ namespace Play
 				case "click": Send(t[1], "OnClick"); break;
 				case "press": Send(t[1], "OnPointerDown"); break;
 				case "release": Send(t[1], "OnPointerUp"); break;
-				case "call": Call(Object(t[1]), t[2], t.Skip(3).ToArray()); break;
+				case "call":
+					if (t[2] == "SetActive" && Engine.FindAny(t[1]) != null) { Engine.FindAny(t[1]).SetActive(bool.Parse(t[3])); break; }
+					Call(Object(t[1]), t[2], t.Skip(3).ToArray());
+					break;
 				case "type": Component<InputField>(t[1]).text = t.Count > 2 ? t[2] : ""; break;
 				case "toggle": Component<Toggle>(t[1]).isOn = t[2] == "on"; break;
 				case "slider": Component<Slider>(t[1]).value = float.Parse(t[2], inv); break;

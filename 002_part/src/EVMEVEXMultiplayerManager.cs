@@ -805,8 +805,8 @@ public class EVMEVEXMultiplayerManager : MonoBehaviour
 				NetView.RPC("MyOnlineNameP4", RPCMode.OthersBuffered, NameP4); 
 				NetView.RPC("CallPlayer4Desconectou", RPCMode.Server, Player4Desconectou);
 				MyOnlineNameP1(NameP1);
+				MyOnlineNameP2(NameP2);
 				MyOnlineNameP3(NameP3);
-				MyOnlineNameP4(NameP4);
 			}
 		}
 		 

@@ -9,4 +9,14 @@ public class LoadingScreen5 : MonoBehaviour
 {
 	[System.NonSerialized]
 	public static int SceneNumber;
+
+	/// <summary>
+	/// Cannon War has one map, SceneNumber 0.
+	/// The wait gives every player of the room time to reach this scene before the round loads.
+	/// </summary>
+	public virtual IEnumerator Start()
+	{
+		yield return new WaitForSeconds(3);
+		Application.LoadLevel("CannonWarRound" + SceneNumber);
+	}
 }

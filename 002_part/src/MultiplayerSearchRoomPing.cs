@@ -30,9 +30,9 @@ public class MultiplayerSearchRoomPing : MonoBehaviour
 		HostData[] hosts = hostList;
 		for(int i = 0, l = hosts.Length; i < l; i++)
 		{
-			// ServerNumber is used to index each host's ip array, not the host list, and only the
-			// last host's value is kept.
-			IpServer = hosts[i].ip[ServerPingList];
+			// Only this row's host (ServerNumber indexes the host list) is pinged, at its first address.
+			if(i == ServerPingList)
+				IpServer = hosts[i].ip[0];
 			
 			print(IpServer);
 		}

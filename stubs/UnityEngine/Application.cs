@@ -88,7 +88,16 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static void Log(object message) { Engine.Log("== log " + Engine.OneLine(message == null ? "Null" : message.ToString())); }
+		// A line already printed in this frame or the one before is not printed again, so scripts
+		// that print every frame print each value once.
+		static HashSet<string> lastFrame = new HashSet<string>(), thisFrame = new HashSet<string>();
+		static int frame;
+		public static void Log(object message)
+		{
+			string line = "== log " + Engine.OneLine(message == null ? "Null" : message.ToString());
+			if (frame != Engine.FrameCount) { lastFrame = frame == Engine.FrameCount - 1 ? thisFrame : new HashSet<string>(); thisFrame = new HashSet<string>(); frame = Engine.FrameCount; }
+			if (thisFrame.Add(line) && !lastFrame.Contains(line)) Engine.Log(line);
+		}
 		public static void LogError(object message) { Log(message); }
 		public static void LogWarning(object message) { Log(message); }
 	}

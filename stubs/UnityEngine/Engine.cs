@@ -89,7 +89,7 @@ namespace UnityEngine
 					string p = g.transform.Path;
 					if (name.StartsWith("/") ? p == path : (p == path || p.EndsWith("/" + path))) return g;
 				}
-				else if (g.name == name) return g;
+				else if (g.name == path && (path == name || g.transform.parent == null)) return g;
 			}
 			return null;
 		}

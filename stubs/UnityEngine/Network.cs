@@ -240,8 +240,9 @@ namespace UnityEngine
 		{
 			if (!server && !client) return;
 			Engine.Log("== net disconnect");
+			// As in Unity, the scripts hear of it with isServer/isClient still telling what this was.
+			Engine.Broadcast("OnDisconnectedFromServer", NetworkDisconnection.Disconnected);
 			Reset();
-			Engine.Later(() => Engine.Broadcast("OnDisconnectedFromServer", NetworkDisconnection.Disconnected));
 		}
 		static void Reset()
 		{
@@ -313,8 +314,8 @@ namespace UnityEngine
 		{
 			if (!client) return;
 			Engine.Log("== net the server closed the connection");
-			Reset();
 			Engine.Broadcast("OnDisconnectedFromServer", NetworkDisconnection.LostConnection);
+			Reset();
 		}
 		// An RPC from another player arrives on the object's view; the arguments are text,
 		// converted to the method's parameter types.
