@@ -77,8 +77,8 @@ namespace Play
 				case "press": Send(t[1], "OnPointerDown"); break;
 				case "release": Send(t[1], "OnPointerUp"); break;
 				case "call":
-					if (t[2] == "SetActive" && Engine.FindAny(t[1]) != null) { Engine.FindAny(t[1]).SetActive(bool.Parse(t[3])); break; }
-					Call(Object(t[1]), t[2], t.Skip(3).ToArray());
+					if (t[2] != "SetActive") Call(Object(t[1]), t[2], t.Skip(3).ToArray());
+					else (Engine.FindAny(t[1]) ?? throw new ArgumentException("no object " + t[1])).SetActive(bool.Parse(t[3]));
 					break;
 				case "type": Component<InputField>(t[1]).text = t.Count > 2 ? t[2] : ""; break;
 				case "toggle": Component<Toggle>(t[1]).isOn = t[2] == "on"; break;
