@@ -36,8 +36,7 @@ namespace UnityEngine
 		static string pendingLevel;
 		static AsyncOperation pendingOp;
 
-		public static string LastLine { get; private set; }
-		public static void Log(string line) { LastLine = line; Output(line); }
+		public static void Log(string line) { Output(line); }
 		public static string OneLine(string s) { return s == null ? "" : s.Replace("\r", "").Replace("\n", "\\n"); }
 		public static string Args(object[] args) { return args == null ? "" : string.Join(", ", args.Select(Format).ToArray()); }
 		public static string Format(object a)
@@ -90,7 +89,7 @@ namespace UnityEngine
 					string p = g.transform.Path;
 					if (name.StartsWith("/") ? p == path : (p == path || p.EndsWith("/" + path))) return g;
 				}
-				else if (g.name == name) return g;
+				else if (g.name == path && (path == name || g.transform.parent == null)) return g;
 			}
 			return null;
 		}
