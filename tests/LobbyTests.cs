@@ -4,23 +4,22 @@ using Xunit;
 // files through the network stand-in.
 public class LobbyTests
 {
-	const string Lobby = "MultiPlayerMenu";
-	const string Name = "wait 0.1\ntype MyNameInputField \"Ana\"\nclick OkNomeText\nwait 0.5\n";
+	const string Name = "include to-lobby\nwait 0.1\ntype MyNameInputField \"Ana\"\nclick OkNomeText\nwait 0.5\n";
 
 	[Fact]
 	public void LobbyNameIsAskedOnceAndEscapeGoesBackToTheMenu()
 	{
-		PlayRun run = new PlayRun().Run("lobby-name", Lobby);
+		PlayRun run = new PlayRun().Minigames("lobby-name");
 		run.Shows("NomeDoUsuario.active = True", "== prefs MyName = \"Ana\"", "Criar.active = True", "BackToMenu.active = True",
 			"LoadingScreenMenus", "LoadingScreenMenus.SceneNumber = 4");
-		run.Run("wait 0.1\npeek NomeDoUsuario GameObject.active\npeek Criar GameObject.active", Lobby);
+		run.Minigames("include to-lobby\nwait 0.1\npeek NomeDoUsuario GameObject.active\npeek Criar GameObject.active");
 		run.Shows("NomeDoUsuario.active = False", "Criar.active = True");
 	}
 
 	[Fact]
 	public void HostRegistersTheRoomWithItsMinigameAndOpensTheWaitRoom()
 	{
-		PlayRun run = new PlayRun().Run("host-room", Lobby);
+		PlayRun run = new PlayRun().Minigames("host-room");
 		run.Shows("MiniGamesText: Fight Arena", "JogadoresText: 3", "Objetos = 2", "== net server started on port 25000",
 			"== master registered FightArenaMiniGames \"Sala da Ana\" FA", "Jogador1Text: Ana",
 			"MyClientNumber = 1", "MaxConnections = 2", "MapaNumber = 3");
@@ -31,7 +30,7 @@ public class LobbyTests
 	[Fact]
 	public void SearchListsTheRoomsAndJoinGivesThePlayerNumber()
 	{
-		PlayRun run = new PlayRun().Run("join-room", Lobby);
+		PlayRun run = new PlayRun().Minigames("join-room");
 		run.Shows("Players: 1/4", "RoomName(Clone): Sala do Bob", "Players: 2/2", "RoomName(Clone): Sala da Carla",
 			"NoLock.active = True", "Lock.active = True", "IpServer = \"192.0.2.11\"", "RawImage.texture = LowPing",
 			"== net connect to Sala do Bob", "ConectandoText: Connectado", "Jogador1Text: Bob", "NameOfMiniGameText: Fight Arena",
@@ -42,7 +41,7 @@ public class LobbyTests
 	[Fact]
 	public void HostStartsWhenTheOthersAreReadyAndTheRoundLoads()
 	{
-		PlayRun run = new PlayRun().Run("ready-start", Lobby);
+		PlayRun run = new PlayRun().Minigames("ready-start");
 		run.Shows("WaitClientsText: Assim que alguns amigos entrarem", "== net player 1 connected", "Jogador2Text: Bob",
 			"JogarWaitRoom: Jogar", "== rpc CallStartGame(True)", "== scene LoadingScreen1", "LoadingScreen.SceneNumber = 0",
 			"== scene FightArenaRound0");
@@ -52,10 +51,10 @@ public class LobbyTests
 	[Fact]
 	public void PlayerReadiesAndDangerBridgeRolesComeFromTheHost()
 	{
-		PlayRun run = new PlayRun().Run("ready-start-client", Lobby);
+		PlayRun run = new PlayRun().Minigames("ready-start-client");
 		run.Shows("JogarWaitRoom: Jogar", "JogarWaitRoom: Espere", "== rpc CheckP2Ready(True)", "== scene LoadingScreen2",
 			"LoadingScreen2.SceneNumber = 1", "== scene DangerBridgeRound1", "DangerBridgeP1.OnCanhao = False", "DangerBridgeP2.OnCanhao = True");
-		run.Run("start-danger-bridge", Lobby);
+		run.Minigames("start-danger-bridge");
 		run.Shows("== scene LoadingScreen2", "== rpc SendRandomPlayerPlace(1) OthersBuffered from Loading", "== scene DangerBridgeRound0",
 			"RandomPlayerPlace = 1", "DangerBridgeP1.OnCanhao = True", "DangerBridgeP2.OnCanhao = False");
 	}
@@ -63,7 +62,7 @@ public class LobbyTests
 	[Fact]
 	public void BomberChallengeRoomHasTheProfilePanel()
 	{
-		PlayRun run = new PlayRun().Run("start-bomber-challenge", Lobby);
+		PlayRun run = new PlayRun().Minigames("start-bomber-challenge");
 		run.Shows("== master registered FightArenaMiniGames \"Sala da Ana\" BOC", "BomberChallengeMenuToggle.Perfil2 = True",
 			"== scene LoadingScreen6", "== scene BomberChallengeRound0");
 	}
@@ -71,7 +70,7 @@ public class LobbyTests
 	[Fact]
 	public void HostChatsKicksAndClosesTheRoom()
 	{
-		PlayRun run = new PlayRun().Run("kick-leave-chat", Lobby);
+		PlayRun run = new PlayRun().Minigames("kick-leave-chat");
 		run.Shows("== net instantiate ChatOnlineGO(Clone)", "ChatOnlineGO(Clone): Ana: Oi pessoal",
 			"== rpc SendThisChat(\"Ana: Oi pessoal\", 0.3, 0.3, 0.3) AllBuffered", "ChatOnlineGO(Clone): Bob: Oi Ana",
 			"AtualMessagePosY = -30", "KickPlayerText: Deseja remover o Jogador 3?", "== rpc CallPlayerKickNumber(3) All",
@@ -82,7 +81,7 @@ public class LobbyTests
 	[Fact]
 	public void PlayerIsKickedSeesTheRoomCloseAndLeaves()
 	{
-		PlayRun run = new PlayRun().Run("kick-leave-chat-client", Lobby);
+		PlayRun run = new PlayRun().Minigames("kick-leave-chat-client");
 		run.Shows("ChatOnlineGO(Clone): Bob: Bem-vinda", "ReceivedNewMessage = True", "== net the server closed the connection",
 			"ServerCloseRoomText: Voce foi retirado da sala.", "ServerCloseRoomText: O servidor fechou a sala.", "Jogador4Text: Ana",
 			"show Jogador4Text: Ana", "== rpc CallPlayer4Desconectou(True) Server", "== net disconnect");
@@ -94,12 +93,12 @@ public class LobbyTests
 	public void ArrowsKeepPlayersMinigameAndMapInRange()
 	{
 		string seta = "click SetaDireita{0}\n", peek = "frames 1\npeek SetaDireita{0} GameObject.active\npeek SetaEsquerda{0} GameObject.active\n";
-		PlayRun run = new PlayRun().Run(Name + "click CriarButton\nwait 0.5\n" + string.Format(peek, "Jogadores")
+		PlayRun run = new PlayRun().Minigames(Name + "click CriarButton\nwait 0.5\n" + string.Format(peek, "Jogadores")
 			+ string.Format(seta, "Jogadores") + string.Format(seta, "Jogadores") + string.Format(peek, "Jogadores")
 			+ string.Concat(System.Linq.Enumerable.Repeat(string.Format(seta, "Mapa"), 5)) + string.Format(peek, "Mapa")
 			+ string.Format(seta, "MiniGames") + string.Format(peek, "Jogadores") + string.Format(seta, "Mapa") + string.Format(peek, "Mapa")
 			+ string.Concat(System.Linq.Enumerable.Repeat(string.Format(seta, "MiniGames"), 5)) + string.Format(peek, "MiniGames")
-			+ string.Format(seta, "Jogadores") + "frames 1\n", Lobby);
+			+ string.Format(seta, "Jogadores") + "frames 1\n");
 		run.Shows("JogadoresText: 2", "SetaDireitaJogadores.active = True", "SetaEsquerdaJogadores.active = False",
 			"JogadoresText: 4", "SetaDireitaJogadores.active = False", "SetaEsquerdaJogadores.active = True",
 			"SetaDireitaMapa.active = False", "SetaEsquerdaMapa.active = True",
@@ -111,9 +110,9 @@ public class LobbyTests
 	[Fact]
 	public void HostCannotStartUntilEveryoneIsReady()
 	{
-		PlayRun run = new PlayRun().Run(Name + "click CriarButton\nwait 0.5\nclick SetaDireitaJogadores\nclick CriarSalaButton\nwait 0.5\n"
+		PlayRun run = new PlayRun().Minigames(Name + "click CriarButton\nwait 0.5\nclick SetaDireitaJogadores\nclick CriarSalaButton\nwait 0.5\n"
 			+ "peer join\npeer join\npeer 1 rpc MultiplayerManager CheckP2Ready true\nwait 0.1\nclick JogarWaitRoom\nwait 4.5\n"
-			+ "peer 2 rpc MultiplayerManager CheckP3Ready true\nwait 0.1\nclick JogarWaitRoom\nwait 3", Lobby);
+			+ "peer 2 rpc MultiplayerManager CheckP3Ready true\nwait 0.1\nclick JogarWaitRoom\nwait 3");
 		run.Shows("P2ReadyText: Pronto", "WaitClientsText: Todos os jogadores precisam estar prontos", "JogarWaitRoom: Jogar",
 			"== rpc CallStartGame(True)", "== scene LoadingScreen1");
 	}
@@ -122,8 +121,8 @@ public class LobbyTests
 	public void WrongRoomPasswordIsRefused()
 	{
 		string join = "click BuscarButton\nwait 10.5\ntype SearchRoomInputPassword \"{0}\"\nclick JoinButton\nwait 3.5\n";
-		PlayRun run = new PlayRun().Run(Name + "peer host FightArenaMiniGames \"Sala do Bob\" comment=FA players=1/4 password=xyz\n"
-			+ string.Format(join, "abc") + string.Format(join, "xyz"), Lobby);
+		PlayRun run = new PlayRun().Minigames(Name + "peer host FightArenaMiniGames \"Sala do Bob\" comment=FA players=1/4 password=xyz\n"
+			+ string.Format(join, "abc") + string.Format(join, "xyz"));
 		run.Shows("== net failed to connect: InvalidPassword", "ServerCloseRoomText: Nao foi possivel conectar a sala.",
 			"== net connected as player 1");
 	}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.IO;
 using Xunit;
 
@@ -7,6 +8,7 @@ public class MinigamesMenuTests
 {
 	const string Obb = "main.6.com.FightArenaMiniGames.FightArenaMiniGames2.obb";
 
+	const string ToPracticeMenu = "include obb-present\nclick PracticeButtonGO\nuntil \"== scene PracticeMenu\" 1\n";
 	static string Storage(PlayRun run) { return "UNITY_EXTERNAL_STORAGE=" + Path.Combine(run.Folder, "sdcard"); }
 
 	[Fact]
@@ -44,7 +46,7 @@ public class MinigamesMenuTests
 	[Fact]
 	public void MainMenuBotsPlayAndItsButtonsLeadToOptionsPracticeAndLobby()
 	{
-		PlayRun run = new PlayRun().Run("minigames-menu", "PrincipalMenu");
+		PlayRun run = new PlayRun().Minigames("minigames-menu");
 		run.Shows("PlayerMenuP1 PlayerMovementIA.Atualspeed = 3", "PlayerMenuP4 Player4MovementIA.Atualspeed = 3",
 			"== scene OptionsMenu", "== scene PrincipalMenu", "== scene PracticeMenu", "== scene PrincipalMenu",
 			"== scene LoadingScreenMenus", "== scene MultiPlayerMenu");
@@ -55,7 +57,7 @@ public class MinigamesMenuTests
 	[Fact]
 	public void OptionsChangeLabelsMeshesAndQualityAndSaveNothing()
 	{
-		PlayRun run = new PlayRun().Run("options", "PrincipalMenu");
+		PlayRun run = new PlayRun().Minigames("options");
 		run.Shows("GraphicsSelectedText: Baixo", "PlayerP1 SkinnedMeshRenderer.sharedMesh = FootballerLow",
 			"PlayerP4 SkinnedMeshRenderer.sharedMesh = FootballerLow", "BolaPraia8 MeshFilter.sharedMesh = BolaPraia8Low",
 			"TexturesSelectedText: Maximo", "== quality 3", "LanguageSelectedText: Espanol", "FPS.active = True",
@@ -67,7 +69,7 @@ public class MinigamesMenuTests
 	[Fact]
 	public void PracticeThrowsMovesAndLeavesToTheMenu()
 	{
-		PlayRun run = new PlayRun().Run("practice", "PrincipalMenu");
+		PlayRun run = new PlayRun().Minigames("practice");
 		run.Shows("== scene PracticeMenu", "MiniGameSelectedText: Danger Bridge", "MiniGameSelectedText: Fight Arena",
 			"== scene LoadingScreenMenus", "== scene FightArenaPractice", "TakeObjectPractice.Pegou = True",
 			"BolaPraia Rigidbody.velocity = (0.0, 0.0, 30.0)", "PlayerMovementPractice.Atualspeed = 1.5",
@@ -82,16 +84,16 @@ public class MinigamesMenuTests
 	{
 		string steps = "";
 		for (int i = 1; i <= 6; i++) steps += "call PracticeMode IncreaseMiniGameSelected\nwait 0.1\ncall PracticeMode CallPracticeMode\nwait 1.2\n";
-		PlayRun run = new PlayRun().Run(steps + "peek Canvas/SetaDireita GameObject.active", "PracticeMenu");
+		PlayRun run = new PlayRun().Minigames(ToPracticeMenu + steps + "peek Canvas/SetaDireita GameObject.active");
 		run.Shows("Danger Bridge", "Olympic Race", "Capture The Flag", "Cannon War", "Bomber Challenge", "Soccer Funny", "SetaDireita.active = False");
-		run.ShowsNot("== scene LoadingScreenMenus");
+		Assert.DoesNotContain(run.Lines.Skip(run.Index("== scene PracticeMenu")), l => l.Contains("== scene LoadingScreenMenus"));
 	}
 
 	[Fact]
 	public void PracticeThrowNeedsAHeldBallAndJumpNeedsTheGround()
 	{
-		PlayRun run = new PlayRun().Run("wait 1.5\nclick TouchButton1\nframes 2\npeek PlayerMovementPractice.IsThrowObject\n"
-			+ "click TouchButton3\nwait 0.5\npeek PlayerMovementPractice.Jump\npeek PlayerP1 Rigidbody.velocity", "FightArenaPractice");
+		PlayRun run = new PlayRun().Minigames(ToPracticeMenu + "call PracticeMode CallPracticeMode\nuntil \"== scene FightArenaPractice\" 5\nwait 1.5\nclick TouchButton1\nframes 2\npeek PlayerMovementPractice.IsThrowObject\n"
+			+ "click TouchButton3\nwait 0.5\npeek PlayerMovementPractice.Jump\npeek PlayerP1 Rigidbody.velocity");
 		run.Shows("PlayerMovementPractice.IsThrowObject = False", "PlayerMovementPractice.Jump = False", "PlayerP1 Rigidbody.velocity = (0.0, 0.0, 0.0)");
 	}
 }

@@ -39,6 +39,13 @@ public class PlayRun
 		return this;
 	}
 
+	// The minigames front end, on a device that runs the game from its expansion file: the run
+	// starts at its first scene, the OBB check, and passes it as such a device does.
+	public PlayRun Minigames(string steps)
+	{
+		return Run(steps, "FAOBBDownload", "UNITY_DATA_PATH=/mnt/obb/main.6.com.FightArenaMiniGames.FightArenaMiniGames2.obb");
+	}
+
 	public bool Has(string text) { return Lines.Any(l => l.Contains(text) && !l.StartsWith("> ")); }
 	public int Index(string text) { return Lines.FindIndex(l => l.Contains(text) && !l.StartsWith("> ")); }
 
