@@ -31,6 +31,7 @@ namespace GameServer
 			{ "returnmyposition.php", f => string.Join(",", Ranked("pointsELR").Select(a => a.User).ToArray()) },
 			{ "returnranking.php", Ranking },
 			{ "checkkitselected.php", f => SignedIn(f) != null ? SignedIn(f).Kit.ToString(CultureInfo.InvariantCulture) : "0" },
+			{ "updatescores.php", UpdateScores },
 			{ "updatekitselected.php", f => Change(SignedIn(f), a => a.Kit = int.Parse(Field(f, "KitOlympicRaceSelectedInGame"), CultureInfo.InvariantCulture), Invalid) },
 		};
 
@@ -80,6 +81,20 @@ namespace GameServer
 			if (a == null) return Invalid;
 			return string.Join(",", new object[] { a.Points, a.Level, a.Wins, a.Rounds, a.Special1, a.Special2, a.Special3, a.Active ? 1 : 0 }
 				.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)).ToArray());
+		}
+
+		// A round's score: its points, rounds and wins add up in the account; its level is kept when
+		// it is the best reached. A field not posted counts 0.
+		static string UpdateScores(Dictionary<string, string> f)
+		{
+			Func<string, int> n = name => Field(f, name) == "" ? 0 : int.Parse(Field(f, name), CultureInfo.InvariantCulture);
+			return Change(SignedIn(f), a =>
+			{
+				a.Points += n("PointsUserInGame");
+				a.Level = Math.Max(a.Level, n("LevelUserInGame"));
+				a.Rounds += n("RoundsUserInGame");
+				a.Wins += n("WinsUserInGame");
+			}, Invalid);
 		}
 
 		// The accounts, best first by SelectedOrder (pointsELR, levelELR or winsELR).
