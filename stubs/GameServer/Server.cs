@@ -32,6 +32,7 @@ namespace GameServer
 			{ "returnranking.php", Ranking },
 			{ "checkkitselected.php", f => SignedIn(f) != null ? SignedIn(f).Kit.ToString(CultureInfo.InvariantCulture) : "0" },
 			{ "updatekitselected.php", f => Change(SignedIn(f), a => a.Kit = int.Parse(Field(f, "KitOlympicRaceSelectedInGame"), CultureInfo.InvariantCulture), Invalid) },
+			{ "updatescores.php", UpdateScores },
 		};
 
 		// The answer to a request (url, posted fields).
@@ -80,6 +81,19 @@ namespace GameServer
 			if (a == null) return Invalid;
 			return string.Join(",", new object[] { a.Points, a.Level, a.Wins, a.Rounds, a.Special1, a.Special2, a.Special3, a.Active ? 1 : 0 }
 				.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)).ToArray());
+		}
+
+		// A match's score (game-scores.example): its points, rounds and wins are added, the best level kept.
+		static string UpdateScores(Dictionary<string, string> f)
+		{
+			Func<string, int> n = name => int.Parse(Field(f, name), CultureInfo.InvariantCulture);
+			return Change(SignedIn(f), a =>
+			{
+				a.Points += n("PointsUserInGame");
+				a.Level = Math.Max(a.Level, n("LevelUserInGame"));
+				a.Rounds += n("RoundsUserInGame");
+				a.Wins += n("WinsUserInGame");
+			}, Invalid);
 		}
 
 		// The accounts, best first by SelectedOrder (pointsELR, levelELR or winsELR).

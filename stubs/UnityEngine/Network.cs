@@ -369,14 +369,30 @@ namespace UnityEngine
 		{
 			if (!Reachable) { Engine.Log("== error: can't reach the master server " + ipAddress); Engine.Later(() => Engine.Broadcast("OnFailedToConnectToMasterServer", NetworkConnectionError.ConnectionFailed)); return; }
 			if (!Network.isServer) { Engine.Later(() => Engine.Broadcast("OnMasterServerEvent", MasterServerEvent.RegistrationFailedNoServer)); return; }
-			registered = new HostData
+			HostData host = registered = new HostData
 			{
 				gameType = gameType, gameName = gameName, comment = comment, connectedPlayers = Network.connections.Length + 1,
 				playerLimit = Network.maxConnections + 1, passwordProtected = Network.incomingPassword != "", password = Network.incomingPassword ?? "",
 				ip = new[] { "127.0.0.1" }, port = 25000, guid = "this-machine"
 			};
-			Engine.Log("== master registered " + gameType + " \"" + gameName + "\" " + comment);
-			Engine.Later(() => Engine.Broadcast("OnMasterServerEvent", MasterServerEvent.RegistrationSucceeded));
+			// The master server answers a frame later, with the server's settings of then. A server
+			// that takes no player (maxConnections 0, as the quick match's reachability test host
+			// sets it right after registering) is not listed: RegistrationFailedNoServer, the answer
+			// that test waits for (JOBS.md O12). One withdrawn before the answer gets none.
+			Engine.Later(() =>
+			{
+				if (registered != host) return;
+				if (Network.maxConnections == 0)
+				{
+					registered = null;
+					Engine.Log("== master refused " + gameType + " \"" + gameName + "\": the server takes no player");
+					Engine.Broadcast("OnMasterServerEvent", MasterServerEvent.RegistrationFailedNoServer);
+					return;
+				}
+				host.playerLimit = Network.maxConnections + 1;
+				Engine.Log("== master registered " + gameType + " \"" + gameName + "\" " + comment);
+				Engine.Broadcast("OnMasterServerEvent", MasterServerEvent.RegistrationSucceeded);
+			});
 		}
 		public static void UnregisterHost()
 		{
