@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using System.Collections;
 
 /// <summary>
@@ -7,8 +8,46 @@ using System.Collections;
 [System.Serializable]
 public class ChatNetWorkControlMessages : MonoBehaviour
 {
+	// Y of the next line in the chat group: 0 for the first, 15 lower for each line after it
+	// (NetWorkChatNoMineReceive stacks the lines).
 	[System.NonSerialized]
 	public static float AtualMessagePosY;
+	// Set by NetWorkChatNoMineReceive while lines are in the chat; the group then follows the
+	// newest line.
 	[System.NonSerialized]
 	public static bool FullScreenMessages;
+
+	public GameObject ChatOnlineGOPrefab;
+	public InputField InputFieldChat;
+	public Transform MessagesControl;
+	public RectTransform ChatGroupRect;
+	// Height of the chat panel; lines below it are scrolled into view.
+	public float ChatVisibleHeight = 150;
+
+	/// <summary>
+	/// Send button of the chat. The line is a network object: its ChatNetworkGO reads the field,
+	/// sends SendThisChat to everyone and clears the field. Under MessagesControl,
+	/// NetWorkChatNoMineReceive stacks it in the chat group as it stacks the others' lines.
+	/// </summary>
+	public virtual void SendChat()
+	{
+		if(InputFieldChat.text.Length > 0 && (Network.isServer || Network.isClient))
+		{
+			GameObject MyMessage = (GameObject)Network.Instantiate(ChatOnlineGOPrefab, ChatOnlineGOPrefab.transform.position, ChatOnlineGOPrefab.transform.rotation, 0);
+			MyMessage.transform.parent = MessagesControl;
+		}
+	}
+
+	public virtual void Update()
+	{
+		// No line stacked yet, or the chat cleared (Voltar, the server closing the room): the group
+		// goes back to the top.
+		if(FullScreenMessages && AtualMessagePosY == 0)
+		{
+			FullScreenMessages = false;
+			ChatGroupRect.anchoredPosition = new Vector2(ChatGroupRect.anchoredPosition.x,0);
+		}
+		if(FullScreenMessages && -AtualMessagePosY > ChatVisibleHeight)
+			ChatGroupRect.anchoredPosition = new Vector2(ChatGroupRect.anchoredPosition.x,-AtualMessagePosY - ChatVisibleHeight);
+	}
 }
