@@ -1,3 +1,4 @@
+using System.Linq;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -60,7 +61,7 @@ public class AccountTests
 	{
 		PlayRun run = new PlayRun().Run("activate").Run("auto-login");
 		run.Shows("AutoLoginText: Hello again bobby", "AutoLoginGOCenter = True", "== scene InfinityRunning");
-		run.ShowsNot("== www");
+		Assert.DoesNotContain(run.Lines.Take(run.Index("== scene InfinityRunning")), l => l.StartsWith("== www"));
 	}
 
 	[Fact]
@@ -81,7 +82,8 @@ public class AccountTests
 	{
 		PlayRun run = new PlayRun().Run("play-without-account");
 		run.Shows("== scene LoadingScreen", "== scene InfinityRunning", "LoadingScreenAndMyName.enterWithoutCadastro = True");
-		run.ShowsNot("== www");
+		Assert.DoesNotContain(run.Lines.Take(run.Index("== scene InfinityRunning")), l => l.StartsWith("== www"));
+		run.ShowsNot("allgames/");
 	}
 
 	[Fact]

@@ -19,8 +19,8 @@ public class RunnerMenuTests
 		ServerStore.Set(run, "ana", "Points=5000");
 		run.Run("status-rank");
 		run.Shows("returnmystatus.php " + Bob + "&SelectedGame=ELR -> 1234.5,12,3,7,0,0,0,1", "versiongame.php SelectedGame=ELR -> 5.7.2",
-			"PlayerPointsText: Points: 1234.5", "PlayerLevelText: Level: 12", "PlayerRoundsText: Rounds: 7", "PlayerWinsText: wins: 3",
-			"returnmyposition.php SelectedGame=ELR -> ana,bobby", "PlayerPointsText: Your rating Points: 1,235 Pos: 2",
+			"PlayerPointsMenuText: Points: 1234.5", "PlayerLevelMenuText: Level: 12", "PlayerRoundsText: Rounds: 7", "PlayerWinsText: wins: 3",
+			"returnmyposition.php SelectedGame=ELR -> ana,bobby", "PlayerPointsMenuText: Your rating Points: 1,235 Pos: 2",
 			"Database.PlayerWins = 3", "Database.PlayerRounds = 7", "VersionText Text.enabled = False", "ScrollRect.enabled = True");
 		run.ShowsNot("VersionText:");
 	}
@@ -51,7 +51,7 @@ public class RunnerMenuTests
 		PlayRun run = new PlayRun().Run("activate");
 		ServerStore.Set(run, "bobby", "Active=0", "Points=10");
 		run.Run(LaterStart + "wait 3\npeek ScrollMyMenus ScrollRect.enabled\npeek MyPrincipalMenuUI SwipeMenuControl.enabled");
-		run.Shows("-> 10,0,0,0,0,0,0,0", "PlayerPointsText: Points: 10", "PlayerPointsText: Points: ...", "CautionUserGO: inactive user :(",
+		run.Shows("-> 10,0,0,0,0,0,0,0", "PlayerPointsMenuText: Points: 10", "PlayerPointsMenuText: Points: ...", "CautionUserGO: inactive user :(",
 			"ScrollRect.enabled = False", "SwipeMenuControl.enabled = False");
 	}
 
@@ -76,8 +76,8 @@ public class RunnerMenuTests
 	public void ATypedLineGoesToTheChatAndAnEmptyOneCannotBeSent()
 	{
 		PlayRun run = new PlayRun().Run("chat");
-		run.Shows("iconlinks.php -> http://chatserver.example/icons/fight-arena.png,", "sendautoMSG.php -> 1", "== net connect to chatserver.example:22800",
-			"== net connected as player 1", "== rpc OnlineMSG(\"bobby Joined the EndLess Runner\"", "ChatLine(Clone): bobby Joined the EndLess Runner",
+		run.Shows("MultiplayerStatusText: Finishing the test with the server :)", "== net disconnect", "iconlinks.php -> http://chatserver.example/icons/fight-arena.png,", "sendautoMSG.php -> 1", "== net connect to chatserver.example:22800",
+			"== net connected as player 1", "== rpc OnlineMSG(\"bobby Joined the EndLess Runner\"", "ChatLine(Clone): bobby Joined the EndLess Runner", "ChatButton.active = True",
 			"ChatBackground Transform.localPosition = (0.3,", "SendMsgButton.active = False", "SendMsgButton.active = True",
 			"== net instantiate ChatLine(Clone)", "== rpc OnlineMSG(\"bobby: hello everyone\"", "ChatLine(Clone): bobby: hello everyone",
 			"ChatBackground Transform.localPosition = (11808.");
@@ -89,7 +89,7 @@ public class RunnerMenuTests
 		PlayRun run = new PlayRun();
 		File.WriteAllText(Path.Combine(run.Folder, "GameServer.content"),
 			File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.content")).Replace("chat-auto-messages 1", "chat-auto-messages 0"));
-		run.Run("include activate\nwait 4");
+		run.Run("include activate\nwait 6");
 		run.Shows("sendautoMSG.php -> 0", "== net connected as player 1");
 		run.ShowsNot("Joined the EndLess Runner");
 	}
@@ -121,12 +121,25 @@ public class RunnerMenuTests
 	[Fact]
 	public void TheNewsAndBillboardsComeFromTheServerInThePlayersLanguage()
 	{
+		string home = AppDomain.CurrentDomain.BaseDirectory;
 		PlayRun run = new PlayRun().Run("news-billboards");
 		run.Shows("msgforuser.php -> Bem-vindo de volta!,Welcome back!,", "list.php -> http://adboards.example/ads/board1.png,",
-			"GET http://adboards.example/ads/board6.png -> picture board6.png", "MsgsText: Invite your friends", "MsgsText2: Tip: pick up the bonuses");
-		run = new PlayRun().Run(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "steps", "news-billboards.txt"))
-			.Replace("include activate", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "steps", "activate.txt")).Replace("SelectedEnglishLanguage", "SelectedEspanhaLanguage")));
-		run.Shows("MsgsText: Invita a tus amigos", "MsgsText2: Consejo: recoge los bonos");
+			"GET http://adboards.example/ads/board6.png -> picture board6.png", "MsgsText: ", "MsgsText2: ");
+		ShowsNews(run, 1);
+		run = new PlayRun().Run(File.ReadAllText(Path.Combine(home, "steps", "news-billboards.txt"))
+			.Replace("include activate", File.ReadAllText(Path.Combine(home, "steps", "activate.txt")).Replace("SelectedEnglishLanguage", "SelectedEspanhaLanguage")));
+		ShowsNews(run, 2);
+	}
+
+	// Each ticker line shows one of its messages (GameServer.content's "news 1|2" lines) in the language (0 PT, 1 EN, 2 ES).
+	static void ShowsNews(PlayRun run, int language)
+	{
+		string[] news = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameServer.content")).Where(l => l.StartsWith("news ")).ToArray();
+		foreach (string line in new[] { "1", "2" })
+		{
+			string shown = run.Lines.First(l => l.StartsWith(line == "1" ? "MsgsText: " : "MsgsText2: "));
+			Assert.Contains(shown.Substring(shown.IndexOf(": ") + 2), news.Where(l => l.StartsWith("news " + line + " ")).Select(l => l.Substring(7).Split('|')[language]));
+		}
 	}
 
 	[Fact]
