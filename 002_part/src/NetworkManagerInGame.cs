@@ -129,7 +129,7 @@ public class NetworkManagerInGame : MonoBehaviour
 		}
 		
 		// CaptureTheFlag
-		if (EVMEVEXCreateRoomSetas.MiniGames == 3)
+		if (EVMEVEXCreateRoomSetas.MiniGames == 4)
 		{
 		// In Capture the Flag the balls keep a fixed zero yaw instead of a random one.
 		BallRandomRotation = 0;
