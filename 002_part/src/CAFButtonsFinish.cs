@@ -33,10 +33,10 @@ public class CAFButtonsFinish : MonoBehaviour
 		
 		if(ThisIsButtonContinuarGO){
 			if(Network.isServer){
-				if(OnlineTrofeusCAF.Player1Trofeus < 3 && OnlineTrofeusCAF.Player2Trofeus < 3 && OnlineTrofeusCAF.Player3Trofeus < 3 && OnlineTrofeusCAF.Player1Trofeus < 3)  ThisText.text = "Proxima Partida";
+				if(OnlineTrofeusCAF.Player1Trofeus < 3 && OnlineTrofeusCAF.Player2Trofeus < 3 && OnlineTrofeusCAF.Player3Trofeus < 3 && OnlineTrofeusCAF.Player4Trofeus < 3)  ThisText.text = "Proxima Partida";
 				// If any player has exactly 3 trophies, the host's button returns everyone to the
 				// menu and clears Jogar.
-				if(OnlineTrofeusCAF.Player1Trofeus == 3 || OnlineTrofeusCAF.Player2Trofeus == 3 || OnlineTrofeusCAF.Player3Trofeus == 3 || OnlineTrofeusCAF.Player1Trofeus == 3){
+				if(OnlineTrofeusCAF.Player1Trofeus == 3 || OnlineTrofeusCAF.Player2Trofeus == 3 || OnlineTrofeusCAF.Player3Trofeus == 3 || OnlineTrofeusCAF.Player4Trofeus == 3){
 					ThisText.text = "Continuar";
 					VoltarAoMenu = true;
 					EVMEVEXMultiplayerManager.Jogar = false;

@@ -289,7 +289,7 @@ public class OnlineEndGameCAF : MonoBehaviour
 				Player4Win = true;
 				if (Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient)
 				{
-					OnlineTrofeusCAF.Player4Trofeus = 4;
+					OnlineTrofeusCAF.Player4Trofeus = 3;
 				}
 				EndGame = true;
 			}
