@@ -304,6 +304,13 @@ namespace UnityEngine
 		{
 			if (ReferenceEquals(o, null)) return;
 			pendingDestroy.Add(new KeyValuePair<Object, double>(o, Now + Math.Max(0, t)));
+			// A script destroyed before it started (a sibling's Start removing it) never starts.
+			if (t <= 0)
+			{
+				GameObject go = o as GameObject;
+				if (go != null) foreach (GameObject g in Walk(go)) foreach (Component c in g.components) c.dying = true;
+				else if (o is Component) ((Component)o).dying = true;
+			}
 		}
 		static void DestroyNow(Object o)
 		{
@@ -382,7 +389,7 @@ namespace UnityEngine
 			foreach (Transform child in source.transform.children) CloneTree(child.gameObject, g.transform, map);
 			return g;
 		}
-		static readonly string[] internalFields = { "gameObjectRef", "destroyed", "awoken", "started" };
+		static readonly string[] internalFields = { "gameObjectRef", "destroyed", "awoken", "started", "dying" };
 		static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
 		{
 			for (Type t = from.GetType(); t != null && t != typeof(Object); t = t.BaseType)
@@ -493,7 +500,7 @@ namespace UnityEngine
 			}
 			foreach (Action a in frameActions.ToArray()) { frameActions.Remove(a); a(); }
 			foreach (MonoBehaviour mb in Live(false))
-				if (!mb.started && Alive(mb)) { mb.started = true; Send(mb, "Start"); }
+				if (!mb.started && !mb.dying && Alive(mb)) { mb.started = true; Send(mb, "Start"); }
 			Phase("FixedUpdate");
 			foreach (Action a in physicsActions.ToArray()) { physicsActions.Remove(a); a(); }
 			Phase("Update");

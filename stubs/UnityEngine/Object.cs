@@ -119,6 +119,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		internal GameObject gameObjectRef;
+		internal bool dying;
 
 		public GameObject gameObject { get { return gameObjectRef; } }
 		public Transform transform { get { return gameObjectRef.transform; } }
