@@ -63,7 +63,7 @@ public class ControlScriptsP3 : MonoBehaviour
             {
 
                 if (!(c is Transform)
-                    && !(c is AudioSource) && !(c is Animator) && !(c is BoxCollider) && !(c is Rigidbody) && !(c is NetworkView) && !(c is NetworkRigidbody) && !(c is Player3Animations) && !(c is VoiceSoundsP4) && !(c is BomberChallengeP3))
+                    && !(c is AudioSource) && !(c is Animator) && !(c is BoxCollider) && !(c is Rigidbody) && !(c is NetworkView) && !(c is NetworkRigidbody) && !(c is Player3Animations) && !(c is VoiceSoundsP3) && !(c is BomberChallengeP3))
                 {
                     Destroy(c);
                 }

@@ -236,7 +236,7 @@ void  Update (){
             if (!Player1GO && !Player2GO && !Player3GO && Player4GO && !Draw) {
                 Player4Win = true;
                 if (Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient)
-                    OnlineTrofeusBOC.Player4Trofeus = 4;
+                    OnlineTrofeusBOC.Player4Trofeus = 3;
                 EndGame = true;
             }
 

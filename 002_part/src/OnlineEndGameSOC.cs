@@ -334,7 +334,7 @@ public class OnlineEndGameSOC : MonoBehaviour
 					this.TeamTwoWinTextGO.SetActive(true);
 					if (this.NumberOfPlayer == 2)
 					{
-						((Text)this.TeamOneWinTextGO.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(OnlineEndGameSOC.Player2WinText, " Venceu!");
+						((Text)this.TeamTwoWinTextGO.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(OnlineEndGameSOC.Player2WinText, " Venceu!");
 						if (this.Player2GO)
 						{
 							this.Player2GO.transform.position = new Vector3(0, -0.636f, 0);
@@ -354,7 +354,7 @@ public class OnlineEndGameSOC : MonoBehaviour
 					}
 					if (this.NumberOfPlayer == 4)
 					{
-						((Text)this.TeamOneWinTextGO.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(OnlineEndGameSOC.Player3WinText, "e"), OnlineEndGameSOC.Player4WinText), " Venceram!");
+						((Text)this.TeamTwoWinTextGO.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(OnlineEndGameSOC.Player3WinText, "e"), OnlineEndGameSOC.Player4WinText), " Venceram!");
 						if (this.Player3GO)
 						{
 							this.Player3GO.transform.position = new Vector3(0, -0.636f, 0);

@@ -220,7 +220,7 @@ public class OnlineTimeRoundSOC : MonoBehaviour
 		// and while StopTime is unset.
 		if((TimeRoundStart < 0) && !StopTime) 
 		{
-			OnlineRoundStartFA.RoundStartNow = true;
+			OnlineRoundStartSOC.RoundStartNow = true;
 			if(Network.isServer) timer -= Time.fixedDeltaTime;
 		}
 		

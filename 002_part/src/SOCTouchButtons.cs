@@ -98,7 +98,7 @@ public class SOCTouchButtons : MonoBehaviour
 	/// </summary>
 	public virtual void OnPointerDown()
 	{
-		if (ThisisButton2 && ((OnlineRoundStartFA.RoundStartNow && !OnlineEndGameFA.EndGame) || (OnlineRoundStartCAF.RoundStartNow && !OnlineEndGameCAF.EndGame)))
+		if (ThisisButton2 && (OnlineRoundStartSOC.RoundStartNow && !OnlineEndGameSOC.EndGame))
 		{
 			if (EVMEVEXMultiplayerManager.MyClientNumber == 1)
 			{
