@@ -14,7 +14,7 @@ public class BomberChallengeSoccerTests
 	{
 		PlayRun run = new PlayRun().Minigames("bomber-challenge-round");
 		run.Shows("== scene BomberChallengeRound0", "== rpc OnlinePerfil(3, 6, 5) All from PlayerP1(Clone)", "MaxBombs = 3", "MaxBombs = 2",
-			"IsDown = True", "== net instantiate Bomb(Clone)", "== rpc OnlineCreateBomb", "== rpc OnlineDropBomb",
+			"IsDown = True", "== net instantiate Bomb(Clone)", "== rpc OnlineCreateBomb", "== rpc OnlineDropBomb", "BombRange.MaxRange = 6",
 			"== log Bomb(Clone)", "== rpc OnlineKickBomb() Others from PlayerP1(Clone)", "BomberChallengeP2.Life = 7",
 			"Player1WinText: Ana Venceu!", "ResultadosP1: Ana -", "ResultadosP2: Bob -", "Player1Trofeus = 1",
 			"ResultadosP1/Trofeu1.active = True", "ButtonsFinish.active = True");
