@@ -115,7 +115,11 @@ namespace UnityEngine
 				if (type.IsInstanceOfType(g)) found.Add(g);
 				foreach (Component c in g.components) if (!c.destroyed && type.IsInstanceOfType(c)) found.Add(c);
 			}
-			return found.ToArray();
+			// As in Unity, the array is of the type asked for (scripts cast it: "as Collider[]").
+			if (!typeof(Object).IsAssignableFrom(type)) return found.ToArray();
+			Object[] typed = (Object[])Array.CreateInstance(type, found.Count);
+			found.CopyTo(typed);
+			return typed;
 		}
 
 		static readonly Dictionary<string, Type> typeCache = new Dictionary<string, Type>();

@@ -4,6 +4,10 @@ namespace UnityEngine.UI
 {
 	public class Text : MonoBehaviour
 	{
+		// As for print lines: a text line already printed in this frame or the one before is not
+		// printed again, so a script that sets a text twice every frame (the round clocks) shows it once.
+		static System.Collections.Generic.HashSet<string> lastFrame = new System.Collections.Generic.HashSet<string>(), thisFrame = new System.Collections.Generic.HashSet<string>();
+		static int frame;
 		string shown = "";
 		public Color color = Color.black;
 		public int fontSize = 14;
@@ -13,7 +17,12 @@ namespace UnityEngine.UI
 			set
 			{
 				value = value ?? "";
-				if (value != shown && gameObjectRef != null) Engine.Log(name + ": " + Engine.OneLine(value));
+				if (value != shown && gameObjectRef != null)
+				{
+					string line = name + ": " + Engine.OneLine(value);
+					if (frame != Engine.FrameCount) { lastFrame = frame == Engine.FrameCount - 1 ? thisFrame : new System.Collections.Generic.HashSet<string>(); thisFrame = new System.Collections.Generic.HashSet<string>(); frame = Engine.FrameCount; }
+					if (thisFrame.Add(line) && !lastFrame.Contains(line)) Engine.Log(line);
+				}
 				shown = value;
 			}
 		}
