@@ -125,14 +125,14 @@ public class OnlineEndGameCAW : MonoBehaviour
 				// Three trophies go straight to the survivor only when the host has no connections
 				// left or there is no session at all.
 				if (Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient) {
-					OnlineTrofeusFA.Player1Trofeus = 3;
+					OnlineTrofeusCAW.Player1Trofeus = 3;
 				}
 				EndGame = true;
 			}
 			if (!Player1GO && Player2GO) {
 				Player2Win = true;
 				if (Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient) {
-					OnlineTrofeusFA.Player2Trofeus = 3;
+					OnlineTrofeusCAW.Player2Trofeus = 3;
 				}
 				EndGame = true;
 			}

@@ -109,10 +109,10 @@ public class OnlineEndGameDAB : MonoBehaviour
 			}
 			
 			//Caso um deles desista, o outro vence
-			if(Player1GO && !Player2GO) { Player1Win = true; if(Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient) { OnlineTrofeusFA.Player1Trofeus = 6; OnlineRoundStartDAB.RoundCount = 6; } EndGame = true; }
+			if(Player1GO && !Player2GO) { Player1Win = true; if(Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient) { OnlineTrofeusDAB.Player1Trofeus = 6; OnlineRoundStartDAB.RoundCount = 6; } EndGame = true; }
 			// && binds before ||. Trophies and RoundCount are forced to 6 when a server has no
 			// connections, or when there is no network at all.
-			if(!Player1GO && Player2GO) { Player2Win = true; if(Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient) { OnlineTrofeusFA.Player2Trofeus = 6; OnlineRoundStartDAB.RoundCount = 6; } EndGame = true; }
+			if(!Player1GO && Player2GO) { Player2Win = true; if(Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient) { OnlineTrofeusDAB.Player2Trofeus = 6; OnlineRoundStartDAB.RoundCount = 6; } EndGame = true; }
 		
 			if(EndGame)
 			{
