@@ -51,8 +51,8 @@ public class RunnerMenuTests
 		PlayRun run = new PlayRun().Run("activate");
 		ServerStore.Set(run, "bobby", "Active=0", "Points=10");
 		run.Run(LaterStart + "wait 3\npeek ScrollMyMenus ScrollRect.enabled\npeek MyPrincipalMenuUI SwipeMenuControl.enabled");
-		run.Shows("-> 10,0,0,0,0,0,0,0", "PlayerPointsMenuText: Points: 10", "PlayerPointsMenuText: Points: ...", "CautionUserGO: inactive user :(",
-			"ScrollRect.enabled = False", "SwipeMenuControl.enabled = False");
+		run.Shows("-> 10,0,0,0,0,0,0,0", "CautionUserGO: inactive user :(", "ScrollRect.enabled = False", "SwipeMenuControl.enabled = False");
+		run.ShowsNot("PlayerPointsMenuText: Points: 10");
 	}
 
 	[Fact]

@@ -183,7 +183,7 @@ namespace UnityEngine
 		public string text
 		{
 			get { return shown; }
-			set { value = value ?? ""; if (value != shown && gameObjectRef != null) Engine.Log(name + ": " + Engine.OneLine(value)); shown = value; }
+			set { shown = value ?? ""; if (gameObjectRef != null) Engine.TextShown(this, shown); }
 		}
 	}
 

@@ -36,7 +36,7 @@ namespace UnityEngine
 		static string pendingLevel;
 		static AsyncOperation pendingOp;
 
-		public static void Log(string line) { Output(line); }
+		public static void Log(string line) { PrintTexts(); Output(line); }
 		public static string OneLine(string s) { return s == null ? "" : s.Replace("\r", "").Replace("\n", "\\n"); }
 		public static string Args(object[] args) { return args == null ? "" : string.Join(", ", args.Select(Format).ToArray()); }
 		public static string Format(object a)
@@ -492,6 +492,31 @@ namespace UnityEngine
 		// Runs an action in the next frame's physics step, after FixedUpdate (triggers arrive there).
 		public static void OnPhysicsStep(Action a) { physicsActions.Add(a); }
 
+		// ---- texts on screen ----
+		// A text is printed as the player sees it: when something else is printed or the frame ends,
+		// if it differs from what was printed last for it (a clock set twice a frame shows once).
+		static readonly List<Component> textsSet = new List<Component>();
+		static readonly Dictionary<Component, string> textNow = new Dictionary<Component, string>(), textPrinted = new Dictionary<Component, string>();
+		internal static void TextShown(Component c, string text)
+		{
+			if (!textNow.ContainsKey(c)) textsSet.Add(c);
+			textNow[c] = text;
+		}
+		static void PrintTexts()
+		{
+			if (textsSet.Count == 0) return;
+			Component[] set = textsSet.ToArray();
+			textsSet.Clear();
+			foreach (Component c in set)
+			{
+				string text = textNow[c], printed;
+				textNow.Remove(c);
+				if (c.destroyed || (textPrinted.TryGetValue(c, out printed) ? printed == text : text == "")) continue;
+				textPrinted[c] = text;
+				Output(c.name + ": " + OneLine(text));
+			}
+		}
+
 		// ---- one frame ----
 		public static void RunFrame()
 		{
@@ -511,6 +536,7 @@ namespace UnityEngine
 			ResumeCoroutines();
 			Phase("LateUpdate");
 			Phase("OnGUI");
+			PrintTexts();
 			foreach (KeyValuePair<Object, double> d in pendingDestroy.ToArray())
 				if (d.Value <= Now + 1e-6) { pendingDestroy.Remove(d); DestroyNow(d.Key); }
 			Input.EndFrame();

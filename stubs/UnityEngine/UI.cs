@@ -1,30 +1,17 @@
 // Stand-in for Unity's UI (UnityEngine.UI) and the event-system namespace. The widgets hold their
-// values; a change of a Text is what the player sees, so it is printed ("object: text").
+// values; a change of a Text is what the player sees, so it is printed ("object: text") as the
+// frame shows it (see Engine.TextShown).
 namespace UnityEngine.UI
 {
 	public class Text : MonoBehaviour
 	{
-		// As for print lines: a text line already printed in this frame or the one before is not
-		// printed again, so a script that sets a text twice every frame (the round clocks) shows it once.
-		static System.Collections.Generic.HashSet<string> lastFrame = new System.Collections.Generic.HashSet<string>(), thisFrame = new System.Collections.Generic.HashSet<string>();
-		static int frame;
 		string shown = "";
 		public Color color = Color.black;
 		public int fontSize = 14;
 		public string text
 		{
 			get { return shown; }
-			set
-			{
-				value = value ?? "";
-				if (value != shown && gameObjectRef != null)
-				{
-					string line = name + ": " + Engine.OneLine(value);
-					if (frame != Engine.FrameCount) { lastFrame = frame == Engine.FrameCount - 1 ? thisFrame : new System.Collections.Generic.HashSet<string>(); thisFrame = new System.Collections.Generic.HashSet<string>(); frame = Engine.FrameCount; }
-					if (thisFrame.Add(line) && !lastFrame.Contains(line)) Engine.Log(line);
-				}
-				shown = value;
-			}
+			set { shown = value ?? ""; if (gameObjectRef != null) Engine.TextShown(this, shown); }
 		}
 	}
 
