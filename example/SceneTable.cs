@@ -7,8 +7,9 @@
 //   object PATH [props]           an object; parents on the path are made as needed
 //     Type Field=value ...        (indented) a component and the values it is given
 //
-// props: active=false tag=T pos=x,y,z lpos=x,y,z scale=x,y,z rot=x,y,z (local Euler) art
-// ("art" stands for a model that was not written: asking it for an engine component adds one).
+// props: active=false tag=T pos=x,y,z lpos=x,y,z scale=x,y,z rot=x,y,z (local Euler) art name=N
+// ("art" stands for a model that was not written: asking it for an engine component adds one;
+// "name" names the object otherwise than the table does, e.g. two prefabs of one name).
 // Values: numbers, true/false, enum names, "quoted text", x,y,z vectors, r,g,b,a colours, a path
 // or prefab name for an object or component, a name for a clip/mesh/texture, a|b|c for arrays,
 // null for a field the scene leaves empty. Other fields get blank placeholders (see Engine).
@@ -183,6 +184,7 @@ namespace Play
 					case "scale": go.transform.localScale = (Vector3)Value(typeof(Vector3), v, d.Where); break;
 					case "rot": go.transform.localRotation = Quaternion.Euler((Vector3)Value(typeof(Vector3), v, d.Where)); break;
 					case "art": Engine.MarkPlaceholder(go); break;
+					case "name": go.name = v; break;
 					default: throw new FormatException(d.Where + ": unknown object property " + kv[0]);
 				}
 			}

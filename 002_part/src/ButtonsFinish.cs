@@ -39,14 +39,14 @@ public class ButtonsFinish : MonoBehaviour
 		{
 			if (Network.isServer) 
 			{
-				if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3)
+				if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3)
 				{
 					ThisText.text = "Proxima Partida";
 				}
 
 				// Three trophies end the match: the button returns to the menu and Jogar is
 				// cleared.
-				if(OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player1Trofeus == 3)
+				if(OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player4Trofeus == 3)
 				{
 					ThisText.text = "Continuar";
 					VoltarAoMenu = true;
@@ -56,12 +56,12 @@ public class ButtonsFinish : MonoBehaviour
 
 			if(Network.isClient)
 			{
-				if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3)
+				if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3)
 				{
 					ThisText.text = "Aguarde";
 				}
 
-				if(OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player1Trofeus == 3)
+				if(OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player4Trofeus == 3)
 				{
 					ThisText.text = "Continuar";
 					VoltarAoMenu = true;
@@ -112,7 +112,7 @@ public class ButtonsFinish : MonoBehaviour
 
 			OnlineEndGameFA.EndGame = false;
 			OnlineRoundStartFA.RoundStartNow = false;
-			if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3)
+			if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3)
 			CallNextRound = true;
 		}
 		if(!Network.isClient && !Network.isServer || (Network.isServer && Network.connections.Length == 0))

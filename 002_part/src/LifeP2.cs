@@ -118,7 +118,7 @@ public class LifeP2 : MonoBehaviour
             TimeExit -= Time.fixedDeltaTime;
 
             Player2Movement.IsDead = true;
-            OnlineEndGameFA.Player1Dead = true;
+            OnlineEndGameFA.Player2Dead = true;
         }
 
         if(Dead == true && TimeExit < -1)

@@ -97,8 +97,8 @@ public class LifeP3 : MonoBehaviour
 		if(Dead)
 		{
 			TimeExit -= Time.fixedDeltaTime;
-			Player2Movement.IsDead = true;
-			OnlineEndGameFA.Player1Dead = true;
+			Player3Movement.IsDead = true;
+			OnlineEndGameFA.Player3Dead = true;
 
 		}
 

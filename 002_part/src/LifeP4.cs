@@ -79,8 +79,8 @@ public void FixedUpdate ()
 	if (Dead == true)
 		{
 		TimeExit -= Time.fixedDeltaTime;
-		Player2Movement.IsDead = true;
-		OnlineEndGameFA.Player1Dead = true;
+		Player4Movement.IsDead = true;
+		OnlineEndGameFA.Player4Dead = true;
 		}
 		
 	// TimeExit starts at 2, so the goodbye sound and fade begin about 2 s after death and the

@@ -260,7 +260,7 @@ public class OnlineEndGameFA : MonoBehaviour
             {
                 Player4Win = true;
                 if ((Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient) == true)
-                    OnlineTrofeusFA.Player4Trofeus = 4;
+                    OnlineTrofeusFA.Player4Trofeus = 3;
                 EndGame = true;
             }
             // The countdown starts at 2 and falls by frame time once EndGame is set. Each phase

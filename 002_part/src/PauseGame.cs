@@ -153,11 +153,9 @@ public class PauseGame : MonoBehaviour
         {
             ThisIsJoystickSlider = true;
         }
-        // This name sets the joystick flag, not ThisIsVolumeSlider, so the volume slider instance
-        // takes the joystick branches in Update.
         if (this.gameObject.name == "SliderVolume")
         {
-            ThisIsJoystickSlider = true;
+            ThisIsVolumeSlider = true;
         }
         // Only the background instance loads saved options, so the static values are filled once
         // per scene, not once per element.
@@ -468,9 +466,7 @@ public class PauseGame : MonoBehaviour
             vector.y = (float)num26;
             this.TouchButtonsGO.transform.localScale = vector;
         }
-        // Same condition as the block above, so this volume code runs on the joystick and volume
-        // slider instances, and VolumeSlider must be assigned on both.
-        if (this.ThisIsJoystickSlider && this.WaitForReceiveValue)
+        if (this.ThisIsVolumeSlider && this.WaitForReceiveValue)
         {
             VolumeValue = this.VolumeSlider.value;
             AudioListener.volume = this.VolumeSlider.value;

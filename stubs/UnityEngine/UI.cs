@@ -1,5 +1,7 @@
 // Stand-in for Unity's UI (UnityEngine.UI) and the event-system namespace. The widgets hold their
 // values; a change of a Text is what the player sees, so it is printed ("object: text").
+using System.Collections.Generic;
+
 namespace UnityEngine.UI
 {
 	public class Text : MonoBehaviour
@@ -7,13 +9,20 @@ namespace UnityEngine.UI
 		string shown = "";
 		public Color color = Color.black;
 		public int fontSize = 14;
+		// A script that sets a text twice a frame (a rough value, then the formatted one) makes it
+		// flip in between frames the screen never shows: a value this text was set to in the same
+		// or the previous frame is not printed again, as with Debug.Log.
+		HashSet<string> lastFrame = new HashSet<string>(), thisFrame = new HashSet<string>();
+		int frame = -1;
 		public string text
 		{
 			get { return shown; }
 			set
 			{
 				value = value ?? "";
-				if (value != shown && gameObjectRef != null) Engine.Log(name + ": " + Engine.OneLine(value));
+				if (frame != Engine.FrameCount) { lastFrame = frame == Engine.FrameCount - 1 ? thisFrame : new HashSet<string>(); thisFrame = new HashSet<string>(); frame = Engine.FrameCount; }
+				bool fresh = thisFrame.Add(value) && !lastFrame.Contains(value);
+				if (value != shown && gameObjectRef != null && fresh) Engine.Log(name + ": " + Engine.OneLine(value));
 				shown = value;
 			}
 		}
