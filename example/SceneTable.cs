@@ -13,6 +13,8 @@
 // Values: numbers, true/false, enum names, "quoted text", x,y,z vectors, r,g,b,a colours, a path
 // or prefab name for an object or component, a name for a clip/mesh/texture, a|b|c for arrays,
 // null for a field the scene leaves empty. Other fields get blank placeholders (see Engine).
+// The files are read in name order, and an object's components are added in the order read, which
+// is the order its scripts start in (AllPlayers.txt comes first: ControlScriptsPn start first).
 using System;
 using System.Collections;
 using System.Collections.Generic;
