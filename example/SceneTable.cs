@@ -105,7 +105,8 @@ namespace Play
 			}
 		}
 
-		static List<string> Tokens(string line)
+		// Words separated by blanks; "quoted text" is one word; # starts a comment.
+		internal static List<string> Tokens(string line)
 		{
 			List<string> tokens = new List<string>();
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();

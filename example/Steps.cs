@@ -52,7 +52,7 @@ namespace Play
 			foreach (string raw in lines)
 			{
 				number++;
-				List<string> t = Tokens(raw);
+				List<string> t = SceneTable.Tokens(raw);
 				if (t.Count == 0) continue;
 				if (Stopped) break;
 				Engine.Log("> " + raw.Trim());
@@ -132,22 +132,6 @@ namespace Play
 			System.Reflection.PropertyInfo p = f == null ? type.GetProperty(member[1], flags) : null;
 			if (f == null && p == null) throw new ArgumentException(member[0] + " has no field " + member[1]);
 			Engine.Log("== peek " + (target == null ? "" : t[1] + " ") + member[0] + "." + member[1] + " = " + Engine.Format(f != null ? f.GetValue(target) : p.GetValue(target, null)));
-		}
-
-		static List<string> Tokens(string line)
-		{
-			List<string> tokens = new List<string>();
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			bool quoted = false, any = false;
-			foreach (char c in line)
-			{
-				if (c == '"') { quoted = !quoted; any = true; continue; }
-				if (!quoted && c == '#') break;
-				if (!quoted && char.IsWhiteSpace(c)) { if (any) tokens.Add(sb.ToString()); sb.Clear(); any = false; continue; }
-				sb.Append(c); any = true;
-			}
-			if (any) tokens.Add(sb.ToString());
-			return tokens;
 		}
 
 		static GameObject Object(string name)
