@@ -50,8 +50,8 @@ public bool ColididoBolaPraia8  ;
 public bool TimeBoolPegueObject = false;
 public bool EvitarLoop  ;
 /// <summary>
-/// Both are declared as object but only ever hold boxed bools. Every read therefore needs the
-/// (bool) cast, and reading them before Start runs would throw.
+/// Declared as object but only ever holds a boxed bool. Every read therefore needs the (bool)
+/// cast, and reading it before Start runs would throw.
 /// </summary>
 public static object LanceObjeto ;
 /// <summary>

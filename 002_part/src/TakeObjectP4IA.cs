@@ -129,8 +129,8 @@ public class TakeObjectP4IA : MonoBehaviour
     public static bool Pegou;
 
 	/// <summary>
-	/// LanceObjeto and Pegou are stored as object, so this helper treats any non-bool value,
-	/// including null, as false.
+	/// LanceObjeto is stored as object, so this helper treats any non-bool value, including null,
+	/// as false.
 	/// </summary>
 	private static bool IsTrue(object value)
 	{

@@ -55,9 +55,8 @@ public class TakeObjectPractice : MonoBehaviour
     /// </summary>
     public bool EvitarLoop;
     /// <summary>
-    /// This holds a boxed bool in the same way. FixedUpdate recomputes it at the top of each step
-    /// from whether any ball is parented to MaoDireita, so the parenting is what actually decides
-    /// it.
+    /// FixedUpdate recomputes this at the top of each step from whether any ball is parented to
+    /// MaoDireita, so the parenting is what actually decides it.
     /// </summary>
     [System.NonSerialized]
     public static bool Pegou;
