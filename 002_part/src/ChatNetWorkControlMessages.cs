@@ -12,17 +12,13 @@ public class ChatNetWorkControlMessages : MonoBehaviour
 	// (NetWorkChatNoMineReceive stacks the lines).
 	[System.NonSerialized]
 	public static float AtualMessagePosY;
-	// Set by NetWorkChatNoMineReceive while lines are in the chat; the group then follows the
-	// newest line.
+	// Set by NetWorkChatNoMineReceive once lines are in the chat.
 	[System.NonSerialized]
 	public static bool FullScreenMessages;
 
 	public GameObject ChatOnlineGOPrefab;
 	public InputField InputFieldChat;
 	public Transform MessagesControl;
-	public RectTransform ChatGroupRect;
-	// Height of the chat panel; lines below it are scrolled into view.
-	public float ChatVisibleHeight = 150;
 
 	/// <summary>
 	/// Send button of the chat. The line is a network object: its ChatNetworkGO reads the field,
@@ -36,18 +32,5 @@ public class ChatNetWorkControlMessages : MonoBehaviour
 			GameObject MyMessage = (GameObject)Network.Instantiate(ChatOnlineGOPrefab, ChatOnlineGOPrefab.transform.position, ChatOnlineGOPrefab.transform.rotation, 0);
 			MyMessage.transform.parent = MessagesControl;
 		}
-	}
-
-	public virtual void Update()
-	{
-		// No line stacked yet, or the chat cleared (Voltar, the server closing the room): the group
-		// goes back to the top.
-		if(FullScreenMessages && AtualMessagePosY == 0)
-		{
-			FullScreenMessages = false;
-			ChatGroupRect.anchoredPosition = new Vector2(ChatGroupRect.anchoredPosition.x,0);
-		}
-		if(FullScreenMessages && -AtualMessagePosY > ChatVisibleHeight)
-			ChatGroupRect.anchoredPosition = new Vector2(ChatGroupRect.anchoredPosition.x,-AtualMessagePosY - ChatVisibleHeight);
 	}
 }
