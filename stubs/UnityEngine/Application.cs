@@ -11,17 +11,14 @@ namespace UnityEngine
 	{
 		internal bool done;
 		public bool isDone { get { return done; } }
-		public float progress { get { return done ? 1 : 0; } }
 	}
 
 	public static class Application
 	{
 		// The setting UNITY_DATA_PATH stands for where the device installed the game's data.
 		public static string dataPath { get { return Environment.GetEnvironmentVariable("UNITY_DATA_PATH") ?? System.IO.Path.Combine(Environment.CurrentDirectory, "Data"); } }
-		public static string persistentDataPath { get { return Environment.CurrentDirectory; } }
 		public static string loadedLevelName { get { return Engine.LoadedLevelName; } }
 		public static int loadedLevel { get { return Engine.Scenes.IndexOf(Engine.LoadedLevelName); } }
-		public static bool isMobilePlatform { get { return true; } }
 
 		public static void LoadLevel(string name) { Engine.RequestLoad(name, null); }
 		public static void LoadLevel(int index) { LoadLevel(SceneAt(index)); }
@@ -31,7 +28,6 @@ namespace UnityEngine
 			Engine.RequestLoad(name, op);
 			return op;
 		}
-		public static AsyncOperation LoadLevelAsync(int index) { return LoadLevelAsync(SceneAt(index)); }
 		static string SceneAt(int index) { return index >= 0 && index < Engine.Scenes.Count ? Engine.Scenes[index] : "#" + index; }
 
 		public static void OpenURL(string url) { Engine.Log("== url " + url); }
@@ -43,8 +39,6 @@ namespace UnityEngine
 		public static float deltaTime { get { return Engine.FrameTime; } }
 		public static float fixedDeltaTime { get { return Engine.FrameTime; } }
 		public static float time { get { return (float)Engine.Now; } }
-		public static float timeScale = 1;
-		public static int frameCount { get { return Engine.FrameCount; } }
 	}
 
 	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
@@ -60,7 +54,6 @@ namespace UnityEngine
 	public static class SleepTimeout
 	{
 		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
 	}
 
 	public static class QualitySettings
@@ -71,7 +64,6 @@ namespace UnityEngine
 			if (index != level) Engine.Log("== quality " + index);
 			level = index;
 		}
-		public static int GetQualityLevel() { return level; }
 	}
 
 	public static class RenderSettings
@@ -98,8 +90,6 @@ namespace UnityEngine
 			if (frame != Engine.FrameCount) { lastFrame = frame == Engine.FrameCount - 1 ? thisFrame : new HashSet<string>(); thisFrame = new HashSet<string>(); frame = Engine.FrameCount; }
 			if (thisFrame.Add(line) && !lastFrame.Contains(line)) Engine.Log(line);
 		}
-		public static void LogError(object message) { Log(message); }
-		public static void LogWarning(object message) { Log(message); }
 	}
 
 	public class GUI
@@ -125,14 +115,12 @@ namespace UnityEngine
 			if (!(this is AndroidJavaClass)) Engine.Log("== android new " + className + "(" + Engine.Args(args) + ")");
 		}
 		public void Call(string method, params object[] args) { Engine.Log("== android " + className + "." + method + "(" + Engine.Args(args) + ")"); }
-		public T Call<T>(string method, params object[] args) { Call(method, args); return default(T); }
 		public T GetStatic<T>(string field)
 		{
 			if (typeof(T) == typeof(string)) return (T)(object)(className + "." + field);
 			if (typeof(AndroidJavaObject).IsAssignableFrom(typeof(T))) return (T)(object)new AndroidJavaObject(className + "." + field);
 			return default(T);
 		}
-		public T CallStatic<T>(string method, params object[] args) { Call(method, args); return default(T); }
 		public override string ToString() { return className; }
 	}
 

@@ -15,14 +15,11 @@ namespace UnityEngine
 		FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public bool useGravity = true;
-		public bool isKinematic;
 		public bool freezeRotation;
 		public RigidbodyConstraints constraints;
 		public float drag;
@@ -32,7 +29,6 @@ namespace UnityEngine
 		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public ConstantForce constantForce { get { return GetComponent<ConstantForce>(); } }
 		public void AddForce(Vector3 force) { velocity += force / mass * Time.fixedDeltaTime; }
-		public void AddForce(Vector3 force, ForceMode mode) { velocity += mode == ForceMode.Impulse || mode == ForceMode.VelocityChange ? force / (mode == ForceMode.Impulse ? mass : 1) : force / mass * Time.fixedDeltaTime; }
 	}
 
 	public class ConstantForce : Behaviour
@@ -44,11 +40,9 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 		// Size of the collider's box in world units; the scene table may set it.
 		public Vector3 size = Vector3.one;
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.Scale(size, transform.lossyScale)); } }
-		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
 	}
 	public class BoxCollider : Collider { }
 	public class SphereCollider : Collider { public float radius = 0.5f; }
@@ -107,7 +101,6 @@ namespace UnityEngine
 		}
 		static float At(Vector3 v, int i) { return i == 0 ? v.x : i == 1 ? v.y : v.z; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { RaycastHit hit; return Raycast(origin, direction, out hit, distance); }
-		public static bool Raycast(Vector3 origin, Vector3 direction) { return Raycast(origin, direction, float.PositiveInfinity); }
 	}
 
 	public class Mesh : Object { }
@@ -115,7 +108,6 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		public Texture2D() { }
-		public Texture2D(int width, int height) { }
 	}
 	public class Material : Object
 	{
@@ -123,7 +115,6 @@ namespace UnityEngine
 		public Texture mainTexture;
 		readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
 		public void SetTexture(string property, Texture texture) { textures[property] = texture; if (property == "_MainTex") mainTexture = texture; }
-		public Texture GetTexture(string property) { Texture t; return textures.TryGetValue(property, out t) ? t : null; }
 	}
 
 	public class Renderer : Component
@@ -140,7 +131,6 @@ namespace UnityEngine
 			get { if (mats == null || mats.Length == 0) mats = new[] { new Material { name = name } }; return mats; }
 			set { mats = value; }
 		}
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 	}
 	public class MeshRenderer : Renderer { }
 	public class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh; }
@@ -173,8 +163,6 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public Color startColor = Color.white;
-		public void Play() { }
-		public void Stop() { }
 	}
 
 	public class TextMesh : Component
@@ -203,7 +191,6 @@ namespace UnityEngine
 		public void Play() { playingUntil = Engine.Now + (clip != null ? clip.length : 0); }
 		public void Stop() { playingUntil = -1; }
 		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volume) { }
 	}
 
 	public class AudioListener : Behaviour
@@ -228,7 +215,6 @@ namespace UnityEngine
 		string state;
 		readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 		public void SetBool(string name, bool value) { bools[name] = value; }
-		public bool GetBool(string name) { bool b; return bools.TryGetValue(name, out b) && b; }
 		public void SetTrigger(string name) { state = name; }
 		public void ResetTrigger(string name) { }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo { state = state }; }

@@ -23,7 +23,6 @@ namespace UnityEngine
 				if (p.Length >= 2) map[p[0]] = p[1];
 			}
 		}
-		public static void Map(string host, string service) { if (service == null) map.Remove(host); else map[host] = service; }
 		public static string Resolve(string host) { string s; return host != null && map.TryGetValue(host, out s) ? s : null; }
 
 		// A web service answers the requests (url, posted fields) of the hosts mapped to its name.

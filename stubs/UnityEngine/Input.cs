@@ -29,7 +29,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 		public static bool GetMouseButton(int button) { return mouseHeld[button]; }
 		public static bool GetMouseButtonDown(int button) { return mouseDown[button]; }
-		public static bool GetMouseButtonUp(int button) { return false; }
 
 		// For the start program: a key goes down (and is held) until Release.
 		public static void Press(KeyCode key) { if (held.Add(key)) down.Add(key); }
@@ -87,7 +86,6 @@ namespace UnityEngine
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { object v; return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (Values.Remove(key)) { Engine.Log("== prefs delete " + key); Save(); } }
 		public static void DeleteAll()
 		{
 			Values.Clear();

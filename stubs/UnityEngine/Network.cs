@@ -42,7 +42,6 @@ namespace UnityEngine
 	{
 		internal int id;
 		internal NetworkPlayer owner;
-		public NetworkPlayer Owner { get { return owner; } }
 		public static bool operator ==(NetworkViewID a, NetworkViewID b) { return a.id == b.id; }
 		public static bool operator !=(NetworkViewID a, NetworkViewID b) { return a.id != b.id; }
 		public override bool Equals(object o) { return o is NetworkViewID && ((NetworkViewID)o).id == id; }
@@ -60,12 +59,9 @@ namespace UnityEngine
 	public class BitStream
 	{
 		public bool isWriting { get; internal set; }
-		public bool isReading { get { return !isWriting; } }
 		public void Serialize(ref Vector3 v) { }
 		public void Serialize(ref Quaternion q) { }
 		public void Serialize(ref float f) { }
-		public void Serialize(ref int i) { }
-		public void Serialize(ref bool b) { }
 	}
 
 	public class NetworkView : Behaviour
@@ -77,7 +73,6 @@ namespace UnityEngine
 		readonly Dictionary<string, string> lastSent = new Dictionary<string, string>();
 
 		public NetworkStateSynchronization stateSynchronization = NetworkStateSynchronization.ReliableDeltaCompressed;
-		public Component observed;
 
 		// Views placed in a scene belong to the server (player 0), as in Unity.
 		public NetworkViewID viewID
@@ -169,14 +164,12 @@ namespace UnityEngine
 
 		public static bool isServer { get { return server; } }
 		public static bool isClient { get { return client; } }
-		public static NetworkPeerType peerType { get { return server ? NetworkPeerType.Server : client ? NetworkPeerType.Client : NetworkPeerType.Disconnected; } }
 		public static NetworkPlayer player { get; private set; }
 		public static NetworkPlayer[] connections { get { return peers.ToArray(); } }
 		public static string incomingPassword = "";
 		public static int maxConnections = 32;
 		public static string natFacilitatorIP = "";
 		public static int natFacilitatorPort;
-		public static float sendRate = 15;
 
 		// Whether this machine has an address others can reach; a phone behind NAT has not.
 		public static bool HavePublicAddress() { return false; }
@@ -193,7 +186,6 @@ namespace UnityEngine
 		}
 
 		public static NetworkConnectionError Connect(string ip, int port) { return Connect(new[] { ip }, port, ""); }
-		public static NetworkConnectionError Connect(string ip, int port, string password) { return Connect(new[] { ip }, port, password); }
 		public static NetworkConnectionError Connect(HostData host) { return Connect(host, ""); }
 		public static NetworkConnectionError Connect(HostData host, string password)
 		{
@@ -283,14 +275,12 @@ namespace UnityEngine
 		}
 
 		public static void Destroy(GameObject go) { if (go != null) { Engine.Log("== net destroy " + go.name); Object.Destroy(go); } }
-		public static void Destroy(NetworkViewID id) { NetworkView v = NetworkView.Find(id); if (v != null) Destroy(v.gameObject); }
 		public static void DestroyPlayerObjects(NetworkPlayer owner)
 		{
 			foreach (NetworkView v in Object.FindObjectsOfType(typeof(NetworkView)).Cast<NetworkView>())
 				if (v.owner == owner && v.viewID.id != 0 && owner.index != 0) Object.Destroy(v.gameObject);
 		}
 		public static void RemoveRPCs(NetworkPlayer owner) { }
-		public static void RemoveRPCs(NetworkViewID id) { }
 
 		// ---- the other players, played by the start program's step file ----
 		// A player joins this machine's server; returns its player number.
@@ -411,7 +401,6 @@ namespace UnityEngine
 			});
 		}
 		public static HostData[] PollHostList() { return received; }
-		public static void ClearHostList() { received = new HostData[0]; }
 
 		// ---- for the start program ----
 		public static void Announce(HostData host)

@@ -34,7 +34,6 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad(Object o) { Engine.DontDestroyOnLoad(o); }
 		public static Object[] FindObjectsOfType(Type type) { return Engine.FindObjectsOfType(type); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }
-		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
 	}
 
 	public class GameObject : Object
@@ -112,7 +111,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name) { return Engine.Find(name); }
 		public static GameObject FindGameObjectWithTag(string tag) { return Engine.FindWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.FindWithTag(tag).ToArray(); }
 	}
 
@@ -126,15 +124,11 @@ namespace UnityEngine
 		public string tag { get { return gameObjectRef.tag; } set { gameObjectRef.tag = value; } }
 		public override string name { get { return gameObjectRef.name; } set { gameObjectRef.name = value; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-		public NetworkView networkView { get { return GetComponent<NetworkView>(); } }
-
-		public Component GetComponent(Type type) { return gameObjectRef.GetComponent(type); }
+public Component GetComponent(Type type) { return gameObjectRef.GetComponent(type); }
 		public T GetComponent<T>() { return gameObjectRef.GetComponent<T>(); }
 		public Component GetComponent(string type) { return gameObjectRef.GetComponent(type); }
 		public Component[] GetComponents(Type type) { return gameObjectRef.GetComponents(type); }
 		public T[] GetComponents<T>() { return gameObjectRef.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() where T : Component { return gameObjectRef.GetComponentInChildren<T>(); }
 	}
 
 	public class Behaviour : Component
@@ -151,7 +145,6 @@ namespace UnityEngine
 					Engine.EnabledChanged((MonoBehaviour)this);
 			}
 		}
-		public bool isActiveAndEnabled { get { return isEnabled && gameObjectRef.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -165,7 +158,6 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string methodName) { return Engine.StartCoroutine(this, Engine.Call(this, methodName) as IEnumerator); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
 	}
 
 	public class YieldInstruction { }

@@ -31,8 +31,6 @@ namespace UnityEngine.UI
 	public class Slider : MonoBehaviour
 	{
 		public float value;
-		public float minValue;
-		public float maxValue = 1;
 	}
 
 	public class Image : MonoBehaviour
@@ -56,11 +54,7 @@ namespace UnityEngine.UI
 
 	public class Outline : Shadow { }
 
-	public class GridLayoutGroup : MonoBehaviour
-	{
-		public Vector2 cellSize;
-		public Vector2 spacing;
-	}
+	public class GridLayoutGroup : MonoBehaviour { }
 }
 
 namespace UnityEngine.EventSystems

@@ -15,14 +15,12 @@ namespace UnityEngine
 		public void AddField(string name, int value) { fields[name] = value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 	}
 
-	public class WWW : YieldInstruction, IDisposable
+	public class WWW : YieldInstruction
 	{
 		readonly string url;
 		public string error { get; private set; }
 		public string text { get; private set; }
-		public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text ?? ""); } }
 		public bool isDone { get { return true; } }
-		public float progress { get { return 1; } }
 		public Texture2D texture { get { return new Texture2D { name = url }; } }
 
 		public WWW(string url) : this(url, null) { }
@@ -55,7 +53,5 @@ namespace UnityEngine
 			Engine.Log("== www load " + url + (w.error != null ? " -> error: " + w.error : " -> ok"));
 			return w;
 		}
-		public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
-		public void Dispose() { }
 	}
 }

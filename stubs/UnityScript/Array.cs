@@ -15,8 +15,6 @@ namespace UnityScript.Lang
 	{
 		readonly List<object> items;
 		public Array(params object[] items) { this.items = new List<object>(items); }
-		public int length { get { return items.Count; } }
-		public object this[int index] { get { return items[index]; } set { items[index] = value; } }
 
 		// Sorts in place by the items' natural order (numbers as numbers).
 		public void Sort()
