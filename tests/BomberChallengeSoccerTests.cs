@@ -98,11 +98,7 @@ public class BomberChallengeSoccerTests
 	[Fact]
 	public void BomberLastPlayerTakesTheMatchWhenTheHostCloses()
 	{
-		PlayRun run = new PlayRun().Minigames("include to-lobby\nwait 0.1\ntype MyNameInputField \"Davi\"\nclick OkNomeText\nwait 0.5\n" +
-			"peer host FightArenaMiniGames \"Sala do Bob\" comment=BOC players=3/4\nclick BuscarButton\nwait 10.5\nclick JoinButton\nwait 0.2\n" +
-			"peer rpc MultiplayerManager NumberOfConnectedPlayers 4\npeer rpc MultiplayerManager MyOnlineNameP1 \"Bob\"\n" +
-			"peer rpc MultiplayerManager SendMiniGameText \"Bomber Challenge\"\npeer rpc MultiplayerManager SendMapNumber 1\n" +
-			"call MultiplayerManager CallReady\nwait 0.1\npeer rpc MultiplayerManager CallStartGame true\nuntil \"== scene BomberChallengeRound0\"\n" +
+		PlayRun run = new PlayRun().Minigames(PlayRun.Player4Joins("Davi", "BOC", "Bomber Challenge") + "until \"== scene BomberChallengeRound0\"\n" +
 			"peer instantiate PlayerP1 7,0.64,-7\npeer instantiate PlayerP2 -7,0.64,7\npeer instantiate PlayerP3 -7,0.64,-7\nwait 4\n" +
 			"peek PlayerP3(Clone) VoiceSoundsP3.isEnabled\nwait 6\npeer close\nuntil \"ResultadosP4\" 8\nwait 2.5\n" +
 			"peek OnlineTrofeusBOC.Player4Trofeus\npeek BOCUI/UIRoundFinish/ResultadosP4/Trofeu3 GameObject.active");

@@ -104,11 +104,7 @@ public class FightArenaTests
 			"== scene LoadingScreenMenus", "== scene MultiPlayerMenu");
 		Assert.Equal(3, run.Lines.FindAll(l => l == "== scene FightArenaRound0").Count);
 
-		run = new PlayRun().Minigames("include to-lobby\nwait 0.1\ntype MyNameInputField \"Davi\"\nclick OkNomeText\nwait 0.5\n" +
-			"peer host FightArenaMiniGames \"Sala do Bob\" comment=FA players=3/4\nclick BuscarButton\nwait 10.5\nclick JoinButton\nwait 0.2\n" +
-			"peer rpc MultiplayerManager NumberOfConnectedPlayers 4\npeer rpc MultiplayerManager MyOnlineNameP1 \"Bob\"\n" +
-			"peer rpc MultiplayerManager SendMiniGameText \"Fight Arena\"\npeer rpc MultiplayerManager SendMapNumber 1\nwait 0.5\n" +
-			"call MultiplayerManager CallReady\nwait 0.1\npeer rpc MultiplayerManager CallStartGame true\nuntil \"== scene FightArenaRound0\"\n" +
+		run = new PlayRun().Minigames(PlayRun.Player4Joins("Davi", "FA", "Fight Arena") + "until \"== scene FightArenaRound0\"\n" +
 			"peer 0 instantiate FABallGroup 0,2,0\npeer 0 instantiate PlayerP1 5.5,0.64,-5.5\nwait 4\npeer 0 rpc Round CheckRoundStartNow true\n" +
 			"wait 6\npeer close\nuntil \"ProximaPartidaText\" 10\nwait 1\npeek OnlineTrofeusFA.Player4Trofeus\npeek P4Trofeu3 GameObject.active\n" +
 			"click ProximaPartidaText\nuntil \"== scene MultiPlayerMenu\" 5");

@@ -65,11 +65,7 @@ public class OlympicRaceCaptureTheFlagTests
 	[Fact]
 	public void LastPlayerLeftWinsTheMatchWithThreeTrophies()
 	{
-		PlayRun run = new PlayRun().Minigames("include to-lobby\nwait 0.1\ntype MyNameInputField \"Dani\"\nclick OkNomeText\nwait 0.5\n" +
-			"peer host FightArenaMiniGames \"Sala do Bob\" comment=CAF players=3/4\nclick BuscarButton\nwait 10.5\nclick JoinButton\nwait 0.2\n" +
-			"peer rpc MultiplayerManager NumberOfConnectedPlayers 4\npeer rpc MultiplayerManager MyOnlineNameP1 \"Bob\"\n" +
-			"peer rpc MultiplayerManager SendMiniGameText \"Capture Flag\"\npeer rpc MultiplayerManager SendMapNumber 1\n" +
-			"call MultiplayerManager CallReady\npeer rpc MultiplayerManager CallStartGame true\nuntil \"== scene CaptureTheFlagRound0\"\n" +
+		PlayRun run = new PlayRun().Minigames(PlayRun.Player4Joins("Dani", "CAF", "Capture Flag") + "until \"== scene CaptureTheFlagRound0\"\n" +
 			"peer 1 instantiate FlagBase 0,-0.58,0\npeer 1 instantiate PlayerP1 9,0.64,0\npeer 2 instantiate PlayerP2 -9,0.64,0\n" +
 			"peer 3 instantiate PlayerP3 0,0.64,-9\nwait 10\n" +
 			"peer rpc TimeRound CheckRoundStartNow true\npeer close\nuntil \"ProximaPartidaText\" 8\n" +

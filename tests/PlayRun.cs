@@ -46,6 +46,17 @@ public class PlayRun
 		return Run(steps, "FAOBBDownload", "UNITY_DATA_PATH=/mnt/obb/main.6.com.FightArenaMiniGames.FightArenaMiniGames2.obb");
 	}
 
+	// Steps: NAME, on the minigames front end, joins Bob's room of the minigame COMMENT (shown as
+	// MINIGAME, three players in) as player 4, readies, and Bob starts the match.
+	public static string Player4Joins(string name, string comment, string miniGame)
+	{
+		return "include to-lobby\nwait 0.1\ntype MyNameInputField \"" + name + "\"\nclick OkNomeText\nwait 0.5\n" +
+			"peer host FightArenaMiniGames \"Sala do Bob\" comment=" + comment + " players=3/4\nclick BuscarButton\nwait 10.5\nclick JoinButton\nwait 0.2\n" +
+			"peer rpc MultiplayerManager NumberOfConnectedPlayers 4\npeer rpc MultiplayerManager MyOnlineNameP1 \"Bob\"\n" +
+			"peer rpc MultiplayerManager SendMiniGameText \"" + miniGame + "\"\npeer rpc MultiplayerManager SendMapNumber 1\nwait 0.5\n" +
+			"call MultiplayerManager CallReady\nwait 0.1\npeer rpc MultiplayerManager CallStartGame true\n";
+	}
+
 	public bool Has(string text) { return Lines.Any(l => l.Contains(text) && !l.StartsWith("> ")); }
 	public int Index(string text) { return Lines.FindIndex(l => l.Contains(text) && !l.StartsWith("> ")); }
 
