@@ -185,28 +185,19 @@ namespace UnityEngine
 			return NetworkConnectionError.NoError;
 		}
 
-		public static NetworkConnectionError Connect(string ip, int port) { return Connect(new[] { ip }, port, ""); }
+		public static NetworkConnectionError Connect(string ip, int port) { return Connect(new HostData { ip = new[] { ip }, port = port }, "", Hosts.Resolve(ip) != null); }
 		public static NetworkConnectionError Connect(HostData host) { return Connect(host, ""); }
-		public static NetworkConnectionError Connect(HostData host, string password)
+		public static NetworkConnectionError Connect(HostData host, string password) { return Connect(host, password, false); }
+		// A host the master server lists (or one the Hosts setting maps) takes the connection.
+		static NetworkConnectionError Connect(HostData host, string password, bool mapped)
 		{
 			if (server || client) return NetworkConnectionError.AlreadyConnectedToServer;
-			Engine.Log("== net connect to " + host.gameName + " (" + string.Join(",", host.ip) + ":" + host.port + ")");
+			string address = string.Join(",", host.ip) + ":" + host.port;
+			Engine.Log("== net connect to " + (host.gameName == "" ? address : host.gameName + " (" + address + ")"));
 			HostData known = MasterServer.Known(host);
-			NetworkConnectionError error = known == null ? NetworkConnectionError.ConnectionFailed
+			NetworkConnectionError error = known == null ? (mapped ? NetworkConnectionError.NoError : NetworkConnectionError.ConnectionFailed)
 				: known.password != "" && known.password != (password ?? "") ? NetworkConnectionError.InvalidPassword
 				: known.connectedPlayers >= known.playerLimit && known.playerLimit > 0 ? NetworkConnectionError.TooManyConnectedPlayers
-				: NetworkConnectionError.NoError;
-			Engine.Later(() => Connected(error, known == null ? 1 : Math.Max(1, known.connectedPlayers)));
-			return NetworkConnectionError.NoError;
-		}
-		static NetworkConnectionError Connect(string[] ips, int port, string password)
-		{
-			if (server || client) return NetworkConnectionError.AlreadyConnectedToServer;
-			Engine.Log("== net connect to " + string.Join(",", ips) + ":" + port);
-			HostData known = MasterServer.Known(new HostData { ip = ips, port = port });
-			bool reachable = known != null || ips.Any(ip => Hosts.Resolve(ip) != null);
-			NetworkConnectionError error = !reachable ? NetworkConnectionError.ConnectionFailed
-				: known != null && known.password != "" && known.password != (password ?? "") ? NetworkConnectionError.InvalidPassword
 				: NetworkConnectionError.NoError;
 			Engine.Later(() => Connected(error, known == null ? 1 : Math.Max(1, known.connectedPlayers)));
 			return NetworkConnectionError.NoError;
