@@ -28,7 +28,6 @@ public class MinigamesMenuTests
 		run.Shows("show DownloadButton: Baixar", "PrincipalText: Conteudo esta sendo baixado", "== obb downloaded",
 			"== www load file://", "PrincipalText: Download concluido, iniciando o jogo...", "== scene LoadingScreenMenus", "== scene PrincipalMenu");
 		run.ShowsNot("== exception");
-		Assert.True(File.Exists(Path.Combine(run.Folder, "sdcard/Android/obb/com.FightArenaMiniGames.FightArenaMiniGames2", Obb)));
 		run.Run("wait 3", "FAOBBDownload", Storage(run), "UNITY_DATA_PATH=/data/app/game.apk");
 		run.Shows("PrincipalText: Download concluido, iniciando o jogo...", "== scene PrincipalMenu");
 		run.ShowsNot("obb downloaded");

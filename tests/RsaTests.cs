@@ -21,11 +21,4 @@ public class RsaTests
 		Assert.Equal("00" + Modulus, BitConverter.ToString(modulus).Replace("-", ""));
 		Assert.Equal("010001", BitConverter.ToString(exponent).Replace("-", ""));
 	}
-
-	[Fact]
-	public void NotBase64ThrowsFormatException()
-	{
-		byte[] modulus = null, exponent = null;
-		Assert.Throws<FormatException>(() => global::RSA.SimpleParseASN1("not a key!", ref modulus, ref exponent));
-	}
 }

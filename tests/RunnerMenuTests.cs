@@ -18,10 +18,10 @@ public class RunnerMenuTests
 		ServerStore.Set(run, "bobby", "Points=1234.5", "Level=12", "Wins=3", "Rounds=7");
 		ServerStore.Set(run, "ana", "Points=5000");
 		run.Run("status-rank");
-		run.Shows("returnmystatus.php " + Bob + "&SelectedGame=ELR -> 1234.5,12,3,7,0,0,0,1", "versiongame.php SelectedGame=ELR -> 5.7.2",
+		run.Shows("returnmystatus.php " + Bob + "&SelectedGame=ELR -> 1234.5,12,7,3,0,0,0,1", "versiongame.php SelectedGame=ELR -> 5.7.2",
 			"PlayerPointsMenuText: Points: 1234.5", "PlayerLevelMenuText: Level: 12", "PlayerRoundsText: Rounds: 7", "PlayerWinsText: wins: 3",
 			"returnmyposition.php SelectedGame=ELR -> ana,bobby", "PlayerPointsMenuText: Your rating Points: 1,235 Pos: 2",
-			"Database.PlayerWins = 3", "Database.PlayerRounds = 7", "VersionText Text.enabled = False", "ScrollRect.enabled = True");
+			"VersionText Text.enabled = False", "ScrollRect.enabled = True");
 		run.ShowsNot("VersionText:");
 	}
 

@@ -334,17 +334,17 @@ public class Database : MonoBehaviour {
 			   	 	PlayerRounds = int.Parse(PlayerStatus[3]);
 					if(SelectedLanguage == 0)PlayerPointsMenuText.text = "Pontos: " + PlayerStatus[0].ToString();
 					if(SelectedLanguage == 0)PlayerLevelMenuText.text = "Nivel: " + PlayerStatus[1].ToString();
-					if(SelectedLanguage == 0)PlayerRoundsText.text = "Partidas: " + PlayerStatus[3].ToString();
-					if(SelectedLanguage == 0)PlayerWinsText.text = "Vitorias: " + PlayerStatus[2].ToString();
+					if(SelectedLanguage == 0)PlayerRoundsText.text = "Partidas: " + PlayerStatus[2].ToString();
+					if(SelectedLanguage == 0)PlayerWinsText.text = "Vitorias: " + PlayerStatus[3].ToString();
 					if(SelectedLanguage == 1)PlayerPointsMenuText.text = "Points: " + PlayerStatus[0].ToString();
 					if(SelectedLanguage == 1)PlayerLevelMenuText.text = "Level: " + PlayerStatus[1].ToString();
-					if(SelectedLanguage == 1)PlayerRoundsText.text = "Rounds: " + PlayerStatus[3].ToString();
-					if(SelectedLanguage == 1)PlayerWinsText.text = "wins: " + PlayerStatus[2].ToString();
+					if(SelectedLanguage == 1)PlayerRoundsText.text = "Rounds: " + PlayerStatus[2].ToString();
+					if(SelectedLanguage == 1)PlayerWinsText.text = "wins: " + PlayerStatus[3].ToString();
 
 					if(SelectedLanguage == 2)PlayerPointsMenuText.text = "Puntos: " + PlayerStatus[0].ToString();
 					if(SelectedLanguage == 2)PlayerLevelMenuText.text = "Nivel: " + PlayerStatus[1].ToString();
-					if(SelectedLanguage == 2)PlayerRoundsText.text = "Juegos: " + PlayerStatus[3].ToString();
-					if(SelectedLanguage == 2)PlayerWinsText.text = "Triunfos: " + PlayerStatus[2].ToString();
+					if(SelectedLanguage == 2)PlayerRoundsText.text = "Juegos: " + PlayerStatus[2].ToString();
+					if(SelectedLanguage == 2)PlayerWinsText.text = "Triunfos: " + PlayerStatus[3].ToString();
 
 					SpecialKit1 = int.Parse(PlayerStatus[4]);
 					SpecialKit2 = int.Parse(PlayerStatus[5]);

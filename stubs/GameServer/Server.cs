@@ -82,11 +82,12 @@ namespace GameServer
 			return a.Code + "," + a.User;
 		}
 
+		// The status in the code's order elsewhere (the ranking rows, the score upload): rounds before wins.
 		static string MyStatus(Dictionary<string, string> f)
 		{
 			Account a = SignedIn(f);
 			if (a == null) return Invalid;
-			return string.Join(",", new object[] { a.Points, a.Level, a.Wins, a.Rounds, a.Special1, a.Special2, a.Special3, a.Active ? 1 : 0 }
+			return string.Join(",", new object[] { a.Points, a.Level, a.Rounds, a.Wins, a.Special1, a.Special2, a.Special3, a.Active ? 1 : 0 }
 				.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)).ToArray());
 		}
 

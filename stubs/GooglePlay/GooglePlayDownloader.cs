@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class GooglePlayDownloader
 {
-	const string Package = "com.FightArenaMiniGames.FightArenaMiniGames2";
+	const string Package = "com.example.minigames"; // a neutral package name: the game reads only the paths given
 	const int Version = 6;
 
 	public static bool RunningOnAndroid() { return true; }
