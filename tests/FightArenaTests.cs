@@ -88,6 +88,18 @@ public class FightArenaTests
 		run.ShowsNot("TimeText: 00:00");
 	}
 
+	// B21: a drawn round after a won one gave the last winner another trophy (his win flag stayed
+	// set), and a second match started at the first one's trophies, so it never came to 3.
+	[Fact]
+	public void ADrawGivesNoTrophyAndANewMatchStartsAtNone()
+	{
+		PlayRun run = new PlayRun().Minigames("fight-arena-draw");
+		run.Shows("Player2WinText: Bob Venceu!", "Player2Trofeus = 1", "== scene FightArenaRound0", "Empate.active = True", "Player1Trofeus = 0", "Player2Trofeus = 1");
+		run = new PlayRun().Minigames("fight-arena-two-matches");
+		run.Shows("Player2Trofeus = 3", "== scene MultiPlayerMenu", "== scene FightArenaRound0", "Player2Trofeus = 1", "Player2Trofeus = 2",
+			"ProximaPartidaText: Continuar", "Player2Trofeus = 3", "== scene MultiPlayerMenu");
+	}
+
 	// B8: Davi's third trophy did not end the match (Player1Trofeus was tested twice and
 	// Player4Trofeus never). At the end the host waits for the others to leave, then goes back to
 	// the lobby. B7: a player left alone wins the match (3 trophies), but player 4 was given 4.

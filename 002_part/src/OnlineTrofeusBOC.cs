@@ -6,8 +6,7 @@ using UnityScript.Lang;
 public class OnlineTrofeusBOC : MonoBehaviour
 {
     /// <summary>
-    /// Each flag is read when this screen starts. A flag that is still true when the screen starts
-    /// again adds another trophy.
+    /// Each flag is read when this screen starts, and cleared once the round's results are over.
     /// </summary>
     [System.NonSerialized] public static bool Player1Win;
     [System.NonSerialized] public static bool Player2Win;
@@ -178,6 +177,8 @@ public class OnlineTrofeusBOC : MonoBehaviour
         yield return new WaitForSeconds(1.0f);
 
         // The buttons appear only after both pauses, about two seconds after start.
+        // The round's results are over: its win flags are cleared, so a drawn round gives nobody a trophy.
+        Player1Win = Player2Win = Player3Win = Player4Win = false;
         ButtonsFinishGO.SetActive(true);
     }
 }

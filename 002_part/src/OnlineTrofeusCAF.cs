@@ -57,6 +57,8 @@ public class OnlineTrofeusCAF : MonoBehaviour
 		MostraTrofeus(Player4Trofeus, Player4Trofeu1GO, Player4Trofeu2GO, Player4Trofeu3GO);
 
 		yield return new WaitForSeconds(1);
+		// The round's results are over: its win flags are cleared, so a drawn round gives nobody a trophy.
+		Player1Win = Player2Win = Player3Win = Player4Win = false;
 		ButtonsFinishGO.SetActive(true);
 	}
 

@@ -82,6 +82,8 @@ public class OnlineTrofeusCAW : MonoBehaviour
 		// The finish buttons appear about two seconds after the screen starts.
 		yield return new WaitForSeconds(1.0f);
 		
+		// The round's results are over: its win flags are cleared, so a drawn round gives nobody a trophy.
+		Player1Win = Player2Win = false;
 		ButtonsFinishGO.SetActive(true);
 	}
 }

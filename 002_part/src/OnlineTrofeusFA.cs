@@ -27,9 +27,8 @@ public class OnlineTrofeusFA : MonoBehaviour{
 	public GameObject ButtonsFinishGO;
 	
 	/// <summary>
-	/// Each time this loads, every player whose win flag is set gains one trophy. Counts and flags
-	/// are static, so they carry over between rounds, and a flag still set on the next load adds
-	/// another trophy.
+	/// Each time this loads, every player whose win flag is set gains one trophy. Counts are static,
+	/// so they carry over between rounds; the flags are cleared once the round's results are over.
 	/// </summary>
 	public IEnumerator Start () 
 	{
@@ -167,6 +166,8 @@ public class OnlineTrofeusFA : MonoBehaviour{
 		// final counts.
 		yield return new WaitForSeconds(1);
 
+		// The round's results are over: its win flags are cleared, so a drawn round gives nobody a trophy.
+		Player1Win = Player2Win = Player3Win = Player4Win = false;
 		ButtonsFinishGO.SetActive(true);
 	}
 }

@@ -193,6 +193,8 @@ public class OnlineTrofeusSOC : MonoBehaviour
 		}
 		// The finish buttons appear only after the trophies have shown for a second.
 		yield return (object)new WaitForSeconds(1f);
+		// The round's results are over: its win flags are cleared, so a drawn round gives nobody a trophy.
+		Player1Win = Player2Win = Player3Win = Player4Win = false;
 		ButtonsFinishGO.SetActive(true);
 	}
 }

@@ -80,6 +80,22 @@ public class SetDefaultStaticbools: MonoBehaviour {
 
         OnlineTimeRoundOLY.Restart = false;
 
+        // Trophy counts and win flags: a new match starts at 0 trophies with no win flag set.
+        OnlineTrofeusFA.Player1Trofeus = OnlineTrofeusFA.Player2Trofeus = OnlineTrofeusFA.Player3Trofeus = OnlineTrofeusFA.Player4Trofeus = 0;
+        OnlineTrofeusFA.Player1Win = OnlineTrofeusFA.Player2Win = OnlineTrofeusFA.Player3Win = OnlineTrofeusFA.Player4Win = false;
+        OnlineTrofeusDAB.Player1Trofeus = OnlineTrofeusDAB.Player2Trofeus = 0;
+        OnlineTrofeusDAB.Player1Win = OnlineTrofeusDAB.Player2Win = false;
+        OnlineTrofeusCAF.Player1Trofeus = OnlineTrofeusCAF.Player2Trofeus = OnlineTrofeusCAF.Player3Trofeus = OnlineTrofeusCAF.Player4Trofeus = 0;
+        OnlineTrofeusCAF.Player1Win = OnlineTrofeusCAF.Player2Win = OnlineTrofeusCAF.Player3Win = OnlineTrofeusCAF.Player4Win = false;
+        OnlineTrofeusOLY.Player1Trofeus = OnlineTrofeusOLY.Player2Trofeus = OnlineTrofeusOLY.Player3Trofeus = OnlineTrofeusOLY.Player4Trofeus = 0;
+        OnlineTrofeusOLY.Player1Win = OnlineTrofeusOLY.Player2Win = OnlineTrofeusOLY.Player3Win = OnlineTrofeusOLY.Player4Win = false;
+        OnlineTrofeusCAW.Player1Trofeus = OnlineTrofeusCAW.Player2Trofeus = 0;
+        OnlineTrofeusCAW.Player1Win = OnlineTrofeusCAW.Player2Win = false;
+        OnlineTrofeusBOC.Player1Trofeus = OnlineTrofeusBOC.Player2Trofeus = OnlineTrofeusBOC.Player3Trofeus = OnlineTrofeusBOC.Player4Trofeus = 0;
+        OnlineTrofeusBOC.Player1Win = OnlineTrofeusBOC.Player2Win = OnlineTrofeusBOC.Player3Win = OnlineTrofeusBOC.Player4Win = false;
+        OnlineTrofeusSOC.Player1Trofeus = OnlineTrofeusSOC.Player2Trofeus = OnlineTrofeusSOC.Player3Trofeus = OnlineTrofeusSOC.Player4Trofeus = 0;
+        OnlineTrofeusSOC.Player1Win = OnlineTrofeusSOC.Player2Win = OnlineTrofeusSOC.Player3Win = OnlineTrofeusSOC.Player4Win = false;
+
         // Pause and menu-exit requests are cleared so a request made in the previous scene does
         // not fire again at load.
         PauseGame.SairDoJogo = false;
