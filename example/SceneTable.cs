@@ -13,6 +13,7 @@
 // Values: numbers, true/false, enum names, "quoted text", x,y,z vectors, r,g,b,a colours, a path
 // or prefab name for an object or component, a name for a clip/mesh/texture, a|b|c for arrays,
 // null for a field the scene leaves empty. Other fields get blank placeholders (see Engine).
+// PATH:Type names the object's component of that type (a view's observed=Round:OnlineTimeRoundFA).
 // The files are read in name order, and an object's components are added in the order read, which
 // is the order its scripts start in (AllPlayers.txt comes first: ControlScriptsPn start first).
 using System;
@@ -266,11 +267,13 @@ namespace Play
 			if (type.IsEnum) return Enum.Parse(type, text);
 			if (typeof(GameObject) == type || typeof(Component).IsAssignableFrom(type))
 			{
-				GameObject go = Lookup(text);
-				if (go == null) throw new FormatException(where + ": no object or prefab " + text);
+				string[] named = text.Split(':');
+				GameObject go = Lookup(named[0]);
+				if (go == null) throw new FormatException(where + ": no object or prefab " + named[0]);
 				if (type == typeof(GameObject)) return go;
+				if (named.Length > 1) type = Engine.FindType(named[1]) ?? throw new FormatException(where + ": no component type " + named[1]);
 				Component c = go.GetComponent(type);
-				if (c == null) throw new FormatException(where + ": " + text + " has no " + type.Name);
+				if (c == null) throw new FormatException(where + ": " + named[0] + " has no " + type.Name);
 				return c;
 			}
 			if (typeof(Object).IsAssignableFrom(type))

@@ -11,9 +11,12 @@
 //   accel X Y Z                 the device's tilt
 //   trigger OBJ OTHER [exit]    OnTriggerEnter (OnTriggerExit) on OBJ's scripts with OTHER's collider;
 //                               till the exit, a ray may hit either (see Physics.Raycast)
-//   peer join | peer leave N | peer close
+//   peer join [password=P] | peer leave N | peer close   (a wrong password or a full room refuses the join)
 //   peer [N] rpc OBJ Method [args]            an RPC from player N (default 1) on OBJ's view
+//   peer [N] state OBJ VALUES                 player N's state of OBJ's view: its observed script reads
+//                                             the values, in the order and types it writes them
 //   peer instantiate PREFAB [x,y,z] [N]       player N's Network.Instantiate
+//   peer ... ; peer ...                       several peer actions in one network update (one frame)
 //   peer host TYPE "NAME" [comment=C] [players=1/4] [password=P] [ip=A]   a room the master server lists
 //   include NAME                the steps of example/steps/NAME.txt, here
 //   show                        print the texts on screen
@@ -177,15 +180,28 @@ namespace Play
 
 		void Peer(List<string> t)
 		{
+			// Actions joined by "; peer" arrive in one network update: one frame runs, after the last.
+			int cut = t.IndexOf(";");
+			if (cut >= 0 && cut + 1 < t.Count && t[cut + 1] == "peer")
+			{
+				Peer(t.Take(cut).ToList(), false);
+				Peer(t.Skip(cut + 2).ToList());
+				return;
+			}
+			Peer(t, true);
+		}
+		void Peer(List<string> t, bool frame)
+		{
 			int sender = 1;
 			if (t.Count > 0 && int.TryParse(t[0], out sender)) t = t.Skip(1).ToList(); else sender = 1;
 			CultureInfo inv = CultureInfo.InvariantCulture;
 			switch (t[0])
 			{
-				case "join": Network.PeerJoins(); break;
+				case "join": Network.PeerJoins(t.Count > 1 && t[1].StartsWith("password=") ? t[1].Substring(9) : null); break;
 				case "leave": Network.PeerLeaves(int.Parse(t[1])); break;
 				case "close": Network.ServerCloses(); break;
 				case "rpc": Network.PeerRpc(Object(t[1]), t[2], t.Skip(3).ToArray(), sender); break;
+				case "state": Network.PeerState(Object(t[1]), t.Skip(2).ToArray(), sender); break;
 				case "instantiate":
 					{
 						GameObject prefab = Program.Table.Prefab(t[1]);
@@ -209,7 +225,7 @@ namespace Play
 					}
 				default: throw new FormatException("unknown peer step " + t[0]);
 			}
-			Frame();
+			if (frame) Frame();
 		}
 	}
 }

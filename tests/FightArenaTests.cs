@@ -70,6 +70,17 @@ public class FightArenaTests
 		Assert.Equal(1, run.Lines.FindAll(l => l.Contains("Venceu!")).Count);
 	}
 
+	// On a joining machine the round clock is the host's (OnlineTimeRoundFA's state, from player 0):
+	// the round starts, shows the host's time and ends at the host's 0.
+	[Fact]
+	public void OnAJoiningMachineTheClockFollowsTheHostsToTheEnd()
+	{
+		PlayRun run = new PlayRun().Minigames("fight-arena-clock-client");
+		run.Shows("== scene FightArenaRound0", "TimeText: 02:00", "RoundStartNow = True", "TimeText: 01:15", "TimeText: 00:00",
+			"ProximaPartidaText: Aguarde");
+		run.ShowsNot("== step error");
+	}
+
 	// The last player standing wins before time 0 (the dead are gone some seconds after falling).
 	// B10: a dying Carla or Davi stopped Bob (Player2Movement.IsDead) and all of them marked Ana dead.
 	[Fact]

@@ -399,7 +399,8 @@ namespace UnityEngine
 			for (Type t = from.GetType(); t != null && t != typeof(Object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (internalFields.Contains(f.Name)) continue;
+					// As Unity's Instantiate, a [NonSerialized] field is not copied: the copy keeps its own.
+					if (internalFields.Contains(f.Name) || f.IsNotSerialized) continue;
 					object v = f.GetValue(from);
 					if (v is Object) { Object m; if (map.TryGetValue((Object)v, out m)) v = m; }
 					else if (v is Array && typeof(Object).IsAssignableFrom(v.GetType().GetElementType()))
@@ -535,6 +536,7 @@ namespace UnityEngine
 			Phase("Update");
 			ResumeCoroutines();
 			Phase("LateUpdate");
+			Network.Tick();
 			Phase("OnGUI");
 			PrintTexts();
 			foreach (KeyValuePair<Object, double> d in pendingDestroy.ToArray())

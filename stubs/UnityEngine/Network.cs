@@ -2,7 +2,7 @@
 // BitStream): an in-process model of one player's machine. No socket is opened and no address in
 // the code is contacted; the hosts the code names are looked up in the Hosts setting. The start
 // program's step file plays the other players through the Peer* methods: a peer joins or leaves,
-// its RPCs and instantiations arrive, a host is announced and this machine connects to it.
+// its RPCs, instantiations and state arrive, a host is announced and this machine connects to it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -56,12 +56,34 @@ namespace UnityEngine
 		public NetworkView networkView;
 	}
 
+	// A view's state: a writing stream takes the values the owner's script writes; a reading one
+	// hands out another player's values (text from the step file) in the order the script reads them.
 	public class BitStream
 	{
+		internal readonly List<object> written = new List<object>();
+		readonly string[] values;
+		internal int read;
+		internal BitStream() { isWriting = true; }
+		internal BitStream(string[] values) { this.values = values; }
+
 		public bool isWriting { get; internal set; }
-		public void Serialize(ref Vector3 v) { }
-		public void Serialize(ref Quaternion q) { }
-		public void Serialize(ref float f) { }
+		public void Serialize(ref Vector3 v) { Pass(ref v); }
+		public void Serialize(ref Quaternion q) { Pass(ref q); }
+		public void Serialize(ref float f) { Pass(ref f); }
+		// A read past the values given leaves the script's value as it is (counted, and told).
+		void Pass<T>(ref T v)
+		{
+			if (isWriting) written.Add(v);
+			else if (read++ < values.Length) v = (T)Network.Parse(values[read - 1], typeof(T));
+		}
+		// A value as the step file gives it (a rotation as its Euler angles).
+		internal static string Text(object v)
+		{
+			CultureInfo inv = CultureInfo.InvariantCulture;
+			if (v is Quaternion) v = ((Quaternion)v).eulerAngles;
+			if (v is Vector3) { Vector3 p = (Vector3)v; return Text(p.x) + "," + Text(p.y) + "," + Text(p.z); }
+			return ((float)v).ToString("0.###", inv);
+		}
 	}
 
 	public class NetworkView : Behaviour
@@ -69,10 +91,15 @@ namespace UnityEngine
 		static int nextId = 1;
 		bool hasId;
 		NetworkViewID id;
-		// The last line printed for each RPC name, so that an RPC repeated every frame prints once.
-		readonly Dictionary<string, string> lastSent = new Dictionary<string, string>();
+		// The last line printed for each RPC name, so that an RPC repeated every frame prints once;
+		// each object's own (an instantiated copy starts with none).
+		[NonSerialized] readonly Dictionary<string, string> lastSent = new Dictionary<string, string>();
+		[NonSerialized] bool stateShown;
 
 		public NetworkStateSynchronization stateSynchronization = NetworkStateSynchronization.ReliableDeltaCompressed;
+		// The component whose state the view syncs; the scene table sets it (unset: none). Only a
+		// script is synced (its OnSerializeNetworkView), not a Transform or Rigidbody.
+		public Component observed;
 
 		// Views placed in a scene belong to the server (player 0), as in Unity.
 		public NetworkViewID viewID
@@ -106,6 +133,24 @@ namespace UnityEngine
 				lastSent[name] = line;
 			}
 			if (here) Deliver(name, args, Network.player);
+		}
+
+		// Calls the observed script's OnSerializeNetworkView with the stream.
+		internal void Serialize(BitStream stream, NetworkPlayer sender)
+		{
+			Engine.Call((MonoBehaviour)observed, "OnSerializeNetworkView", stream, new NetworkMessageInfo { sender = sender, networkView = this, timestamp = Engine.Now });
+		}
+		internal MonoBehaviour Script { get { MonoBehaviour s = observed as MonoBehaviour; return s != null && !s.destroyed ? s : null; } }
+		// The owner's state is written each network tick; the first values written are printed, in
+		// the form of a peer state step.
+		internal void SendState()
+		{
+			if (!isMine || stateSynchronization == NetworkStateSynchronization.Off || Script == null || !Script.started) return;
+			BitStream stream = new BitStream();
+			Serialize(stream, Network.player);
+			if (stateShown || stream.written.Count == 0) return;
+			stateShown = true;
+			Engine.Log("== net state of " + gameObject.name + " (" + Script.GetType().Name + "): " + string.Join(" ", stream.written.Select(BitStream.Text).ToArray()));
 		}
 
 		// Runs the [RPC] method on the scripts of this view's object.
@@ -273,15 +318,36 @@ namespace UnityEngine
 		}
 		public static void RemoveRPCs(NetworkPlayer owner) { }
 
-		// ---- the other players, played by the start program's step file ----
-		// A player joins this machine's server; returns its player number.
-		public static NetworkPlayer PeerJoins()
+		// Each network tick (Unity's default send rate, 15 a second), with another player connected,
+		// the views owned here write their observed script's state (it goes nowhere: the other
+		// machines are the step file's).
+		const int SendRate = 15;
+		static int lastTick = -1;
+		internal static void Tick()
 		{
+			int tick = (int)Math.Floor(Engine.Now * SendRate + 1e-6);
+			if (tick == lastTick) return;
+			lastTick = tick;
+			if ((!server && !client) || peers.Count == 0) return;
+			foreach (NetworkView v in Object.FindObjectsOfType(typeof(NetworkView)).Cast<NetworkView>()) v.SendState();
+		}
+
+		// ---- the other players, played by the start program's step file ----
+		// A player joins this machine's server, with the password given. As in Unity, a wrong
+		// password or a full server refuses it: the server sees nothing.
+		public static void PeerJoins(string password)
+		{
+			NetworkConnectionError refused = (incomingPassword ?? "") != "" && password != incomingPassword ? NetworkConnectionError.InvalidPassword
+				: peers.Count >= maxConnections ? NetworkConnectionError.TooManyConnectedPlayers : NetworkConnectionError.NoError;
+			if (refused != NetworkConnectionError.NoError)
+			{
+				Engine.Log("== net refused a player: " + refused);
+				return;
+			}
 			NetworkPlayer p = new NetworkPlayer(nextPeer++);
 			peers.Add(p);
 			Engine.Log("== net player " + p + " connected");
 			Engine.Broadcast("OnPlayerConnected", p);
-			return p;
 		}
 		public static void PeerLeaves(int index)
 		{
@@ -310,6 +376,22 @@ namespace UnityEngine
 			object[] values = new object[args.Length];
 			for (int i = 0; i < args.Length && i < ps.Length; i++) values[i] = Parse(args[i], ps[i].ParameterType);
 			view.Deliver(name, values, new NetworkPlayer(sender));
+		}
+		// Another player's state arrives on the object's view: its observed script reads the values
+		// (text, converted to the types it reads), as the view's owner wrote them.
+		public static void PeerState(GameObject go, string[] values, int sender)
+		{
+			NetworkView view = go.GetComponents<NetworkView>().FirstOrDefault(v => v.Script != null && v.stateSynchronization != NetworkStateSynchronization.Off);
+			if (view == null) { Engine.Log("== error: " + go.name + " has no NetworkView that syncs a script's state"); return; }
+			if (view.isMine || view.owner.index != sender)
+			{
+				Engine.Log("== error: the view of " + go.name + " is " + (view.isMine ? "this machine's" : "player " + view.owner + "'s") + ", not player " + sender + "'s");
+				return;
+			}
+			BitStream stream = new BitStream(values);
+			view.Serialize(stream, new NetworkPlayer(sender));
+			if (stream.read != values.Length)
+				Engine.Log("== error: " + view.Script.GetType().Name + " on " + go.name + " reads " + stream.read + " values, the step gave " + values.Length);
 		}
 		public static GameObject PeerInstantiate(GameObject prefab, Vector3 position, Quaternion rotation, int owner)
 		{
