@@ -18,6 +18,7 @@
 //   include NAME                the steps of example/steps/NAME.txt, here
 //   show                        print the texts on screen
 //   peek Class.Field | peek OBJ Component.Field    print a script's value or property (for checks)
+// OBJ[N], for an OBJ of several active objects (a list's rows share one name): the Nth of them.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -120,7 +121,7 @@ namespace Play
 			Type type = Type.GetType(member[0] + ", Game") ?? Engine.FindType(member[0]);
 			if (t.Count > 2)
 			{
-				GameObject go = Engine.FindAny(t[1]);
+				GameObject go = Nth(t[1]) ?? Engine.FindAny(t[1]);
 				if (go == null) throw new ArgumentException("no object " + t[1]);
 				if (member[0] == "GameObject") { Engine.Log("== peek " + t[1] + ".active = " + go.activeSelf); return; }
 				target = go.GetComponent(type);
@@ -136,10 +137,19 @@ namespace Play
 
 		static GameObject Object(string name)
 		{
-			GameObject go = Engine.Find(name);
+			GameObject go = Nth(name) ?? Engine.Find(name);
 			if (go == null) throw new ArgumentException("no active object " + name);
 			return go;
 		}
+		// NAME[N]: the Nth active object that NAME (a name or the end of a path) names, in scene order.
+		static GameObject Nth(string name)
+		{
+			int open = name.LastIndexOf('['), n;
+			if (open < 0 || !name.EndsWith("]") || !int.TryParse(name.Substring(open + 1, name.Length - open - 2), out n)) return null;
+			string path = "/" + name.Substring(0, open).TrimStart('/');
+			return Engine.AllObjects().Where(g => g.activeInHierarchy && PathOf(g).EndsWith(path)).Skip(n - 1).FirstOrDefault();
+		}
+		static string PathOf(GameObject g) { return (g.transform.parent == null ? "" : PathOf(g.transform.parent.gameObject)) + "/" + g.name; }
 		static T Component<T>(string name) where T : Component
 		{
 			T c = Object(name).GetComponent<T>();
