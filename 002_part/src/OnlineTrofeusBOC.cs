@@ -176,9 +176,9 @@ public class OnlineTrofeusBOC : MonoBehaviour
 
         yield return new WaitForSeconds(1.0f);
 
-        // The buttons appear only after both pauses, about two seconds after start.
         // The round's results are over: its win flags are cleared, so a drawn round gives nobody a trophy.
         Player1Win = Player2Win = Player3Win = Player4Win = false;
+        // The buttons appear only after both pauses, about two seconds after start.
         ButtonsFinishGO.SetActive(true);
     }
 }
