@@ -38,6 +38,20 @@ public class LobbyTests
 		run.ShowsNot("== exception");
 	}
 
+	// Issue 24: with three rooms listed and more, each shows once (a row is 50 units below the one
+	// before, from 90) and each row's button joins the room it names, the second with its password.
+	[Fact]
+	public void EachListedRoomShowsOnceAndItsRowJoinsIt()
+	{
+		PlayRun run = new PlayRun().Minigames("join-third-room");
+		run.Shows("RoomName(Clone)[1] Text.text = \"Arena do Caio\"", "RoomName(Clone)[2] Text.text = \"Ponte da Duda\"",
+			"RoomName(Clone)[3] Text.text = \"Bandeira do Edu\"", "ServerPosition = -60", "== net connect to Bandeira do Edu");
+		string steps = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "steps", "join-third-room.txt"));
+		run = new PlayRun().Minigames(steps.Replace("click BuscarButton", "peer 4 host FightArenaMiniGames \"Canhao do Gil\" comment=CAW players=3/4\nclick BuscarButton")
+			.Replace("click JoinButton[3]", "type SearchRoomInputPassword \"ponte\"\nclick JoinButton[2]"));
+		run.Shows("RoomName(Clone): Canhao do Gil", "ServerPosition = -110", "== net connect to Ponte da Duda", "== net connected as player 1");
+	}
+
 	[Fact]
 	public void HostStartsWhenTheOthersAreReadyAndTheRoundLoads()
 	{

@@ -1155,10 +1155,9 @@ public class EVMEVEXMultiplayerManager : MonoBehaviour
 			ServerPosition = ServerNewPositon;
  
 			yield return new WaitForSeconds(0.1f);
-			// Cleared after each entry, so OnGUI may start another spawn while this one runs.
-			CallMyCoroutineOneTime = false;
 			i++;
 		}
+		CallMyCoroutineOneTime = false;
 	} 
 	 
 	public virtual void CancelReturnToMenu(){
