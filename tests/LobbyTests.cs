@@ -77,7 +77,8 @@ public class LobbyTests
 	public void BomberChallengeRoomHasTheProfilePanel()
 	{
 		PlayRun run = new PlayRun().Minigames("start-bomber-challenge");
-		run.Shows("== master registered FightArenaMiniGames \"Sala da Ana\" BOC", "BomberChallengeMenuToggle.Perfil2 = True",
+		run.Shows("== master registered FightArenaMiniGames \"Sala da Ana\" BOC", "BomberChallengeMenuToggle.Perfil3 = True",
+			"BomberChallengeMenuToggle.Perfil2 = True",
 			"== scene LoadingScreen6", "== scene BomberChallengeRound0");
 	}
 

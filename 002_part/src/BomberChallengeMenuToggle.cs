@@ -42,7 +42,7 @@ public class BomberChallengeMenuToggle : MonoBehaviour
 		// The checks run in order 1, 2, 3. A toggle found on switches the other two off, and a
 		// later block overwrites the texture an earlier one set.
 		bool isChecked = true;
-		if (TogglePerfil1.isOn == isChecked) {
+		if (TogglePerfil1.isOn == isChecked && !(TogglePerfil2.isOn && !Perfil2) && !(TogglePerfil3.isOn && !Perfil3)) {
 			PerfilImage.texture = Perfil1Image;
 			TogglePerfil2.isOn = false;
 			TogglePerfil3.isOn = false;
@@ -53,7 +53,7 @@ public class BomberChallengeMenuToggle : MonoBehaviour
 			TogglePerfil1.isOn = false;
 			Perfil1 = false;
 		}
-		if (TogglePerfil2.isOn == isChecked) {
+		if (TogglePerfil2.isOn == isChecked && !(TogglePerfil3.isOn && !Perfil3)) {
 			PerfilImage.texture = Perfil2Image;
 			TogglePerfil1.isOn = false;
 			TogglePerfil3.isOn = false;
