@@ -363,16 +363,14 @@ using System.Collections;
 			// Turn rate depends on state: 1.5 while running, 3 at a walk of 1 or more, and 5 below
 			// that.
 			if(CanTurn)
-			if(moveJoystick.position.x!=0)
-			if(moveJoystick.position.y!=0)
+			if(moveJoystick.position.x!=0 || moveJoystick.position.y!=0)
 			if(IsRunning)
 			if(!IsDown)
 			if(EstaNoChao)
 			this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(FTurn), 1.5f * Time.deltaTime);
 			
 			if(CanTurn)
-			if(moveJoystick.position.x!=0)
-			if(moveJoystick.position.y!=0)
+			if(moveJoystick.position.x!=0 || moveJoystick.position.y!=0)
 			if(!IsRunning)
 			if(!IsDown)
 			if(!LifeP1.Respaw)
@@ -381,8 +379,7 @@ using System.Collections;
 			this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(FTurn), 3 * Time.deltaTime);
 			
 			if(CanTurn)
-			if(moveJoystick.position.x!=0)
-			if(moveJoystick.position.y!=0)
+			if(moveJoystick.position.x!=0 || moveJoystick.position.y!=0)
 			if(!IsRunning)
 			if(!IsDown)
 			if(!LifeP1.Respaw)
@@ -706,7 +703,11 @@ using System.Collections;
 	// Online Kick
 	[RPC] public virtual void OnlineKickBomb ()
 	{
-		 Bombs2[i2].GetComponent<Rigidbody>().velocity = RayTrans.transform.forward* KickPower;
+		 // The kicked bomb is found the same way as on the owner, by the ray in front of the player.
+		 if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.55f))
+		 for(i2=0; i2 < Bombs2.Length; i2++)
+		 if(Colidido.transform.gameObject == Bombs2[i2])
+		 	Bombs2[i2].GetComponent<Rigidbody>().velocity = RayTrans.transform.forward* KickPower;
 	}
 	
 	[RPC] public virtual void OnlineDeadCheck (bool NewDead)
