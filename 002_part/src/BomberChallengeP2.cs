@@ -311,9 +311,9 @@ public class BomberChallengeP2 : MonoBehaviour
 			var localRotation = new Vector3(transform.rotation.x , angle ,transform.rotation.z);
 			// The turn rate depends on state: slowest while running (1.5), faster while walking
 			// (3) and fastest near standstill (5).
-			if(CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && IsDown == false && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler( localRotation),  1.5f*Time.deltaTime);
-			if(CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning == false && IsDown == false && LifeP1.Respaw == false && Atualspeed >= 1 && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler( localRotation),  3*Time.deltaTime);
-			if(CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning == false && IsDown == false && LifeP1.Respaw == false && Atualspeed < 1 && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler( localRotation),  5*Time.deltaTime);
+			if(CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && IsDown == false && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler( localRotation),  1.5f*Time.deltaTime);
+			if(CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning == false && IsDown == false && LifeP1.Respaw == false && Atualspeed >= 1 && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler( localRotation),  3*Time.deltaTime);
+			if(CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning == false && IsDown == false && LifeP1.Respaw == false && Atualspeed < 1 && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler( localRotation),  5*Time.deltaTime);
 
 			
 			if(moveJoystick.position.x == 0 && moveJoystick.position.y == 0 && EstaNoChao) {
@@ -327,7 +327,7 @@ public class BomberChallengeP2 : MonoBehaviour
 			
 			// Acceleration is 4 per second, or 0.08 per 0.02 s tick. The 3.5 cap below is reached
 			// in about 0.9 s.
-			if(moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && KickBomb == false && CreateBomb == false) {
+			if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && KickBomb == false && CreateBomb == false) {
 				angle = Mathf.Atan2 (-moveJoystick.position.y*Time.fixedDeltaTime,moveJoystick.position.x*Time.fixedDeltaTime)*Mathf.Rad2Deg;
 				Atualspeed += 4*Time.fixedDeltaTime;
 			}
@@ -516,7 +516,12 @@ public class BomberChallengeP2 : MonoBehaviour
 
 	[RPC]
 	public virtual void OnlineKickBomb(){
-		Bombs2 [i2].GetComponent<Rigidbody>().velocity = (RayTrans.transform.forward * KickPower);
+		RaycastHit kickHit ;
+		if(Physics.Raycast (RayTrans.transform.position , RayTrans.transform.forward,out kickHit , 0.55f)){
+			for (int k = 0; k < Bombs2.Length ;k++){
+				if(kickHit.transform.gameObject == Bombs2 [k]) Bombs2 [k].GetComponent<Rigidbody>().velocity = (RayTrans.transform.forward * KickPower);
+			}
+		}
 	}
 	
 	[RPC]
