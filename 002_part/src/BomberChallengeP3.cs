@@ -259,14 +259,14 @@ public class BomberChallengeP3 : MonoBehaviour
 	if(!Dead)
 	{
 	Vector3 moveVector = new Vector3(transform.rotation.x,angle,transform.rotation.z);	
-	if(CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning &&
+	if(CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning &&
 	!IsDown && EstaNoChao)transform.rotation = Quaternion.Slerp(transform.rotation, 
 	Quaternion.Euler(moveVector), 
 	1.5f * Time.deltaTime);
-	if(CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning &&
+	if(CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning &&
 	!IsDown && !LifeP1.Respaw && Atualspeed < 1 && EstaNoChao)transform.rotation = 
 	Quaternion.Slerp(transform.rotation, Quaternion.Euler(moveVector),3* Time.deltaTime);
-	if(CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning &&
+	if(CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning &&
 	!IsDown && !LifeP1.Respaw && Atualspeed >= 1 && EstaNoChao)transform.rotation = 
 	Quaternion.Slerp(transform.rotation, Quaternion.Euler(moveVector),5* Time.deltaTime);
 	//------------Caso não tenha nada-----------------//
@@ -280,7 +280,7 @@ public class BomberChallengeP3 : MonoBehaviour
 	transform.rotation = rotation;	
 	}	
 	//---------Caso aperte o joystick--------------//	
-	if(moveJoystick.position.x != 0 || moveJoystick.position.y != 0  && EstaNoChao && 
+	if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0)  && EstaNoChao && 
 	!KickBomb && !CreateBomb)
 	{
 	angle = Mathf.Atan2
@@ -448,6 +448,9 @@ TimeLargarBomba = 0;
 [RPC] //Kickar a Bomba Online
 void OnlineKickBomb()
 {
+if(Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.55f))
+for(i2 = 0; i2 < Bombs2.Length; i2++)
+if(Colidido.transform.gameObject == Bombs2[i2])
 Bombs2[i2].GetComponent<Rigidbody>().velocity = RayTrans.transform.forward * KickPower;
 }
 
