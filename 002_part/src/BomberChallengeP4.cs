@@ -181,8 +181,6 @@ public class BomberChallengeP4 : MonoBehaviour
 								if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.55f))
 								{
 										print(Colidido.transform.gameObject);
-										// i2 stays a field because the kick call to others reads
-										// Bombs2[i2] on the receiving side.
 										for (i2 = 0; i2 < Bombs2.Length; i2++)
 										{
 												if (Colidido.transform.gameObject == Bombs2[i2])
@@ -270,15 +268,15 @@ public class BomberChallengeP4 : MonoBehaviour
                 						// Turning is faster the slower the character moves: 1.5
                 						// per second when running, 3 at speed 1.5 or more, 5 below
                 						// speed 1.
-                						if(CanTurn == true && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning == true
+                						if(CanTurn == true && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning == true
                    							 && IsDown == false && EstaNoChao == true)
                     						transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(EulerString), 1.5f * Time.deltaTime);
                         
-                						if(CanTurn == true && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning == false
+                						if(CanTurn == true && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning == false
                    							 && IsDown == false && LifeP1.Respaw == false && Atualspeed >= 1 && EstaNoChao == true)
                     						transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(EulerString), 3 * Time.deltaTime);
                 
-                						if(CanTurn == true && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning == false
+                						if(CanTurn == true && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning == false
                    							 && IsDown == false && LifeP1.Respaw == false && Atualspeed < 1 && EstaNoChao == true)
                     						transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(EulerString), 5 * Time.deltaTime);
                 
@@ -292,10 +290,10 @@ public class BomberChallengeP4 : MonoBehaviour
                 						}
                 
 						
-										// The && binds tighter than ||, so any nonzero x turns and
-										// speeds up the character, and the ground, kick and bomb
-										// checks only apply when x is zero.
-										if(moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao == true && KickBomb == false && CreateBomb == false)
+										// Any stick movement turns and speeds up the character,
+										// but only on the ground and while not kicking or
+										// creating a bomb.
+										if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao == true && KickBomb == false && CreateBomb == false)
 										{
 												// Both joystick axes are scaled by the same step, so
 												// the step cancels in Atan2; 57.29578 converts
@@ -496,10 +494,11 @@ public class BomberChallengeP4 : MonoBehaviour
 		[RPC]
 		public void OnlineKickBomb()
 		{
-				// Uses the local Bombs2 and i2 of the receiving copy rather than a bomb sent with
-				// the call, so the kicked bomb is picked by whatever those fields hold on that
-				// machine.
-				Bombs2[i2].GetComponent<Rigidbody>().velocity = RayTrans.transform.forward * KickPower; 
+				// The kicked bomb is found as on the owner, by the ray in front of the player.
+				if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.55f))
+						for (i2 = 0; i2 < Bombs2.Length; i2++)
+								if (Colidido.transform.gameObject == Bombs2[i2])
+										Bombs2[i2].GetComponent<Rigidbody>().velocity = RayTrans.transform.forward * KickPower; 
 		}
 
 		[RPC]
