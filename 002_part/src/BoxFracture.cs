@@ -284,13 +284,13 @@ public class BoxFracture : MonoBehaviour
 		// Both players share one latch, so the first player to touch the crate breaks it and any
 		// later touch does nothing. The Object casts make this a reference comparison against the
 		// cached players.
-		if ((UnityEngine.Object)Col.gameObject == (UnityEngine.Object)PlayerP1 && !CallBoxFractureOneTime)
+		if ((UnityEngine.Object)Col.gameObject == (UnityEngine.Object)PlayerP1 && !CallBoxFractureOneTime && !ThisIsBoxMetal)
 		{
 			CallBoxFractureOneTime = true;
 			StartCoroutine(BoxFractureEffect());
 		}
 
-		if ((UnityEngine.Object)Col.gameObject == (UnityEngine.Object)PlayerP2 && !CallBoxFractureOneTime)
+		if ((UnityEngine.Object)Col.gameObject == (UnityEngine.Object)PlayerP2 && !CallBoxFractureOneTime && !ThisIsBoxMetal)
 		{
 			CallBoxFractureOneTime = true;
 			StartCoroutine(BoxFractureEffect());
