@@ -98,10 +98,10 @@ public class RunnerMenuTests
 	public void TheSettingsChangeGraphicsSoundAndControlsAndAreKept()
 	{
 		PlayRun run = new PlayRun().Run("settings");
-		run.Shows("GraphicsSelectedText: Graphics: maximum", "== prefs GraphicsConfig = 4", "OptionsScreen Transform.localPosition = (0.0, -1421.",
-			"OptionsScreen Transform.localPosition = (0.0, 0.0, 0.0)", "GraphicsSelectedText: Graphics: Medium", "== quality 1", "== prefs GraphicsConfig = 2",
+		run.Shows("GraphicsSelectedText: Graphics: maximum", "== prefs GraphicsConfig = 4", "OptionsScreen Transform.localPosition = (0.0, -3000.0, 0.0)",
+			"OptionsScreen Transform.localPosition = (0.0, -0.1, 0.0)", "GraphicsSelectedText: Graphics: Medium", "== quality 1", "== prefs GraphicsConfig = 2",
 			"== audio volume 0", "== prefs VolumeSetting = 1", "VolumeOn.active = True", "PlayerMovement.ControlType = 1", "== prefs ControlTypeSelected = 1",
-			"OptionsScreen Transform.localPosition = (0.0, -1421.");
+			"OptionsScreen Transform.localPosition = (0.0, -2984.");
 		run.Run(LaterStart + "wait 1\npeek OptionsScreen/VolumeOff GameObject.active");
 		run.Shows("== scene InfinityRunning", "== audio volume 0", "GraphicsSelectedText: Graphics: Medium", "VolumeOff.active = False");
 	}

@@ -78,7 +78,7 @@ public class ButtonsMenuPositionControl : MonoBehaviour
             if (PositionSet == 4)
                 transform.localPosition = Vector3.Lerp(transform.localPosition, DownPosition, 0.1f);
         }
-        else
+        else if (!ThisIsOptionsScreen || ShowOptiosScreen)
             transform.localPosition = Vector3.Lerp(transform.localPosition, ThisButtonDefaultPositon, 0.1f);
 
         // Gameplay buttons do the reverse: they come home when thrown, unless character
