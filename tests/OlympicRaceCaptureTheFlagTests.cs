@@ -60,6 +60,20 @@ public class OlympicRaceCaptureTheFlagTests
 			"== rpc CheckCallNextRound(True)", "== scene CaptureTheFlagRound0");
 	}
 
+	// Player 4's side: Bob wins three rounds on the host's scores and clock, and the host's
+	// "Continuar" takes her machine back to the lobby too, not into a fourth round alone.
+	[Fact]
+	public void ThePlayerFollowsTheHostBackToTheLobbyAfterTheThirdTrophy()
+	{
+		string round = "peer 1 instantiate FlagBase 0,-0.58,0\npeer 1 instantiate PlayerP1 9,0.64,0\nwait 3\npeer rpc TimeRound CheckRoundStartNow true\n" +
+			"peer rpc EndGameCAF OnlinePlayersPoints 1 0 0 0\npeer rpc TimeRound ActualTimeRound 0 -1\nuntil \"ProximaPartidaText: Aguarde\" 10\nwait 1\n" +
+			"peer rpc ProximaPartidaText CheckCallNextRound true\nwait 0.5\n";
+		PlayRun run = new PlayRun().Minigames(PlayRun.Player4Joins("Dani", "CAF", "Capture Flag") + "until \"== scene CaptureTheFlagRound0\"\n" +
+			string.Concat(Enumerable.Repeat(round, 3)));
+		Assert.Equal(3, run.Lines.Count(l => l == "Player1WinText: Bob Venceu!"));
+		Assert.Equal("== scene MultiPlayerMenu", run.Lines.Last(l => l.StartsWith("== scene ")));
+	}
+
 	// B7: player 4, left alone when the host closes, wins the match with three trophies (was 4,
 	// which no trophy icon shows), and the finish button takes it back to the lobby.
 	[Fact]

@@ -42,8 +42,14 @@ public class CAFButtonsFinish : MonoBehaviour
 					EVMEVEXMultiplayerManager.Jogar = false;
 				}
 			}
-			// Clients never choose the next step; they only show a waiting label.
-			if(Network.isClient) ThisText.text = "Aguarde";
+			// Clients show a waiting label and follow the host's step, noting when it leads to the menu.
+			if(Network.isClient){
+				ThisText.text = "Aguarde";
+				if(OnlineTrofeusCAF.Player1Trofeus == 3 || OnlineTrofeusCAF.Player2Trofeus == 3 || OnlineTrofeusCAF.Player3Trofeus == 3 || OnlineTrofeusCAF.Player4Trofeus == 3){
+					VoltarAoMenu = true;
+					EVMEVEXMultiplayerManager.Jogar = false;
+				}
+			}
 		}
 	}
 	
