@@ -111,8 +111,10 @@ public class CaptureTheFlagP1 : MonoBehaviour {
 		if(NetView.isMine)
 		{
 
-			ShotsBar.fillAmount = AtualShots / MaxShots;
-			ReloadingBar.fillAmount = AtualReloadingTime / MaxReloadingTime;
+			if (ShotsBar != null && ReloadingBar != null) {
+				ShotsBar.fillAmount = AtualShots / MaxShots;
+				ReloadingBar.fillAmount = AtualReloadingTime / MaxReloadingTime;
+			}
 
 			// Firing needs a full reload bar (exactly 20, which Main and the reload branch both
 			// set) and at least one shot left.
@@ -491,25 +493,30 @@ public class CaptureTheFlagP1 : MonoBehaviour {
 
 
 	/// <summary>
-	/// Reuses FireBallPlayerGO on the receiving side; it replays the muzzle pose and launch speed
-	/// used in CallFire.
+	/// Shows the muzzle effect on the receiving side and, where that side holds a FireBallPlayerGO,
+	/// replays the muzzle pose and launch speed used in CallFire.
 	/// </summary>
 	[RPC]
 	public IEnumerator OnlineFireBallPlayer()
 	{
-		FireBallPlayerGO.transform.parent = CAFireTrans;
-		FireBallPlayerGO.transform.localPosition = new Vector3(0, 0, 0);
+		if (FireBallPlayerGO != null) {
+			FireBallPlayerGO.transform.parent = CAFireTrans;
+			FireBallPlayerGO.transform.localPosition = new Vector3(0, 0, 0);
+		}
 
 		FireEffect.SetActive(true);
 
 
-		FireBallPlayerGO.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
-		FireBallPlayerGO.GetComponent<Rigidbody>().velocity = CAFireTrans.forward * 50;
+		if (FireBallPlayerGO != null) {
+			FireBallPlayerGO.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+			FireBallPlayerGO.GetComponent<Rigidbody>().velocity = CAFireTrans.forward * 50;
+		}
 
 
 		yield return new WaitForSeconds (0.1f);
 
-		FireBallPlayerGO.transform.parent = null;
+		if (FireBallPlayerGO != null)
+			FireBallPlayerGO.transform.parent = null;
 
 
 		yield return new WaitForSeconds (2);
