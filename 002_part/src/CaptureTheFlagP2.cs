@@ -98,7 +98,7 @@ public class CaptureTheFlagP2 : MonoBehaviour
 			objectRotation.eulerAngles = worldCoordinatesAngles;
 			this.transform.rotation = objectRotation;
 		}
-		if (this.NetView.isMine) {
+		if (this.NetView.isMine && this.ShotsBar != null && this.ReloadingBar != null) {
 			this.ShotsBar.fillAmount = this.AtualShots / this.MaxShots;
 			this.ReloadingBar.fillAmount = this.AtualReloadingTime / this.MaxReloadingTime;
 		}
@@ -334,13 +334,18 @@ public class CaptureTheFlagP2 : MonoBehaviour
 	[RPC]
 	public virtual IEnumerator OnlineFireBallPlayer ()
 	{
-		this.FireBallPlayerGO.transform.parent = this.CAFireTrans;
-		this.FireBallPlayerGO.transform.localPosition = new Vector3 (0, 0, 0);
+		if (this.FireBallPlayerGO != null) {
+			this.FireBallPlayerGO.transform.parent = this.CAFireTrans;
+			this.FireBallPlayerGO.transform.localPosition = new Vector3 (0, 0, 0);
+		}
 		this.FireEffect.SetActive (true);
-		((Rigidbody)this.FireBallPlayerGO.GetComponent ("Rigidbody")).constraints = RigidbodyConstraints.None;
-		((Rigidbody)this.FireBallPlayerGO.GetComponent ("Rigidbody")).velocity = this.CAFireTrans.forward * 50;
+		if (this.FireBallPlayerGO != null) {
+			((Rigidbody)this.FireBallPlayerGO.GetComponent ("Rigidbody")).constraints = RigidbodyConstraints.None;
+			((Rigidbody)this.FireBallPlayerGO.GetComponent ("Rigidbody")).velocity = this.CAFireTrans.forward * 50;
+		}
 		yield return new WaitForSeconds (0.1f);
-		this.FireBallPlayerGO.transform.parent = null;
+		if (this.FireBallPlayerGO != null)
+			this.FireBallPlayerGO.transform.parent = null;
 		yield return new WaitForSeconds (2);
 		this.FireEffect.SetActive (false);
 		yield break;
