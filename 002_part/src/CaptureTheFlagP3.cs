@@ -104,8 +104,11 @@ public class CaptureTheFlagP3 : MonoBehaviour
 
         if (NetView.isMine)
         {
-            ShotsBar.fillAmount = AtualShots / MaxShots;
-            ReloadingBar.fillAmount = AtualReloadingTime / MaxReloadingTime;
+            if (ShotsBar != null && ReloadingBar != null)
+            {
+                ShotsBar.fillAmount = AtualShots / MaxShots;
+                ReloadingBar.fillAmount = AtualReloadingTime / MaxReloadingTime;
+            }
 
             // Firing requires a full reload meter (20), no reload in progress and at least one
             // shot left; Fire is cleared so one press fires once.
@@ -390,15 +393,21 @@ public class CaptureTheFlagP3 : MonoBehaviour
     IEnumerator OnlineFireBallPlayer()
     {
 
-        // Remote mirror of CallFire; it reuses this peer's FireBallPlayerGO and applies the same
+        // Remote mirror of CallFire; when this peer holds a FireBallPlayerGO it applies the same
         // launch motion.
-        FireBallPlayerGO.transform.parent = CAFireTrans;
-        FireBallPlayerGO.transform.localPosition = new Vector3(0, 0, 0);
         FireEffect.SetActive(true);
-        FireBallPlayerGO.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
-        FireBallPlayerGO.GetComponent<Rigidbody>().velocity = CAFireTrans.forward * 50;
+        if (FireBallPlayerGO != null)
+        {
+            FireBallPlayerGO.transform.parent = CAFireTrans;
+            FireBallPlayerGO.transform.localPosition = new Vector3(0, 0, 0);
+            FireBallPlayerGO.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+            FireBallPlayerGO.GetComponent<Rigidbody>().velocity = CAFireTrans.forward * 50;
+        }
         yield return new WaitForSeconds(0.1f);
-        FireBallPlayerGO.transform.parent = null;
+        if (FireBallPlayerGO != null)
+        {
+            FireBallPlayerGO.transform.parent = null;
+        }
 
         yield return new WaitForSeconds(2);
         FireEffect.SetActive(false);
