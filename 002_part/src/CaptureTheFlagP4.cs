@@ -81,8 +81,10 @@ public class CaptureTheFlagP4 : MonoBehaviour {
 
 		if(NetView.isMine){
 
+		if(ShotsBar != null && ReloadingBar != null){
 		ShotsBar.fillAmount = AtualShots / MaxShots; //PREENCHIMENTO DA BARRA DO RELOAD
 		ReloadingBar.fillAmount = AtualReloadingTime / MaxReloadingTime;
+		}
 		
 		// Fire is accepted only when the reload timer sits at exactly 20, the full value set at
 		// start and when reloading finishes, so a shot never starts while the timer is still
@@ -290,13 +292,17 @@ public class CaptureTheFlagP4 : MonoBehaviour {
 
 	[RPC]
 	public IEnumerator OnlineFireBallPlayer(){
+		if(FireBallPlayerGO != null){
 		FireBallPlayerGO.transform.parent = CAFireTrans;
 		FireBallPlayerGO.transform.localPosition = new Vector3(0,0,0);
+		}
 		FireEffect.SetActive(true);
+		if(FireBallPlayerGO != null){
 		FireBallPlayerGO.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 		FireBallPlayerGO.GetComponent<Rigidbody>().velocity = CAFireTrans.forward * 50;
+		}
 		yield return new WaitForSeconds(0.1f);
-		FireBallPlayerGO.transform.parent = null;
+		if(FireBallPlayerGO != null) FireBallPlayerGO.transform.parent = null;
 		yield return new WaitForSeconds(2);
 		FireEffect.SetActive(false);
 	}
