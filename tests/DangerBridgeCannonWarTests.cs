@@ -59,6 +59,18 @@ public class DangerBridgeTests : IClassFixture<DangerBridgeTests.Match>
 		Assert.Equal(3, match.Lines.Count(l => l == "== net instantiate CanhaoGO(Clone)"));
 	}
 
+	// The player's side: the host's "Continuar" after the sixth round takes her machine back to the
+	// lobby too, not into a seventh round alone.
+	[Fact]
+	public void ThePlayerFollowsTheHostBackToTheLobbyAfterTheSixthRound()
+	{
+		string round = "peer instantiate PlayerP1\nwait 3\npeer rpc TimeRound CheckRoundStartNow true\npeer rpc TimeRound ActualTimeRound 0 -1\n" +
+			"until \"ProximaPartidaText: Aguarde\" 10\nwait 1\npeer rpc ProximaPartidaText CheckCallNextRound true\nwait 0.5\n";
+		PlayRun run = new PlayRun().Minigames("include ready-start-client\n" + string.Concat(Enumerable.Repeat(round, 6)));
+		Assert.Equal(6, run.Lines.Count(l => l == "== scene DangerBridgeRound1"));
+		Assert.Equal("== scene MultiPlayerMenu", run.Lines.Last(l => l.StartsWith("== scene ")));
+	}
+
 	// B5: the player left behind wins the match (six trophies) and Fight Arena's counters stay.
 	[Fact]
 	public void OtherPlayerLeavingGivesTheMatch()

@@ -41,7 +41,15 @@ public class DABButtonsFinish : MonoBehaviour
                     EVMEVEXMultiplayerManager.Jogar = false;
                 }
             }
-            if (Network.isClient) ThisText.text = "Aguarde";
+            if (Network.isClient)
+            {
+                ThisText.text = "Aguarde";
+                if (OnlineRoundStartDAB.RoundCount >= 5)
+                {
+                    VoltarAoMenu = true;
+                    EVMEVEXMultiplayerManager.Jogar = false;
+                }
+            }
             // Every continue button increments this shared static counter in its Start, so the
             // count rises once per end screen shown.
             OnlineRoundStartDAB.RoundCount = OnlineRoundStartDAB.RoundCount + 1;
