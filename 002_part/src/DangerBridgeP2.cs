@@ -301,15 +301,15 @@ public class DangerBridgeP2 : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 targetEuler = new UnityEngine.Vector3(transform.rotation.x, angle, transform.rotation.z);
 			// Turn rate depends on mode: 0.8 when running, 1 when walking at speed 1 or more, and
 			// 2 below speed 1.
-			if ( CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && !BolaColidiu && EstaNoChao )
+			if ( CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && !IsDown && !BolaColidiu && EstaNoChao )
 			{
 				transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, UnityEngine.Quaternion.Euler(targetEuler), 0.8f * UnityEngine.Time.deltaTime);
 			}
-			if ( CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed < 1) && !BolaColidiu && EstaNoChao )
+			if ( CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed < 1) && !BolaColidiu && EstaNoChao )
 			{
 				transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, UnityEngine.Quaternion.Euler(targetEuler), 1 * UnityEngine.Time.deltaTime);
 			}
-			if ( CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed >= 1) && !BolaColidiu && EstaNoChao )
+			if ( CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed >= 1) && !BolaColidiu && EstaNoChao )
 			{
 				transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, UnityEngine.Quaternion.Euler(targetEuler), 2 * UnityEngine.Time.deltaTime);
 			}
@@ -322,7 +322,7 @@ public class DangerBridgeP2 : UnityEngine.MonoBehaviour
 				idleRotation.eulerAngles = idleEuler;
 				transform.rotation = idleRotation;
 			}
-			if ( moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && !IsDown )
+			if ( (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !IsDown )
 			{
 				// Scaling both Atan2 arguments by the same positive step leaves the angle
 				// unchanged; 57.29578 converts radians to degrees. For example, stick (1, 0) gives
