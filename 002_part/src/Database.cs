@@ -1122,6 +1122,13 @@ public class Database : MonoBehaviour {
 		form.AddField("DigitedPasswordInGame", RecoveryField.text);
 		WWW wUpdateNewPassword = new WWW("http://game-server.example/allgames/UpdateNewPassword.php",form);
 		yield return wUpdateNewPassword;
+			if(wUpdateNewPassword.error != null){
+				if(SelectedLanguage == 0)PrincipalTextForgetPassword.text = "Falha ao comunicar com o servidor";
+				if(SelectedLanguage == 1)PrincipalTextForgetPassword.text = "Failed to communicate with server";
+				if(SelectedLanguage == 2)PrincipalTextForgetPassword.text = "Error al comunicarse con el servidor";
+				SendCallResetOneTime = false;
+				yield break;
+			}
 			print (wUpdateNewPassword.text);
 			if(SelectedLanguage == 0)PrincipalTextForgetPassword.text = "Senha alterada com sucesso";
 			if(SelectedLanguage == 1)PrincipalTextForgetPassword.text = "Password changed successfully";
