@@ -333,12 +333,12 @@ public System.Collections.IEnumerator UpdateGraphics2()
 		BolaPraia8MeshFilter.sharedMesh = BolaPraia8MeshUltra;
 		DadoMeshFilter.sharedMesh = DadoMeshUltra;
 		Dado2MeshFilter.sharedMesh = Dado2MeshUltra;
-		Dado8MeshFilter.sharedMesh = Dado3MeshUltra;
+		Dado8MeshFilter.sharedMesh = Dado8MeshUltra;
 		Dado4MeshFilter.sharedMesh = Dado4MeshUltra;
 		Dado5MeshFilter.sharedMesh = Dado5MeshUltra;
 		Dado6MeshFilter.sharedMesh = Dado6MeshUltra;
 		Dado7MeshFilter.sharedMesh = Dado7MeshUltra;
-		Dado3MeshFilter.sharedMesh = Dado8MeshUltra;
+		Dado3MeshFilter.sharedMesh = Dado3MeshUltra;
 
 		BolaPraiaSecondMeshFilter.sharedMesh = BolaPraiaMeshUltra;
 		BolaPraiaSecond2MeshFilter.sharedMesh = BolaPraia2MeshUltra;
@@ -350,12 +350,12 @@ public System.Collections.IEnumerator UpdateGraphics2()
 		BolaPraiaSecond8MeshFilter.sharedMesh = BolaPraia8MeshUltra;
 		DadoSecondMeshFilter.sharedMesh = DadoMeshUltra;
 		DadoSecond2MeshFilter.sharedMesh = Dado2MeshUltra;
-		DadoSecond8MeshFilter.sharedMesh = Dado3MeshUltra;
+		DadoSecond8MeshFilter.sharedMesh = Dado8MeshUltra;
 		DadoSecond4MeshFilter.sharedMesh = Dado4MeshUltra;
 		DadoSecond5MeshFilter.sharedMesh = Dado5MeshUltra;
 		DadoSecond6MeshFilter.sharedMesh = Dado6MeshUltra;
 		DadoSecond7MeshFilter.sharedMesh = Dado7MeshUltra;
-		DadoSecond3MeshFilter.sharedMesh = Dado8MeshUltra;	
+		DadoSecond3MeshFilter.sharedMesh = Dado3MeshUltra;	
 
 		// Only tier 4 activates realWaterGO. Both water references must be assigned in the
 		// Inspector, or the tier being applied throws here.
