@@ -73,7 +73,7 @@ public class LifeP2 : MonoBehaviour
     {
         // PlayAudioOneTime makes one contact give one sound and one MyAnim. MyAnim clears it 2.5 s
         // later, so further contacts in that window are ignored.
-        if (ContactAnim1 && PlayerAnimations.AnimationEstado != 11 && PlayAudioOneTime == false)
+        if (ContactAnim1 && Player2Animations.AnimationEstado != 11 && PlayAudioOneTime == false)
         {
             Player2Animations.AnimationEstado = 11;
                 PlayAudioOneTime = true;
@@ -88,7 +88,7 @@ public class LifeP2 : MonoBehaviour
            StartCoroutine( MyAnim() );
         }
 
-        if (ContactAnim2 && PlayerAnimations.AnimationEstado != 12 && PlayAudioOneTime == false)
+        if (ContactAnim2 && Player2Animations.AnimationEstado != 12 && PlayAudioOneTime == false)
         {
             Player2Animations.AnimationEstado = 12;
                 PlayAudioOneTime = true;
