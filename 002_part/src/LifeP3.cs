@@ -66,7 +66,7 @@ public class LifeP3 : MonoBehaviour
 	{	
 		// PlayAudioOneTime stops a held contact flag from restarting the hit every physics step;
 		// MyAnim clears it 2.5 seconds later.
-		if(ContactAnim1 && PlayerAnimations.AnimationEstado != 11 && PlayAudioOneTime == false)
+		if(ContactAnim1 && Player3Animations.AnimationEstado != 11 && PlayAudioOneTime == false)
 		{
 			Player3Animations.AnimationEstado = 11;
 			PlayAudioOneTime = true;
@@ -77,7 +77,7 @@ public class LifeP3 : MonoBehaviour
 			StartCoroutine(MyAnim());
 		}
 
-		if(ContactAnim2 && PlayerAnimations.AnimationEstado != 12 && PlayAudioOneTime == false)
+		if(ContactAnim2 && Player3Animations.AnimationEstado != 12 && PlayAudioOneTime == false)
 		{
 			Player3Animations.AnimationEstado = 12;
 			PlayAudioOneTime = true;
