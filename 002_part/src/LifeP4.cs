@@ -52,7 +52,7 @@ public void Start ()
 	
 public void FixedUpdate ()
 	{
-	if (ContactAnim1 == true && PlayerAnimations.AnimationEstado != 11 && PlayAudioOneTime == false)
+	if (ContactAnim1 == true && Player4Animations.AnimationEstado != 11 && PlayAudioOneTime == false)
 		{
 		Player4Animations.AnimationEstado = 11;
 		// Blocks further hits until MyAnim clears this flag 2.5 s later.
@@ -61,7 +61,7 @@ public void FixedUpdate ()
 		if (AtualLife <= 0)ThisAudioSource.PlayOneShot(DeadSound);
 		StartCoroutine (MyAnim ());
 		}
-	if (ContactAnim2 == true && PlayerAnimations.AnimationEstado != 12 && PlayAudioOneTime == false)
+	if (ContactAnim2 == true && Player4Animations.AnimationEstado != 12 && PlayAudioOneTime == false)
 		{
 		Player4Animations.AnimationEstado = 12;
 		PlayAudioOneTime = true;
