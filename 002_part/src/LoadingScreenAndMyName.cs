@@ -141,8 +141,9 @@ public class LoadingScreenAndMyName : MonoBehaviour
 				this.TypeCodeGOCenter = false;
 				this.AutoLoginGOCenter = true;
 				this.GOForGame = true;
-				// Update also starts StartGame once GOForGame is set, so this path can run two
-				// loads of the same scene.
+				// Update also starts StartGame once GOForGame is set, so the one-time flag is set
+				// here to keep a single load of the scene.
+				this.CallGoForGameOneTime = true;
 				base.StartCoroutine(this.StartGame());
 			}
 			while (!this.GOForGame)
@@ -305,6 +306,7 @@ public class LoadingScreenAndMyName : MonoBehaviour
 		// Saves the typed name under "PlayerName" before the game starts.
 		PlayerPrefs.SetString("PlayerName", this.MyName);
 		this.GOForGame = true;
+		this.CallGoForGameOneTime = true;
 		base.StartCoroutine(this.StartGame());
 	}
 
