@@ -32,11 +32,15 @@ public class MoveObjects : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Player1 is set only by Main, which Unity does not call; unless something else sets it or the
-	/// inspector does, it stays null and no collider matches.
+	/// Player1 is looked up through Main on the first trigger if neither the inspector nor
+	/// anything else has set it.
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider Col)
 	{
+		if (this.Player1 == null)
+		{
+			this.Main();
+		}
 		if (Col.gameObject == this.Player1)
 		{
 			if (!this.CallChangePositionOneTime)
