@@ -47,6 +47,18 @@ public class RunnerOnlineTests
 		run.ShowsNot("== master registered");
 	}
 
+	// A full room listed before a free one: the button joins the free one and hosts no room of its own.
+	[Fact]
+	public void AFullRoomIsPassedOverForAFreeOne()
+	{
+		PlayRun run = new PlayRun().Run("include activate\npeer 2 host FightArenaMiniGamesEndLessRoom \"Sala Cheia\" players=2/2\n" +
+			"peer host FightArenaMiniGamesEndLessRoom \"FAMGELRRoom\" players=1/2\nuntil \"Server Status: Online\" 10\n" +
+			"call Chat ChatDisconnectForFastGame\ncall MultiplayerManager RefreshListAgain\nuntil \"== net connected as player 1\" 15");
+		run.Shows("== master lists FightArenaMiniGamesEndLessRoom \"Sala Cheia\" 2/2", "MultiplayerStatusText: Connecting to a game...",
+			"== net connect to FAMGELRRoom", "== net connected as player 1");
+		run.ShowsNot("MultiplayerStatusText: Creating a game...");
+	}
+
 	[Fact]
 	public void TheWinnerHasTheHigherLevelPlusPointsAndATieHasNone()
 	{

@@ -178,7 +178,7 @@ public class Multiplayer : MonoBehaviour
 
                         // With every listed host full, a host is started only once;
                         // CallStartServer is never cleared in this class.
-                        if (!CallStartServer)
+                        if (!CallStartServer && Array.TrueForAll(hostList, h => h.connectedPlayers == h.playerLimit))
                         {
                             if (SelectedLanguage == 0)
                                 MultiplayerStatusText.text = "Criando uma partida...";
@@ -355,6 +355,8 @@ public class Multiplayer : MonoBehaviour
 
                     CheckStatusMasterServerManual = false;
                     CallTestConnection = false;
+                    Network.Disconnect();
+                    MasterServer.UnregisterHost();
                 }
             }
         }
