@@ -23,7 +23,7 @@ public class OnlineRoundStartFA : MonoBehaviour{
 
 		if (Network.isServer)
 		{
-			while (RoundStartNow == true)
+			while (RoundStartNow == false)
 				yield return null;
 			
 			NetView.RPC("CheckRoundStartNow", RPCMode.Others, RoundStartNow);
