@@ -12,7 +12,7 @@ public class OlympicRaceCaptureTheFlagTests
 	public void RaceGoesToTheFirstAcrossAndItsTrophy()
 	{
 		PlayRun run = new PlayRun().Minigames("olympic-race-round");
-		run.Shows("== scene OlympicRaceRound0", "== net instantiate PlayerP1(Clone)", "== rpc CheckRoundStartNow(True)",
+		run.Shows("== scene OlympicRaceRound0", "== net instantiate PlayerP1(Clone)", "TimeRound: 01:59", "== rpc CheckRoundStartNow(True)",
 			"P1Speed: Vel: 5.8 KM/h", "P2Speed: Vel: 9.0 KM/h", "P1Speed: Vel: 6.1 KM/h",
 			"OnlinePlayersChegada(0, 1, 0, 0)", "OnlinePlayersChegada(2, 1, 0, 0)", "Player2WinText: Bob Venceu!",
 			"ResultadosP1Text: Ana -", "ResultadosP2Text: Bob -",

@@ -209,7 +209,14 @@ public class OnlineTimeRoundOLY : UnityEngine.MonoBehaviour {
 
 		// This sets the flag that OnlineRoundStartOLY then sends to clients.
 		if (TimeRoundStart < 0f)
+		{
 			OnlineRoundStartOLY.RoundStartNow = true;
+			if (UnityEngine.Network.isServer && StopTime == false && timer > 0f)
+				timer -= UnityEngine.Time.fixedDeltaTime;
+			if (timer < 0f)
+				timer = 0f;
+			gText.text = string.Format("{0:00}:{1:00}", (int)(timer / 60f), (int)(timer % 60f));
+		}
 	}
 	
 	[UnityEngine.RPC]
