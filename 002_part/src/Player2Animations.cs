@@ -138,12 +138,13 @@ public class Player2Animations : MonoBehaviour
                 StartCoroutine( MyCoroutine() );
             }
 
-            // This branch and states 16–20 check PlayOneTime but never set it. While the state
-            // holds, they run every step and start a new MyCoroutine each time.
+            // This branch and states 16, 19 and 20 set PlayOneTime, so while the state holds they
+            // run once until MyCoroutine re-enables them. States 17 and 18 only set bools.
             if (AnimationEstado == 14 && PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("CAFTakeFlag");
                 PlayerAnimator.SetBool("Running", false);
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
 
@@ -156,12 +157,14 @@ public class Player2Animations : MonoBehaviour
             if (AnimationEstado == 16 && PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("SucesfullFlag");
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
             
             if (AnimationEstado == 17 && PlayOneTime == false)
             {
                 PlayerAnimator.SetBool("OLYRunning", true);
+                PlayerAnimator.SetBool("OLYRunning2", false);
                 StartCoroutine(MyCoroutine());
             }
 
@@ -175,12 +178,14 @@ public class Player2Animations : MonoBehaviour
             if (AnimationEstado == 19 && PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("BOMCreateBomb");
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
 
             if (AnimationEstado == 20 && PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("BOMKickBomb");
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
 
@@ -307,6 +312,7 @@ public class Player2Animations : MonoBehaviour
         {
             PlayerAnimator.SetTrigger("CAFTakeFlag");
             PlayerAnimator.SetBool("Running", false);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
 
@@ -319,12 +325,14 @@ public class Player2Animations : MonoBehaviour
         if (AnimationEstado == 16 && PlayOneTime == false)
         {
             PlayerAnimator.SetTrigger("SucesfullFlag");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
 
         if (AnimationEstado == 17 && PlayOneTime == false)
         {
             PlayerAnimator.SetBool("OLYRunning", true);
+            PlayerAnimator.SetBool("OLYRunning2", false);
             StartCoroutine(MyCoroutine());
         }
 
@@ -338,12 +346,14 @@ public class Player2Animations : MonoBehaviour
         if (AnimationEstado == 19 && PlayOneTime == false)
         {
             PlayerAnimator.SetTrigger("BOMCreateBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
 
         if (AnimationEstado == 20 && PlayOneTime == false)
         {
             PlayerAnimator.SetTrigger("BOMKickBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
 
