@@ -260,9 +260,9 @@ public class Player2Movement : MonoBehaviour {
 				
 				// The turn rate depends on pace: 2 while running, 5 when walking at speed 1 or
 				// more, and 9 below speed 1. Slower movement turns faster.
-				if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && !LifeP2.Respaw && !IsThrowObject) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 2 * Time.deltaTime);
-				if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP2.Respaw && Atualspeed >= 1 && !IsThrowObject) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 5 * Time.deltaTime);
-				if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP2.Respaw && Atualspeed < 1 && !IsThrowObject) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 9 * Time.deltaTime);
+				if(transform.position.y <= 5.92f && CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && !IsDown && !LifeP2.Respaw && !IsThrowObject) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 2 * Time.deltaTime);
+				if(transform.position.y <= 5.92f && CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP2.Respaw && Atualspeed >= 1 && !IsThrowObject) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 5 * Time.deltaTime);
+				if(transform.position.y <= 5.92f && CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP2.Respaw && Atualspeed < 1 && !IsThrowObject) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 9 * Time.deltaTime);
 
 				if(moveJoystick.position.x == 0 && moveJoystick.position.y == 0){
 					float currentY = transform.rotation.eulerAngles.y;
@@ -273,9 +273,7 @@ public class Player2Movement : MonoBehaviour {
 					transform.rotation = currentRotation;
 				}
 					
-				// && binds first, so a non-zero x alone passes. The ground and IsDown checks apply
-				// only to the y term.
-				if(moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && !IsDown){
+				if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !IsDown){
 
 						// Both Atan2 arguments are scaled by the same fixedDeltaTime, so it
 						// cancels out. 57.29578 converts radians to degrees. Joystick (1,0) gives
