@@ -141,6 +141,7 @@ public class Player3Animations : MonoBehaviour
             {
                 this.PlayerAnimator.SetTrigger("CAFTakeFlag");
                 this.PlayerAnimator.SetBool("Running", false);
+                this.PlayOneTime = true;
                 StartCoroutine_Auto(MyCoroutine());
             }
             if (AnimationEstado == 15)
@@ -151,12 +152,14 @@ public class Player3Animations : MonoBehaviour
             if (AnimationEstado == 16 && !this.PlayOneTime)
             {
                 this.PlayerAnimator.SetTrigger("SucesfullFlag");
+                this.PlayOneTime = true;
                 StartCoroutine_Auto(MyCoroutine());
             }
             if (AnimationEstado == 17 && !this.PlayOneTime)
             {
                 // OlympicRaceP3 sets this state for speeds between 1.5 and 3.
                 this.PlayerAnimator.SetBool("OLYRunning", true);
+                this.PlayerAnimator.SetBool("OLYRunning2", false);
                 StartCoroutine_Auto(MyCoroutine());
             }
             if (AnimationEstado == 18 && !this.PlayOneTime)
@@ -170,11 +173,13 @@ public class Player3Animations : MonoBehaviour
             if (AnimationEstado == 19 && !this.PlayOneTime)
             {
                 this.PlayerAnimator.SetTrigger("BOMCreateBomb");
+                this.PlayOneTime = true;
                 StartCoroutine_Auto(MyCoroutine());
             }
             if (AnimationEstado == 20 && !this.PlayOneTime)
             {
                 this.PlayerAnimator.SetTrigger("BOMKickBomb");
+                this.PlayOneTime = true;
                 StartCoroutine_Auto(MyCoroutine());
             }
             // Sent every fixed step, not only on change, so peers pick up the current state within
@@ -281,6 +286,7 @@ public class Player3Animations : MonoBehaviour
         {
             this.PlayerAnimator.SetTrigger("CAFTakeFlag");
             this.PlayerAnimator.SetBool("Running", false);
+            this.PlayOneTime = true;
             StartCoroutine_Auto(MyCoroutine());
         }
         if (AnimationEstado == 15)
@@ -291,11 +297,13 @@ public class Player3Animations : MonoBehaviour
         if (AnimationEstado == 16 && !this.PlayOneTime)
         {
             this.PlayerAnimator.SetTrigger("SucesfullFlag");
+            this.PlayOneTime = true;
             StartCoroutine_Auto(MyCoroutine());
         }
         if (AnimationEstado == 17 && !this.PlayOneTime)
         {
             this.PlayerAnimator.SetBool("OLYRunning", true);
+            this.PlayerAnimator.SetBool("OLYRunning2", false);
             StartCoroutine_Auto(MyCoroutine());
         }
         if (AnimationEstado == 18 && !this.PlayOneTime)
@@ -307,11 +315,13 @@ public class Player3Animations : MonoBehaviour
         if (AnimationEstado == 19 && !this.PlayOneTime)
         {
             this.PlayerAnimator.SetTrigger("BOMCreateBomb");
+            this.PlayOneTime = true;
             StartCoroutine_Auto(MyCoroutine());
         }
         if (AnimationEstado == 20 && !this.PlayOneTime)
         {
             this.PlayerAnimator.SetTrigger("BOMKickBomb");
+            this.PlayOneTime = true;
             StartCoroutine_Auto(MyCoroutine());
         }
     }
