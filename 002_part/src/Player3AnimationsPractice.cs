@@ -132,6 +132,7 @@ public class Player3AnimationsPractice : MonoBehaviour
 		{
 			PlayerAnimator.SetTrigger("CAFTakeFlag");//CAF:CaptureTheFlag
 			PlayerAnimator.SetBool("Running",false);
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 		if(AnimationEstado == 15 )
@@ -142,6 +143,7 @@ public class Player3AnimationsPractice : MonoBehaviour
 		if(AnimationEstado == 16 && PlayOneTime == false)
 		{
 			PlayerAnimator.SetTrigger("SucesfullFlag");//CAF:CaptureTheFlag
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 		if(AnimationEstado == 17 && PlayOneTime == false)
@@ -158,11 +160,13 @@ public class Player3AnimationsPractice : MonoBehaviour
 		if(AnimationEstado == 19 && PlayOneTime == false)
 		{
 			PlayerAnimator.SetTrigger("BOMCreateBomb");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 		if(AnimationEstado == 20 && PlayOneTime == false)
 		{
 			PlayerAnimator.SetTrigger("BOMKickBomb");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 	}
