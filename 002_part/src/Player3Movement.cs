@@ -333,7 +333,7 @@ public class Player3Movement : MonoBehaviour
 				Vector3 c = new Vector3(transform.rotation.x,angle,transform.rotation.z);
 				
 				//Vira na direcao do movimento
-				if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && !LifeP3.Respaw && !IsThrowObject)
+				if(transform.position.y <= 5.92f && CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && !IsDown && !LifeP3.Respaw && !IsThrowObject)
 				{
 					// Turn rate drops as speed rises: factor 9 below speed 1, 5 for walking, 2 for
 					// running. Inside FixedUpdate, Time.deltaTime equals the fixed step.
@@ -341,13 +341,13 @@ public class Player3Movement : MonoBehaviour
 				}
 				
 				//Vira na direcao do movimento
-				if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed >= 1 && !IsThrowObject)
+				if(transform.position.y <= 5.92f && CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed >= 1 && !IsThrowObject)
 				{
 					transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.Euler (c), 5 * Time.deltaTime);
 				}
 				
 				//Vira na direcao do movimento
-				if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed < 1 && !IsThrowObject)
+				if(transform.position.y <= 5.92f && CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed < 1 && !IsThrowObject)
 				{
 					transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.Euler (c), 9 * Time.deltaTime);
 				}
@@ -365,7 +365,7 @@ public class Player3Movement : MonoBehaviour
 				}
 				
 				/// Calcula o angulo de acordo com o joystick
-				if(moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && !IsDown)
+				if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !IsDown)
 				{
 					// 57.29578 converts radians to degrees. Scaling both arguments by the step
 					// leaves the angle unchanged: stick (1,0) gives 0°, (0,1) gives -90°.
