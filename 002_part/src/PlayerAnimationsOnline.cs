@@ -127,12 +127,13 @@ public class PlayerAnimationsOnline : MonoBehaviour
 				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
-			// This branch and states 16 to 20 check the latch but never set it. They fire again on
-			// every fixed step while the state holds, and each time start another coroutine.
+			// This branch and states 16, 19 and 20 also set the latch, so each fires once and starts
+			// one coroutine until the latch clears. States 17 and 18 only set bools.
 			if (((AnimationEstado == 14) && !PlayOneTime))
 			{
 				PlayerAnimator.SetTrigger("CAFTakeFlag");
 				PlayerAnimator.SetBool("Running", false);
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 			if (AnimationEstado == 15)
@@ -143,6 +144,7 @@ public class PlayerAnimationsOnline : MonoBehaviour
 			if (((AnimationEstado == 16) && !PlayOneTime))
 			{
 				PlayerAnimator.SetTrigger("SucesfullFlag");
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 			if (((AnimationEstado == 17) && !PlayOneTime))
@@ -159,11 +161,13 @@ public class PlayerAnimationsOnline : MonoBehaviour
 			if (((AnimationEstado == 19) && !PlayOneTime))
 			{
 				PlayerAnimator.SetTrigger("BOMCreateBomb");
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 			if (((AnimationEstado == 20) && !PlayOneTime))
 			{
 				PlayerAnimator.SetTrigger("BOMKickBomb");
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 			if (AnimationEstado == 21)
