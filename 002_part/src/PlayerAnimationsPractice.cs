@@ -131,12 +131,14 @@ public class PlayerAnimationsPractice : MonoBehaviour
 			StartCoroutine(MyCoroutine());
 		}
 
-		// Codes 14 and 16 to 20 never set PlayOneTime. While the code holds, they re-set their
-		// parameter and start another MyCoroutine every physics step.
+		// Codes 14, 16, 19 and 20 fire at most once per two seconds, like codes 11 to 13. Codes 17
+		// and 18 never set PlayOneTime. While the code holds, they re-set their parameter and start
+		// another MyCoroutine every physics step.
 		if(AnimationEstado == 14 && !PlayOneTime) //CAFTakeFlag
 		{
 			PlayerAnimator.SetTrigger("CAFTakeFlag");
 			PlayerAnimator.SetBool("Running",false);
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 
@@ -149,6 +151,7 @@ public class PlayerAnimationsPractice : MonoBehaviour
 		if(AnimationEstado == 16 && !PlayOneTime) //SucesfullFlag
 		{
 			PlayerAnimator.SetTrigger("SucesfullFlag");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 
@@ -168,12 +171,14 @@ public class PlayerAnimationsPractice : MonoBehaviour
 		if(AnimationEstado == 19 && !PlayOneTime) //BOMCreateBomb
 		{
 			PlayerAnimator.SetTrigger("BOMCreateBomb");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 
 		if(AnimationEstado == 20 && !PlayOneTime) //BOMKickBomb
 		{
 			PlayerAnimator.SetTrigger("BOMKickBomb");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 
