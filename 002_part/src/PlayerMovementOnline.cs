@@ -533,7 +533,7 @@ public class PlayerMovementOnline : MonoBehaviour {
 		
 				if (Atualspeed > 0) {
 					if (Atualspeed <= 1.5f) {
-					if (Atualspeed < 9f) {
+					if ((Atualspeed < 9f) && ((TakeObject.Pegou) == false) && ((CaptureTheFlagP1.PegouFlag == false))) {
 							if ((EstaNoChao == true)) {
 								if ((Jump == false)) {
 									if((LifeP1.ContactAnim1 == false)){
