@@ -254,15 +254,15 @@ public class PlayerMovementPractice :MonoBehaviour
 		// at a speed of 1 or more, and 9 below 1. Inside FixedUpdate, Time.deltaTime equals
 		// fixedDeltaTime.
 		if (!(transform.position.y > 5.92f ))
-			if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && !LifeP1.Respaw && !IsThrowObject  )
+			if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && !IsDown && !LifeP1.Respaw && !IsThrowObject  )
 				transform.rotation =  Quaternion.Slerp(transform.rotation, Quaternion.Euler(eulerAngles),2 *  Time.deltaTime); 
 		 	else
 				if (!(transform.position.y > 5.92f ))
-					if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed < 1) &&! IsThrowObject)
+					if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed < 1) &&! IsThrowObject)
 					   transform.rotation =  Quaternion.Slerp(transform.rotation, Quaternion.Euler(eulerAngles),5 *  Time.deltaTime);
 				else
 				if (!(transform.position.y > 5.92f ))
-					if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed >= 1) && !IsThrowObject )
+					if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed >= 1) && !IsThrowObject )
 						transform.rotation =  Quaternion.Slerp(transform.rotation, Quaternion.Euler(eulerAngles),9 *  Time.deltaTime);
 		if (moveJoystick.position.x == 0 && moveJoystick.position.y == 0)
 		{
@@ -277,7 +277,7 @@ public class PlayerMovementPractice :MonoBehaviour
 
 		}
 		
-		if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0 &&  EstaNoChao && !IsDown)
+		if ((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) &&  EstaNoChao && !IsDown)
 		{
             // Scaling both stick axes by fixedDeltaTime leaves the angle unchanged. For example,
             // the stick straight up, (0, 1), gives -90 degrees. Acceleration is 4 per second, so
