@@ -53,6 +53,16 @@ public class PracticeMode : MonoBehaviour
 		StartCoroutine(UpdateMiniGameSelected());
 	}
 
+	public virtual void Update()
+	{
+		if (Input.GetKeyDown(KeyCode.Escape) && !BackToMenu)
+		{
+			BackToMenu = true;
+			BackToMenuGO.SetActive(true);
+			BackToMenuBoxIn = true;
+		}
+	}
+
 	public virtual void FixedUpdate()
 	{
 		// Orbits 20 degrees per second around the world origin. The preview scenery is expected to
@@ -74,12 +84,6 @@ public class PracticeMode : MonoBehaviour
 		{
 			SetaDireitaGO.SetActive(false);
 			SetaEsquerdaGO.SetActive(true);
-		}
-		if (Input.GetKeyDown(KeyCode.Escape) && !BackToMenu)
-		{
-			BackToMenu = true;
-			BackToMenuGO.SetActive(true);
-			BackToMenuBoxIn = true;
 		}
 		if (BackToMenuBoxIn && BackToMenuGO.transform.localScale.x < 1f && BackToMenuGO.transform.localScale.y < 1f)
 		{
