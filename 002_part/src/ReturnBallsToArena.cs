@@ -88,8 +88,6 @@ public class ReturnBallsToArena : MonoBehaviour {
 	void FixedUpdate()
 	{
 		if ( Network.isServer && ReceiveObjects ) {
-			// The Out flag is never cleared here, so after a ball has left once its timer keeps
-			// running whenever it is not touching the trigger.
 			if(Object1Out) TimeReturnObject1-= Time.fixedDeltaTime;
 			    // Between 0 and -0.5 s past the timer the ball is held at the return point, and
 			    // the prepare RPC is sent every fixed step of that window.
@@ -161,7 +159,7 @@ public class ReturnBallsToArena : MonoBehaviour {
 					
 			    } 
 				if( TimeReturnObject5 < -0.5f && TimeReturnObject5 > -0.7f){
-						 BolaPraia5Rig.velocity = ReturnPoint1.transform.forward*12;
+						 BolaPraia5Rig.velocity = ReturnPoint2.transform.forward*12;
 					         BolaPraia5GO.transform.parent = null;
 						  		NetView.RPC("OnlineReturnBolaPraia5", RPCMode.Others);
 			}
@@ -214,14 +212,14 @@ public class ReturnBallsToArena : MonoBehaviour {
 	void OnTriggerStay(Collider Col)
 	{
 		if ( Network.isServer ) {
-			if(Col.gameObject == BolaPraiaGO){ TimeReturnObject1 = 3;}
-			if(Col.gameObject == BolaPraia2GO){ TimeReturnObject2 = 3;}
-			if(Col.gameObject == BolaPraia3GO){ TimeReturnObject3 = 3;}
-			if(Col.gameObject == BolaPraia4GO){ TimeReturnObject4 = 3;}
-			if(Col.gameObject == BolaPraia5GO){ TimeReturnObject5 = 3;}
-			if(Col.gameObject == BolaPraia6GO){ TimeReturnObject6 = 3;}
-			if(Col.gameObject == BolaPraia7GO){ TimeReturnObject7 = 3;}
-			if(Col.gameObject == BolaPraia8GO){ TimeReturnObject8 = 3;}
+			if(Col.gameObject == BolaPraiaGO){ TimeReturnObject1 = 3; Object1Out = false;}
+			if(Col.gameObject == BolaPraia2GO){ TimeReturnObject2 = 3; Object2Out = false;}
+			if(Col.gameObject == BolaPraia3GO){ TimeReturnObject3 = 3; Object3Out = false;}
+			if(Col.gameObject == BolaPraia4GO){ TimeReturnObject4 = 3; Object4Out = false;}
+			if(Col.gameObject == BolaPraia5GO){ TimeReturnObject5 = 3; Object5Out = false;}
+			if(Col.gameObject == BolaPraia6GO){ TimeReturnObject6 = 3; Object6Out = false;}
+			if(Col.gameObject == BolaPraia7GO){ TimeReturnObject7 = 3; Object7Out = false;}
+			if(Col.gameObject == BolaPraia8GO){ TimeReturnObject8 = 3; Object8Out = false;}
 		}
 	
 	}
@@ -247,7 +245,7 @@ public class ReturnBallsToArena : MonoBehaviour {
 	[RPC]
 	void OnlinePrepareBolaPraia() {
 		
-		// Client side of the prepare step; every client handler here uses ReturnPoint1.
+		// Client side of the prepare step; each client handler uses the same return point as the server.
 		BolaPraiaGO.transform.parent = ReturnPoint1;
 		BolaPraiaGO.transform.localPosition = new Vector3(0,0,0);
 	}
@@ -264,28 +262,28 @@ public class ReturnBallsToArena : MonoBehaviour {
 	[RPC]
 	void OnlinePrepareBolaPraia2() {
 		
-		BolaPraia2GO.transform.parent = ReturnPoint1;
+		BolaPraia2GO.transform.parent = ReturnPoint2;
 		BolaPraia2GO.transform.localPosition = new Vector3(0,0,0);
 	}
 	
 	[RPC]
 	void OnlineReturnBolaPraia2() {
 		
-		BolaPraia2Rig.velocity = ReturnPoint1.transform.forward*12;
+		BolaPraia2Rig.velocity = ReturnPoint2.transform.forward*12;
         BolaPraia2GO.transform.parent = null;
 	}
 	
 	[RPC]
 	void OnlinePrepareBolaPraia3() {
 		
-		BolaPraia3GO.transform.parent = ReturnPoint1;
+		BolaPraia3GO.transform.parent = ReturnPoint3;
 		BolaPraia3GO.transform.localPosition = new Vector3(0,0,0);
 	}
 	
 	[RPC]
 	void OnlineReturnBolaPraia3() {
 		
-		BolaPraia3Rig.velocity = ReturnPoint1.transform.forward*12;
+		BolaPraia3Rig.velocity = ReturnPoint3.transform.forward*12;
         BolaPraia3GO.transform.parent = null;
 	}
 	
@@ -306,28 +304,28 @@ public class ReturnBallsToArena : MonoBehaviour {
 	[RPC]
 	void OnlinePrepareBolaPraia5() {
 		
-		BolaPraia5GO.transform.parent = ReturnPoint1;
+		BolaPraia5GO.transform.parent = ReturnPoint2;
 		BolaPraia5GO.transform.localPosition = new Vector3(0,0,0);
 	}
 	
 	[RPC]
 	void OnlineReturnBolaPraia5() {
 		
-		BolaPraia5Rig.velocity = ReturnPoint1.transform.forward*12;
+		BolaPraia5Rig.velocity = ReturnPoint2.transform.forward*12;
         BolaPraia5GO.transform.parent = null;
 	}
 	
 	[RPC]
 	void OnlinePrepareBolaPraia6() {
 		
-		BolaPraia6GO.transform.parent = ReturnPoint1;
+		BolaPraia6GO.transform.parent = ReturnPoint3;
 		BolaPraia6GO.transform.localPosition = new Vector3(0,0,0);
 	}
 	
 	[RPC]
 	void OnlineReturnBolaPraia6() {
 		
-		BolaPraia6Rig.velocity = ReturnPoint1.transform.forward*12;
+		BolaPraia6Rig.velocity = ReturnPoint3.transform.forward*12;
         BolaPraia6GO.transform.parent = null;
 	}
 	
@@ -348,14 +346,14 @@ public class ReturnBallsToArena : MonoBehaviour {
 	[RPC]
 	void OnlinePrepareBolaPraia8() {
 		
-		BolaPraia8GO.transform.parent = ReturnPoint1;
+		BolaPraia8GO.transform.parent = ReturnPoint2;
 		BolaPraia8GO.transform.localPosition = new Vector3(0,0,0);
 	}
 	
 	[RPC]
 	void OnlineReturnBolaPraia8() {
 		
-		BolaPraia8Rig.velocity = ReturnPoint1.transform.forward*12;
+		BolaPraia8Rig.velocity = ReturnPoint2.transform.forward*12;
         BolaPraia8GO.transform.parent = null;
 	}
 }
