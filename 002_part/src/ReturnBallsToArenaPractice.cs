@@ -33,7 +33,7 @@ public class ReturnBallsToArenaPractice : MonoBehaviour
 	public Rigidbody BolaPraia8Rig;
 	
 	/// <summary>
-	/// Set on trigger exit and never cleared here. While a ball is inside, OnTriggerStay keeps
+	/// Set on trigger exit and cleared by OnTriggerStay. While a ball is inside, OnTriggerStay keeps
 	/// resetting its countdown to 3, so it cannot run out.
 	/// </summary>
 	public bool Object1Out = false;
@@ -274,28 +274,52 @@ public class ReturnBallsToArenaPractice : MonoBehaviour
 	public void OnTriggerStay(Collider Col)
 	{
 		if (Col.gameObject == BolaPraiaGO)
-		TimeReturnObject1 = 3;
+		{
+			TimeReturnObject1 = 3;
+			Object1Out = false;
+		}
 		
 		if (Col.gameObject == BolaPraia2GO)
-		TimeReturnObject2 = 3;
+		{
+			TimeReturnObject2 = 3;
+			Object2Out = false;
+		}
 		
 		if (Col.gameObject == BolaPraia3GO)
-		TimeReturnObject3 = 3;
+		{
+			TimeReturnObject3 = 3;
+			Object3Out = false;
+		}
 		
 		if (Col.gameObject == BolaPraia4GO)
-		TimeReturnObject4 = 3;
+		{
+			TimeReturnObject4 = 3;
+			Object4Out = false;
+		}
 		
 		if (Col.gameObject == BolaPraia5GO)
-		TimeReturnObject5 = 3;
+		{
+			TimeReturnObject5 = 3;
+			Object5Out = false;
+		}
 		
 		if (Col.gameObject == BolaPraia6GO)
-		TimeReturnObject6 = 3;
+		{
+			TimeReturnObject6 = 3;
+			Object6Out = false;
+		}
 		
 		if (Col.gameObject == BolaPraia7GO)
-		TimeReturnObject7 = 3;
+		{
+			TimeReturnObject7 = 3;
+			Object7Out = false;
+		}
 		
 		if (Col.gameObject == BolaPraia8GO)
-		TimeReturnObject8 = 3;
+		{
+			TimeReturnObject8 = 3;
+			Object8Out = false;
+		}
 	}
 	
 	public void OnTriggerExit(Collider Col)
