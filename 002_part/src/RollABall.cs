@@ -69,7 +69,7 @@ public class RollABall : MonoBehaviour
 	
 	void FixedUpdate ()
 	{
-		if(gameObject.transform.parent == null){
+		if(gameObject.transform.parent == null && NetView.isMine){
   		// grab the tilt from iPhone accelerometer
   		tilt.x = -Input.acceleration.y;
   		// Phone axes are remapped to the floor plane: device y tilts along world x, device x along
