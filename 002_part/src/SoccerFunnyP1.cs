@@ -163,15 +163,15 @@ public class SoccerFunnyP1 : MonoBehaviour
 			if (!Goal) {
 				Vector3 rota = new Vector3 (transform.rotation.x, angle, transform.rotation.z);
 
-				if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && EstaNoChao) { //CHECA A DIRECAO DO PLAYER
+				if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && !IsDown && EstaNoChao) { //CHECA A DIRECAO DO PLAYER
 					transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.Euler (rota), 1.5f * Time.deltaTime);
 				}
 				         
-				if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed < 1) && EstaNoChao) { //CHECA A DIRECAO DO PLAYER
+				if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed < 1) && EstaNoChao) { //CHECA A DIRECAO DO PLAYER
 					transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.Euler (rota), 3f * Time.deltaTime);
 				}
 				           
-				if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed >= 1) && EstaNoChao) { //CHECA A DIRECAO DO PLAYER
+				if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed >= 1) && EstaNoChao) { //CHECA A DIRECAO DO PLAYER
 					transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.Euler (rota), 5f * Time.deltaTime);
 				}
 			
@@ -187,9 +187,8 @@ public class SoccerFunnyP1 : MonoBehaviour
 					transform.rotation = varQuaternion1;
 				}
 
-				// && binds tighter than ||, so any x input alone passes without the ground or kick
-				// checks.
-				if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && !KickSoccerBall) {
+				// Any stick input counts only while on the ground and not kicking.
+				if ((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !KickSoccerBall) {
 					// 57.29578 converts radians to degrees. The fixedDeltaTime factor cancels
 					// inside Atan2 and leaves the angle unchanged.
 					angle = Mathf.Atan2 (-moveJoystick.position.y * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f; 
