@@ -178,13 +178,13 @@ public class SoccerFunnyP2 : MonoBehaviour
 
                 // Turn rate depends on pace: 1.5 running, 3 walking at speed 1 or more, 5 below 1.
                 // At a 0.02 s step, rate 5 closes a tenth of the remaining angle per step.
-                if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && EstaNoChao)
+                if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && !IsDown && EstaNoChao)
                     transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 1.5f * Time.deltaTime);
 
-                if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed < 1) && EstaNoChao)
+                if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed < 1) && EstaNoChao)
                     transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 3 * Time.deltaTime);
 
-                if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed >= 1) && EstaNoChao)
+                if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP2.Respaw && !(Atualspeed >= 1) && EstaNoChao)
                     transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(rot), 5 * Time.deltaTime);
 
 
@@ -201,7 +201,7 @@ public class SoccerFunnyP2 : MonoBehaviour
 
                 #region Angulos
 
-                if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && !KickSoccerBall)
+                if ((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !KickSoccerBall)
                 {
                     // Scaling both axes by the same positive step leaves Atan2 unchanged. Stick
                     // (1,0) gives 0° and (0,1) gives -90°.
