@@ -365,10 +365,11 @@ public class TakeObjectPractice : MonoBehaviour
 		// player is picked.
 		if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward,out Colidido,0.35f))
 		{
-			// This branch checks only that the ray hit this ball. It does not check the
-			// CauseDanos, TemDono, Pegou or PegouFlag conditions that the other seven branches
-			// use.
-			if (Colidido.transform.gameObject == BolaPraiaGO)
+			// This branch checks the same CauseDanos, TemDono, Pegou and PegouFlag conditions
+			// that the other seven branches use.
+			if (Colidido.transform.gameObject == BolaPraiaGO && 
+			!BallsCheckStatus.BolaPraiaCauseDanos && !BallsCheckStatus.BolaPraiaTemDono
+			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraiaTemDono = true;
