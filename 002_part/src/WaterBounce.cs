@@ -48,18 +48,17 @@ public class WaterBounce : MonoBehaviour
 		if (GameObject.FindGameObjectWithTag("BolaPraia6")) BolaPraia6 = GameObject.FindGameObjectWithTag("BolaPraia6");
 		if (GameObject.FindGameObjectWithTag("BolaPraia7")) BolaPraia7 = GameObject.FindGameObjectWithTag("BolaPraia7");
 		if (GameObject.FindGameObjectWithTag("BolaPraia8")) BolaPraia8 = GameObject.FindGameObjectWithTag("BolaPraia8");
-		// Each coroutine clears its Flutue flag only after its first 0.01 to 0.02 s wait. A flag
-		// left true starts one new coroutine per physics step in that gap, so several can overlap
-		// and write the same force.
-		if (BoteInflavelFlutue) StartCoroutine(BoteInflavelAgua());
-		if (BolaPraiaAguaFlutue) StartCoroutine(BolaPraiaAgua());
-		if (BolaPraia2AguaFlutue) StartCoroutine(BolaPraia2Agua());
-		if (BolaPraia3AguaFlutue) StartCoroutine(BolaPraia3Agua());
-		if (BolaPraia4AguaFlutue) StartCoroutine(BolaPraia4Agua());
-		if (BolaPraia5AguaFlutue) StartCoroutine(BolaPraia5Agua());
-		if (BolaPraia6AguaFlutue) StartCoroutine(BolaPraia6Agua());
-		if (BolaPraia7AguaFlutue) StartCoroutine(BolaPraia7Agua());
-		if (BolaPraia8AguaFlutue) StartCoroutine(BolaPraia8Agua());
+		// Each Flutue flag is cleared here before its coroutine starts, so a set flag starts only
+		// one new cycle and cycles do not overlap.
+		if (BoteInflavelFlutue) { BoteInflavelFlutue = false; StartCoroutine(BoteInflavelAgua()); }
+		if (BolaPraiaAguaFlutue) { BolaPraiaAguaFlutue = false; StartCoroutine(BolaPraiaAgua()); }
+		if (BolaPraia2AguaFlutue) { BolaPraia2AguaFlutue = false; StartCoroutine(BolaPraia2Agua()); }
+		if (BolaPraia3AguaFlutue) { BolaPraia3AguaFlutue = false; StartCoroutine(BolaPraia3Agua()); }
+		if (BolaPraia4AguaFlutue) { BolaPraia4AguaFlutue = false; StartCoroutine(BolaPraia4Agua()); }
+		if (BolaPraia5AguaFlutue) { BolaPraia5AguaFlutue = false; StartCoroutine(BolaPraia5Agua()); }
+		if (BolaPraia6AguaFlutue) { BolaPraia6AguaFlutue = false; StartCoroutine(BolaPraia6Agua()); }
+		if (BolaPraia7AguaFlutue) { BolaPraia7AguaFlutue = false; StartCoroutine(BolaPraia7Agua()); }
+		if (BolaPraia8AguaFlutue) { BolaPraia8AguaFlutue = false; StartCoroutine(BolaPraia8Agua()); }
 	}
 	
 	/// <summary>
