@@ -158,9 +158,7 @@ public class PlayerAnimations : MonoBehaviour {
 		{
 		PlayerAnimator.SetTrigger("CAFTakeFlag");
 		PlayerAnimator.SetBool("Running", false);
-		// This branch never sets PlayOneTime, so the trigger is set again every physics step and a
-		// new 2-second coroutine starts each time the state stays 14; states 16 to 20 act the
-		// same.
+		PlayOneTime = true;
 		StartCoroutine(MyCoroutine());
 		}
 		
@@ -177,6 +175,7 @@ public class PlayerAnimations : MonoBehaviour {
 		if(PlayOneTime == false)
 		{
 		PlayerAnimator.SetTrigger("SucesfullFlag");
+		PlayOneTime = true;
 		StartCoroutine(MyCoroutine());
 		}
 		
@@ -187,6 +186,7 @@ public class PlayerAnimations : MonoBehaviour {
 		if(PlayOneTime == false)
 		{
 		PlayerAnimator.SetBool("OLYRunning",true);
+		PlayerAnimator.SetBool("OLYRunning2",false);
 		StartCoroutine(MyCoroutine());
 		}
 		
@@ -209,6 +209,7 @@ public class PlayerAnimations : MonoBehaviour {
             if (PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("BOMCreateBomb");
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
         }
@@ -218,6 +219,7 @@ public class PlayerAnimations : MonoBehaviour {
             if (PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("BOMKickBomb");
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
         }
@@ -351,6 +353,7 @@ public class PlayerAnimations : MonoBehaviour {
 		{
 		PlayerAnimator.SetTrigger("CAFTakeFlag");
 		PlayerAnimator.SetBool("Running", false);
+		PlayOneTime = true;
 		StartCoroutine(MyCoroutine());
 		}
 		
@@ -367,6 +370,7 @@ public class PlayerAnimations : MonoBehaviour {
 		if(PlayOneTime == false)
 		{
 		PlayerAnimator.SetTrigger("SucesfullFlag");
+		PlayOneTime = true;
 		StartCoroutine(MyCoroutine());
 		}
 		
@@ -377,6 +381,7 @@ public class PlayerAnimations : MonoBehaviour {
 		if(PlayOneTime == false)
 		{
 		PlayerAnimator.SetBool("OLYRunning",true);
+		PlayerAnimator.SetBool("OLYRunning2",false);
 		StartCoroutine(MyCoroutine());
 		}
 		
@@ -398,6 +403,7 @@ public class PlayerAnimations : MonoBehaviour {
             if (PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("BOMCreateBomb");
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
         }
@@ -407,6 +413,7 @@ public class PlayerAnimations : MonoBehaviour {
             if (PlayOneTime == false)
             {
                 PlayerAnimator.SetTrigger("BOMKickBomb");
+                PlayOneTime = true;
                 StartCoroutine(MyCoroutine());
             }
         }
