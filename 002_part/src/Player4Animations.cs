@@ -123,6 +123,7 @@ public partial class Player4Animations : MonoBehaviour {
 			if (AnimationEstado == 14 && PlayOneTime == false) {
 				PlayerAnimator.SetTrigger ("CAFTakeFlag");
 				PlayerAnimator.SetBool ("Running", false);
+				PlayOneTime = true;
 				StartCoroutine (MyCoroutine ());
 			}
 
@@ -132,6 +133,7 @@ public partial class Player4Animations : MonoBehaviour {
 			}
 			if (AnimationEstado == 16 && PlayOneTime == false) {
 				PlayerAnimator.SetTrigger ("SucesfullFlag");
+				PlayOneTime = true;
 				StartCoroutine (MyCoroutine ());
 			}
 
@@ -139,6 +141,7 @@ public partial class Player4Animations : MonoBehaviour {
 			// state.
 			if (AnimationEstado == 17 && PlayOneTime == false) {
 				PlayerAnimator.SetBool ("OLYRunning", true);
+				PlayerAnimator.SetBool ("OLYRunning2", false);
 				StartCoroutine (MyCoroutine ());
 			}
 
@@ -152,10 +155,12 @@ public partial class Player4Animations : MonoBehaviour {
 
 			if (AnimationEstado == 19 && PlayOneTime == false) {
 				PlayerAnimator.SetTrigger ("BOMCreateBomb");
+				PlayOneTime = true;
 				StartCoroutine (MyCoroutine ());
 			}
 			if (AnimationEstado == 20 && PlayOneTime == false) {
 				PlayerAnimator.SetTrigger ("BOMKickBomb");
+				PlayOneTime = true;
 				StartCoroutine (MyCoroutine ());
 			}
 			// Sent on every fixed step, not only on change. A peer that missed a call picks up the
@@ -262,6 +267,7 @@ public partial class Player4Animations : MonoBehaviour {
 		if (AnimationEstado == 14 && PlayOneTime == false) {
 			PlayerAnimator.SetTrigger ("CAFTakeFlag");
 			PlayerAnimator.SetBool ("Running", false);
+			PlayOneTime = true;
 			StartCoroutine (MyCoroutine ());
 		}
 
@@ -272,11 +278,13 @@ public partial class Player4Animations : MonoBehaviour {
 
 		if (AnimationEstado == 16 && PlayOneTime == false) {
 			PlayerAnimator.SetTrigger ("SucesfullFlag");
+			PlayOneTime = true;
 			StartCoroutine (MyCoroutine ());
 		}
 
 		if (AnimationEstado == 17 && PlayOneTime == false) {
 			PlayerAnimator.SetBool ("OLYRunning", true);
+			PlayerAnimator.SetBool ("OLYRunning2", false);
 			StartCoroutine (MyCoroutine ());
 		}
 
@@ -288,10 +296,12 @@ public partial class Player4Animations : MonoBehaviour {
 
 		if (AnimationEstado == 19 && PlayOneTime == false) {
 			PlayerAnimator.SetTrigger ("BOMCreateBomb");
+			PlayOneTime = true;
 			StartCoroutine (MyCoroutine ());
 		}
 		if (AnimationEstado == 20 && PlayOneTime == false) {
 			PlayerAnimator.SetTrigger ("BOMKickBomb");
+			PlayOneTime = true;
 			StartCoroutine (MyCoroutine ());
 		}
 	}
