@@ -262,6 +262,18 @@ public class Options : MonoBehaviour
 		TutoriaisVolumeDefaultPosition = GameObject.Find("ShowAutoTutorialToggle").transform.localPosition;
 	}
 
+	public virtual void Update()
+	{
+		// The BackToMenu guard makes Escape open the dialog only once. A second press while it is
+		// open does nothing.
+		if (Input.GetKeyDown(KeyCode.Escape) && !BackToMenu)
+		{
+			BackToMenu = true;
+			BackToMenuGO.SetActive(true);
+			BackToMenuBoxIn = true;
+		}
+	}
+
 	/// <summary>
 	/// Runs at the fixed timestep, so every handler sees slider values at most one physics step
 	/// old.
@@ -317,14 +329,6 @@ public class Options : MonoBehaviour
 			AutoLoginGO.transform.localPosition = Vector3.Lerp(AutoLoginGO.transform.localPosition, AutoLoginDefaultPosition, 0.05f);
 			TutoriaisGO.transform.localPosition = Vector3.Lerp(TutoriaisGO.transform.localPosition, TutoriaisVolumeDefaultPosition, 0.05f);
 			TestGraphicsButtonGO.transform.localPosition = Vector3.Lerp(TestGraphicsButtonGO.transform.localPosition, TestGraphicsButtonOutPosition, 0.05f);
-		}
-		// The BackToMenu guard makes Escape open the dialog only once. A second press while it is
-		// open does nothing.
-		if (Input.GetKeyDown(KeyCode.Escape) && !BackToMenu)
-		{
-			BackToMenu = true;
-			BackToMenuGO.SetActive(true);
-			BackToMenuBoxIn = true;
 		}
 		// Grows both axes by 5 per second, so from zero it reaches 1 in about 0.2 s. Growth stops
 		// once either axis reaches 1, and it can overshoot by one step.
