@@ -452,6 +452,15 @@ public class EVMEVEXMultiplayerManager : MonoBehaviour
 		} 
 	}
 	 
+	public virtual void Update() {
+		// Escape opens the return-to-menu box only when not in a session.
+		if(Input.GetKeyDown(KeyCode.Escape) && BackToMenu == false && Network.isClient == false && Network.isServer == false){
+			BackToMenu = true;
+			BackToMenuGO.SetActive(true);
+			BackToMenuBoxIn = true;
+		}
+	}
+	 
 	public virtual void FixedUpdate() {
 		 
 		if(NameOfMiniGame == "Bomber Challenge")
@@ -813,13 +822,6 @@ public class EVMEVEXMultiplayerManager : MonoBehaviour
 		// Sent unbuffered, so a client holds only the latest count.
 		if(Network.isServer)
 			NetView.RPC("NumberOfConnectedPlayers", RPCMode.Others, numOfConnectedPlayers);
-		 
-		// Escape opens the return-to-menu box only when not in a session.
-		if(Input.GetKeyDown(KeyCode.Escape) && BackToMenu == false && Network.isClient == false && Network.isServer == false){
-			BackToMenu = true;
-			BackToMenuGO.SetActive(true);
-			BackToMenuBoxIn = true;
-		}
 		 
 		if(BackToMenuBoxIn){
 			 
