@@ -243,9 +243,9 @@ public class DangerBridgeP1 : MonoBehaviour
 			// Only the yaw follows the joystick angle. The quaternion x and z parts are passed in
 			// as small Euler values, so pitch and roll stay near zero.
 			Vector3 targetEuler = new Vector3(transform.rotation.x, angle, transform.rotation.z);
-			if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && !BolaColidiu && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(targetEuler), 0.8f * Time.deltaTime);
-			if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed < 1) && !BolaColidiu && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(targetEuler), 1f * Time.deltaTime);
-			if (CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed >= 1) && !BolaColidiu && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(targetEuler), 2f * Time.deltaTime);
+			if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && IsRunning && !IsDown && !BolaColidiu && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(targetEuler), 0.8f * Time.deltaTime);
+			if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed < 1) && !BolaColidiu && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(targetEuler), 1f * Time.deltaTime);
+			if (CanTurn && (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1.Respaw && !(Atualspeed >= 1) && !BolaColidiu && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(targetEuler), 2f * Time.deltaTime);
 			if (moveJoystick.position.x == 0 && moveJoystick.position.y == 0 && !BolaColidiu && EstaNoChao)
 			{
 				float currentY = transform.rotation.eulerAngles.y;
@@ -255,9 +255,7 @@ public class DangerBridgeP1 : MonoBehaviour
 				currentRotation.eulerAngles = currentEuler;
 				transform.rotation = currentRotation;
 			}
-			// The && binds tighter than ||, so any nonzero x accelerates even while airborne or
-			// down; the ground and down checks only apply when x is zero.
-			if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && !IsDown)
+			if ((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !IsDown)
 			{
 				// Steering angle in degrees from joystick x and negated y; both parts are scaled
 				// by the same fixedDeltaTime, so the ratio and the Atan2 result are unchanged.
