@@ -405,7 +405,7 @@ public class PlayerMovement : MonoBehaviour
 			{
 				if (ControlType == 1)
 				{
-					if (moveJoystick.position.x != 0 && moveJoystick.position.y != 0)
+					if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0)
 					{
 						float x = ((Component)this).transform.rotation.x;
 						float targetAngle = angle;
