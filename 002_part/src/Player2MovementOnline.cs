@@ -434,11 +434,7 @@ public class Player2MovementOnline : MonoBehaviour
                                                 {
                                                     if (ControlType == 1)
                                                     {
-                                                        // The slerp runs only when both axes are off zero,
-                                                        // while the angle below updates when either one is.
-                                                        // A purely horizontal or vertical stick therefore
-                                                        // updates the angle without turning.
-                                                        if (moveJoystick.position.x != 0 && moveJoystick.position.y != 0)
+                                                        if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0)
                                                         {
                                                             Vector3 newRotation = new Vector3(transform.rotation.x, angle, transform.rotation.z);
                                                             // Time.deltaTime inside FixedUpdate returns the
