@@ -3,7 +3,8 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// J3-J8 and the Facebook sign-in, from the start, against the web-server stand-in's accounts.
+// Registering, activating, logging in, auto-login, resetting the password, playing without an
+// account and the Facebook sign-in, from the start, against the web-server stand-in's accounts.
 public class AccountTests
 {
 	const string Bob = "DigitedUsernameInGame=bobby&DigitedPasswordInGame=";

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Bomber Challenge and Soccer Funny online (J23e, J23f), on the host's view unless said: the other
+// Bomber Challenge and Soccer Funny online, on the host's view unless said: the other
 // players are peers; explosions, kicks and goals come as trigger steps.
 public class BomberChallengeSoccerTests
 {
@@ -21,8 +21,8 @@ public class BomberChallengeSoccerTests
 		run.ShowsNot("== exception");
 	}
 
-	// B2: the soccer clock started the arena minigame's round, so the soccer round never ended.
-	// B3: the run button waited for the arena or flag round.
+	// The soccer clock started the arena minigame's round, so the soccer round never ended.
+	// The run button waited for the arena or flag round.
 	[Fact]
 	public void SoccerRoundKicksScoresAndEndsWhenTheOtherTeamLeaves()
 	{
@@ -61,7 +61,7 @@ public class BomberChallengeSoccerTests
 	}
 
 	// The soccer round starts after the 20 s countdown (its own flag, not the arena's) and ends at
-	// time 0 in a draw: goals don't decide it (B9, left as found).
+	// time 0 in a draw: goals don't decide it (left as found).
 	[Fact]
 	public void SoccerRoundStartsAfterTheCountdownAndEndsInADrawAtTimeZero()
 	{
@@ -74,7 +74,7 @@ public class BomberChallengeSoccerTests
 		run.ShowsNot("Venceu!");
 	}
 
-	// B4: team two's win was written into team one's text. Four players: Bob (team one) leaves.
+	// Team two's win was written into team one's text. Four players: Bob (team one) leaves.
 	[Fact]
 	public void SoccerTeamTwoWinsInItsOwnTextWhenTeamOneIsShort()
 	{
@@ -93,7 +93,7 @@ public class BomberChallengeSoccerTests
 	}
 
 	// Davi, player 4 in Bob's room: the host closes it, Davi is the last standing and takes the
-	// match (B7: player 4 got 4 trophies, which no icon or finish check knows). B14: player 3's
+	// match (player 4 got 4 trophies, which no icon or finish check knows). Player 3's
 	// voice stays in Bomber Challenge.
 	[Fact]
 	public void BomberLastPlayerTakesTheMatchWhenTheHostCloses()

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Danger Bridge and Cannon War online (J23a, J23d): Ana hosts, Bob's machine is played by the step
+// Danger Bridge and Cannon War online: Ana hosts, Bob's machine is played by the step
 // files. The host drew the Danger Bridge places (1): Ana starts on the cannon.
 public class DangerBridgeTests : IClassFixture<DangerBridgeTests.Match>
 {
@@ -71,7 +71,7 @@ public class DangerBridgeTests : IClassFixture<DangerBridgeTests.Match>
 		Assert.Equal("== scene MultiPlayerMenu", run.Lines.Last(l => l.StartsWith("== scene ")));
 	}
 
-	// B5: the player left behind wins the match (six trophies) and Fight Arena's counters stay.
+	// The player left behind wins the match (six trophies) and Fight Arena's counters stay.
 	[Fact]
 	public void OtherPlayerLeavingGivesTheMatch()
 	{
@@ -122,7 +122,7 @@ public class CannonWarTests
 		run.ShowsNot("Venceu!");
 	}
 
-	// B6: the player left behind wins at once, with the three trophies of Cannon War's own counter.
+	// The player left behind wins at once, with the three trophies of Cannon War's own counter.
 	[Fact]
 	public void OtherPlayerLeavingGivesTheMatch()
 	{

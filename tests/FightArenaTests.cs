@@ -1,7 +1,7 @@
 using System.Text;
 using Xunit;
 
-// The Fight Arena minigame online (J22) and the pause menu (J24). Ana hosts; the other players are
+// The Fight Arena minigame online and the pause menu. Ana hosts; the other players are
 // peers: their machines spawn their players and send their pick-ups and throws (TakeObjectPn RPCs);
 // hits and pick-ups are trigger steps. Bob stands beside Ana, where a ball he throws falls in her reach.
 public class FightArenaTests
@@ -37,7 +37,7 @@ public class FightArenaTests
 		run.ShowsNot("== exception");
 	}
 
-	// B17: the volume slider took the joystick slider's part (and the joystick slider the volume's),
+	// The volume slider took the joystick slider's part (and the joystick slider the volume's),
 	// so the volume flipped to 0 every frame and the joystick size was saved as 0.
 	[Fact]
 	public void PauseMenuSavesTheOptionsAndLeavesForTheLobby()
@@ -82,7 +82,7 @@ public class FightArenaTests
 	}
 
 	// The last player standing wins before time 0 (the dead are gone some seconds after falling).
-	// B10: a dying Carla or Davi stopped Bob (Player2Movement.IsDead) and all of them marked Ana dead.
+	// A dying Carla or Davi stopped Bob (Player2Movement.IsDead) and all of them marked Ana dead.
 	[Fact]
 	public void LastStandingWinsAndEachDeadPlayerIsMarkedDead()
 	{
@@ -99,7 +99,7 @@ public class FightArenaTests
 		run.ShowsNot("TimeText: 00:00");
 	}
 
-	// B21: a drawn round after a won one gave the last winner another trophy (his win flag stayed
+	// A drawn round after a won one gave the last winner another trophy (his win flag stayed
 	// set), and a second match started at the first one's trophies, so it never came to 3.
 	[Fact]
 	public void ADrawGivesNoTrophyAndANewMatchStartsAtNone()
@@ -111,9 +111,9 @@ public class FightArenaTests
 			"ProximaPartidaText: Continuar", "Player2Trofeus = 3", "== scene MultiPlayerMenu");
 	}
 
-	// B8: Davi's third trophy did not end the match (Player1Trofeus was tested twice and
+	// Davi's third trophy did not end the match (Player1Trofeus was tested twice and
 	// Player4Trofeus never). At the end the host waits for the others to leave, then goes back to
-	// the lobby. B7: a player left alone wins the match (3 trophies), but player 4 was given 4.
+	// the lobby. A player left alone wins the match (3 trophies), but player 4 was given 4.
 	[Fact]
 	public void TheMatchEndsAtThreeTrophiesAndTheLobbyFollows()
 	{

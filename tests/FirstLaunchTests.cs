@@ -1,6 +1,6 @@
 using Xunit;
 
-// J1, J2: the first launch (logos, language choice) and the intro banner, from the start.
+// The first launch (logos, language choice) and the intro banner, from the start.
 public class FirstLaunchTests
 {
 	[Fact]

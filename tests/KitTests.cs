@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// J14, J15: the character panel and the kits. The unlock rules: kit 0 free, kits 1-3 above level
+// The character panel and the kits. The unlock rules: kit 0 free, kits 1-3 above level
 // 80/90/100, kits 11-13 by the server's specials, the paid kits only with a store balance, which
 // only a test's own call to the store stand-in can give (in this process: see the last test).
 [Collection("Store in process")]

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The minigames' room lobby (MultiPlayerMenu, J17-J21): the other players are played by the step
+// The minigames' room lobby (MultiPlayerMenu): the other players are played by the step
 // files through the network stand-in.
 public class LobbyTests
 {
@@ -25,7 +25,7 @@ public class LobbyTests
 			"MyClientNumber = 1", "MaxConnections = 2", "MapaNumber = 3");
 	}
 
-	// Also the rows' ping: each row pings its own room's host (B16: the room number indexed a
+	// Also the rows' ping: each row pings its own room's host (the room number indexed a
 	// host's address list, so the second row threw and the first pinged the last host).
 	[Fact]
 	public void SearchListsTheRoomsAndJoinGivesThePlayerNumber()
@@ -38,7 +38,7 @@ public class LobbyTests
 		run.ShowsNot("== exception");
 	}
 
-	// Issue 24: with three rooms listed and more, each shows once (a row is 50 units below the one
+	// With three rooms listed and more, each shows once (a row is 50 units below the one
 	// before, from 90) and each row's button joins the room it names, the second with its password.
 	[Fact]
 	public void EachListedRoomShowsOnceAndItsRowJoinsIt()
@@ -61,7 +61,7 @@ public class LobbyTests
 			"== scene FightArenaRound0");
 	}
 
-	// O21: the host draws who starts on Danger Bridge's cannon and the client takes its draw.
+	// The host draws who starts on Danger Bridge's cannon and the client takes its draw.
 	[Fact]
 	public void PlayerReadiesAndDangerBridgeRolesComeFromTheHost()
 	{
@@ -92,7 +92,7 @@ public class LobbyTests
 			"== rpc CallKickPlayer(True) All", "== net close connection to player 2", "== net disconnect", "== master unregistered Sala da Ana");
 	}
 
-	// Also B15: as player 4 the slot-2 label follows the (now empty) slot-2 name.
+	// Also: as player 4 the slot-2 label follows the (now empty) slot-2 name.
 	[Fact]
 	public void PlayerIsKickedSeesTheRoomCloseAndLeaves()
 	{

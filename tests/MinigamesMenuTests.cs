@@ -2,8 +2,8 @@ using System.Linq;
 using System.IO;
 using Xunit;
 
-// The minigames front end (issue 9): OBB check and download (J26), LoadingScreenMenus, the main
-// menu, options (J16b) and practice (J25), through the start's runner and its step files.
+// The minigames front end: OBB check and download, LoadingScreenMenus, the main menu, options
+// and practice, through the start's runner and its step files.
 public class MinigamesMenuTests
 {
 	const string Obb = "main.6.com.FightArenaMiniGames.FightArenaMiniGames2.obb";

@@ -1,13 +1,13 @@
 using System.Linq;
 using Xunit;
 
-// Olympic Race (J23b) and Capture The Flag (J23c) online, hosted by Ana from the lobby; the other
+// Olympic Race and Capture The Flag online, hosted by Ana from the lobby; the other
 // players are peers of the network stand-in, the finish line and the bases triggers of the steps.
 public class OlympicRaceCaptureTheFlagTests
 {
 	const string Race = "include start-olympic-race\npeer 1 instantiate PlayerP2 -1.7,0.64,-34.5\n";
 
-	// Also B1: an Olympic Race room spawns no flag or balls (it threw before Ana's runner came).
+	// Also: an Olympic Race room spawns no flag or balls (it threw before Ana's runner came).
 	[Fact]
 	public void RaceGoesToTheFirstAcrossAndItsTrophy()
 	{
@@ -48,7 +48,7 @@ public class OlympicRaceCaptureTheFlagTests
 		run.ShowsNot("Bob Venceu");
 	}
 
-	// Also B1: the host of a Capture The Flag room spawns the balls and the flag.
+	// Also: the host of a Capture The Flag room spawns the balls and the flag.
 	[Fact]
 	public void FlagBroughtHomeWinsTheRoundAndTheNextRoundStarts()
 	{
@@ -74,7 +74,7 @@ public class OlympicRaceCaptureTheFlagTests
 		Assert.Equal("== scene MultiPlayerMenu", run.Lines.Last(l => l.StartsWith("== scene ")));
 	}
 
-	// B7: player 4, left alone when the host closes, wins the match with three trophies (was 4,
+	// Player 4, left alone when the host closes, wins the match with three trophies (was 4,
 	// which no trophy icon shows), and the finish button takes it back to the lobby.
 	[Fact]
 	public void LastPlayerLeftWinsTheMatchWithThreeTrophies()

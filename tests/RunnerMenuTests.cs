@@ -4,8 +4,9 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// J9, J10, J13, J16a, J27-J29: the runner's main menu, from the start, against the web-server
-// stand-in's accounts and content.
+// The player's status and the version check, the ranking, the global chat, the settings, the
+// links, the news ticker and billboards, and quitting: the runner's main menu, from the start,
+// against the web-server stand-in's accounts and content.
 public class RunnerMenuTests
 {
 	const string Bob = "DigitedUsernameInGame=bobby&DigitedPasswordInGame=secret1";

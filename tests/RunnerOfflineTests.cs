@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// J11: the endless run offline, from the start, and the rules it rests on.
+// The endless run offline, from the start, and the rules it rests on.
 public class RunnerOfflineTests
 {
 	// Playing without an account, the player touches Practice; the steps end as the run starts.

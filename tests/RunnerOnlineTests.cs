@@ -1,6 +1,6 @@
 using Xunit;
 
-// J12, the endless runner's online 1v1 quick match, against the other player the step file plays
+// The endless runner's online 1v1 quick match, against the other player the step file plays
 // through the network stand-in: hosting (and the rules of the match) and joining.
 public class RunnerOnlineTests
 {

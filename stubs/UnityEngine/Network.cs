@@ -442,7 +442,7 @@ namespace UnityEngine
 			// The master server answers a frame later, with the server's settings of then. A server
 			// that takes no player (maxConnections 0, as the quick match's reachability test host
 			// sets it right after registering) is not listed: RegistrationFailedNoServer, the answer
-			// that test waits for (JOBS.md O12). One withdrawn before the answer gets none.
+			// that test waits for. One withdrawn before the answer gets none.
 			Engine.Later(() =>
 			{
 				if (registered != host) return;
