@@ -152,8 +152,8 @@ public class Player3MovementIA : MonoBehaviour
         {
             moveJoystick = (Joystick)((Component)GameObject.Find("LeftJoystick").GetComponent("Joystick"));
         }
-        thisTransform = (Transform)((Component)this).GetComponent(typeof(Transform));
-        character = (CharacterController)((Component)this).GetComponent(typeof(CharacterController));
+        thisTransform = (Transform)GetComponent(typeof(Transform));
+        character = (CharacterController)GetComponent(typeof(CharacterController));
         GameObject gameObject = GameObject.Find("PlayerSpawn");
         if ((bool)gameObject)
         {
@@ -284,7 +284,7 @@ public class Player3MovementIA : MonoBehaviour
             JumpTime = 1f;
             Player3AnimationsPractice.AnimationEstado = 0;
         }
-        if (Physics.Raycast(((Component)this).transform.position, -Vector3.up, distToGround + 0.1f))
+        if (Physics.Raycast(transform.position, -Vector3.up, distToGround + 0.1f))
         {
             EstaNoChao = true;
         }
@@ -293,21 +293,21 @@ public class Player3MovementIA : MonoBehaviour
             EstaNoChao = false;
         }
         // Only the yaw target comes from angle.
-        Vector3 vector = new Vector3(((Component)this).transform.rotation.x, angle, ((Component)this).transform.rotation.z);
+        Vector3 vector = new Vector3(transform.rotation.x, angle, transform.rotation.z);
         // Turn rate depends on pace: 2 when running, 5 when walking at 1 or more, 9 below 1. At
         // 0.02 s steps a rate of 2 covers 4% of the remaining angle per step. No turning above
         // height 5.92.
-        if (!(((Component)this).transform.position.y > 5.92f) && CanTurn && GoMoveIA && IsRunning && !IsDown && !LifeP3IA.Respaw && !IsThrowObject)
+        if (!(transform.position.y > 5.92f) && CanTurn && GoMoveIA && IsRunning && !IsDown && !LifeP3IA.Respaw && !IsThrowObject)
         {
-            ((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(vector), 2f * Time.deltaTime);
+            transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(vector), 2f * Time.deltaTime);
         }
-        if (!(((Component)this).transform.position.y > 5.92f) && CanTurn && GoMoveIA && !IsRunning && !IsDown && !LifeP3IA.Respaw && !(Atualspeed < 1f) && !IsThrowObject)
+        if (!(transform.position.y > 5.92f) && CanTurn && GoMoveIA && !IsRunning && !IsDown && !LifeP3IA.Respaw && !(Atualspeed < 1f) && !IsThrowObject)
         {
-            ((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(vector), 5f * Time.deltaTime);
+            transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(vector), 5f * Time.deltaTime);
         }
-        if (!(((Component)this).transform.position.y > 5.92f) && CanTurn && GoMoveIA && !IsRunning && !IsDown && !LifeP3IA.Respaw && !(Atualspeed >= 1f) && !IsThrowObject)
+        if (!(transform.position.y > 5.92f) && CanTurn && GoMoveIA && !IsRunning && !IsDown && !LifeP3IA.Respaw && !(Atualspeed >= 1f) && !IsThrowObject)
         {
-            ((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(vector), 9f * Time.deltaTime);
+            transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(vector), 9f * Time.deltaTime);
         }
         // Accelerates 4 units/s² while the AI is moving, grounded and not down.
         if (GoMoveIA && EstaNoChao && !IsDown)
@@ -318,7 +318,7 @@ public class Player3MovementIA : MonoBehaviour
         // keep correcting.
         if (EstaNoChao)
         {
-            if (!(((Component)this).transform.rotation.eulerAngles.x < 359.5f) && !(((Component)this).transform.rotation.eulerAngles.x > 0.5f) && !(((Component)this).transform.rotation.eulerAngles.z < 359.5f) && !(((Component)this).transform.rotation.eulerAngles.z > 0.5f))
+            if (!(transform.rotation.eulerAngles.x < 359.5f) && !(transform.rotation.eulerAngles.x > 0.5f) && !(transform.rotation.eulerAngles.z < 359.5f) && !(transform.rotation.eulerAngles.z > 0.5f))
             {
                 EquilibrarParaTras = false;
                 EquilibrarParaFrente = false;
@@ -328,7 +328,7 @@ public class Player3MovementIA : MonoBehaviour
             // Euler angles read 0-360. A pitch of 0.8-23° is pulled back at 70°/s, and
             // 322.5-359.5° is pulled up at 65°/s. The same bands apply to roll. Larger tilts are
             // not corrected.
-            if (!(((Component)this).transform.rotation.eulerAngles.x <= 0.8f) && !(((Component)this).transform.rotation.eulerAngles.x > 23f))
+            if (!(transform.rotation.eulerAngles.x <= 0.8f) && !(transform.rotation.eulerAngles.x > 23f))
             {
                 EquilibrarParaTras = true;
             }
@@ -336,7 +336,7 @@ public class Player3MovementIA : MonoBehaviour
             {
                 EquilibrarParaTras = false;
             }
-            if (!(((Component)this).transform.rotation.eulerAngles.x <= 322.5f) && !(((Component)this).transform.rotation.eulerAngles.x > 359.5f))
+            if (!(transform.rotation.eulerAngles.x <= 322.5f) && !(transform.rotation.eulerAngles.x > 359.5f))
             {
                 EquilibrarParaFrente = true;
             }
@@ -344,7 +344,7 @@ public class Player3MovementIA : MonoBehaviour
             {
                 EquilibrarParaFrente = false;
             }
-            if (!(((Component)this).transform.rotation.eulerAngles.z <= 0.8f) && !(((Component)this).transform.rotation.eulerAngles.z > 23f))
+            if (!(transform.rotation.eulerAngles.z <= 0.8f) && !(transform.rotation.eulerAngles.z > 23f))
             {
                 EquilibrarParaDireita = true;
             }
@@ -352,7 +352,7 @@ public class Player3MovementIA : MonoBehaviour
             {
                 EquilibrarParaDireita = false;
             }
-            if (!(((Component)this).transform.rotation.eulerAngles.z <= 322.5f) && !(((Component)this).transform.rotation.eulerAngles.z > 359.5f))
+            if (!(transform.rotation.eulerAngles.z <= 322.5f) && !(transform.rotation.eulerAngles.z > 359.5f))
             {
                 EquilibrarParaEsquerda = true;
             }
@@ -363,43 +363,43 @@ public class Player3MovementIA : MonoBehaviour
         }
         if (EquilibrarParaTras && !CaiuDeFrente && !CaiuDeCosta)
         {
-            float num = ((Component)this).transform.rotation.eulerAngles.x - 70f * Time.fixedDeltaTime;
-            Quaternion rotation = ((Component)this).transform.rotation;
+            float num = transform.rotation.eulerAngles.x - 70f * Time.fixedDeltaTime;
+            Quaternion rotation = transform.rotation;
             Vector3 eulerAngles = rotation.eulerAngles;
             eulerAngles.x = num;
             rotation.eulerAngles = eulerAngles;
-            ((Component)this).transform.rotation = rotation;
+            transform.rotation = rotation;
         }
         if (EquilibrarParaFrente && !CaiuDeFrente && !CaiuDeCosta)
         {
-            float num2 = ((Component)this).transform.rotation.eulerAngles.x + 65f * Time.fixedDeltaTime;
-            Quaternion rotation2 = ((Component)this).transform.rotation;
+            float num2 = transform.rotation.eulerAngles.x + 65f * Time.fixedDeltaTime;
+            Quaternion rotation2 = transform.rotation;
             Vector3 eulerAngles2 = rotation2.eulerAngles;
             eulerAngles2.x = num2;
             rotation2.eulerAngles = eulerAngles2;
-            ((Component)this).transform.rotation = rotation2;
+            transform.rotation = rotation2;
         }
         if (EquilibrarParaEsquerda && !CaiuDeFrente && !CaiuDeCosta)
         {
-            float num3 = ((Component)this).transform.rotation.eulerAngles.z + 65f * Time.fixedDeltaTime;
-            Quaternion rotation3 = ((Component)this).transform.rotation;
+            float num3 = transform.rotation.eulerAngles.z + 65f * Time.fixedDeltaTime;
+            Quaternion rotation3 = transform.rotation;
             Vector3 eulerAngles3 = rotation3.eulerAngles;
             eulerAngles3.z = num3;
             rotation3.eulerAngles = eulerAngles3;
-            ((Component)this).transform.rotation = rotation3;
+            transform.rotation = rotation3;
         }
         if (EquilibrarParaDireita && !CaiuDeFrente && !CaiuDeCosta)
         {
-            float num4 = ((Component)this).transform.rotation.eulerAngles.z - 65f * Time.fixedDeltaTime;
-            Quaternion rotation4 = ((Component)this).transform.rotation;
+            float num4 = transform.rotation.eulerAngles.z - 65f * Time.fixedDeltaTime;
+            Quaternion rotation4 = transform.rotation;
             Vector3 eulerAngles4 = rotation4.eulerAngles;
             eulerAngles4.z = num4;
             rotation4.eulerAngles = eulerAngles4;
-            ((Component)this).transform.rotation = rotation4;
+            transform.rotation = rotation4;
         }
         // Pitch in (80, 85) or (270, 275) counts as fallen forward or backward, and the righting
         // above is skipped on the next step.
-        if (!(((Component)this).transform.rotation.eulerAngles.x <= 80f) && !(((Component)this).transform.rotation.eulerAngles.x >= 85f))
+        if (!(transform.rotation.eulerAngles.x <= 80f) && !(transform.rotation.eulerAngles.x >= 85f))
         {
             CaiuDeFrente = true;
         }
@@ -407,7 +407,7 @@ public class Player3MovementIA : MonoBehaviour
         {
             CaiuDeFrente = false;
         }
-        if (!(((Component)this).transform.rotation.eulerAngles.x <= 270f) && !(((Component)this).transform.rotation.eulerAngles.x >= 275f))
+        if (!(transform.rotation.eulerAngles.x <= 270f) && !(transform.rotation.eulerAngles.x >= 275f))
         {
             CaiuDeCosta = true;
         }
@@ -457,7 +457,7 @@ public class Player3MovementIA : MonoBehaviour
         }
         // Pitch of 60-105° or 240-285° means lying down. Movement stops and all righting is
         // cancelled.
-        if (!(((Component)this).transform.rotation.eulerAngles.x < 60f) && ((Component)this).transform.rotation.eulerAngles.x <= 105f || (!(((Component)this).transform.rotation.eulerAngles.x < 240f) && !(((Component)this).transform.rotation.eulerAngles.x > 285f)))
+        if (!(transform.rotation.eulerAngles.x < 60f) && transform.rotation.eulerAngles.x <= 105f || (!(transform.rotation.eulerAngles.x < 240f) && !(transform.rotation.eulerAngles.x > 285f)))
         {
             Atualspeed = 0f;
             EquilibrarParaTras = false;
@@ -473,7 +473,7 @@ public class Player3MovementIA : MonoBehaviour
         // Moves along local forward, so the path follows the slerped heading.
         if (!(Atualspeed <= 0f))
         {
-            ((Component)this).transform.Translate(0f, 0f, Atualspeed * Time.fixedDeltaTime);
+            transform.Translate(0f, 0f, Atualspeed * Time.fixedDeltaTime);
         }
         // 1.5 splits walking from running for animation, stamina, caps and footsteps. Walking with
         // the flag, state 15, is set last and wins over state 5.

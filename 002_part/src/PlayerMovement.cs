@@ -253,8 +253,8 @@ public class PlayerMovement : MonoBehaviour
 			// instance.
 			UnityEngine.Object.Destroy(this);
 		}
-		thisTransform = ((Component)this).GetComponent(typeof(Transform)) as Transform;
-		character = ((Component)this).GetComponent(typeof(CharacterController)) as CharacterController;
+		thisTransform = GetComponent(typeof(Transform)) as Transform;
+		character = GetComponent(typeof(CharacterController)) as CharacterController;
 		GameObject gameObject = GameObject.Find("PlayerSpawn");
 		if ((bool)gameObject)
 		{
@@ -390,7 +390,7 @@ public class PlayerMovement : MonoBehaviour
 			}
 			// Ground is tested after the jump impulse, so the airborne reset only takes effect on
 			// the next step. Rotation is unfrozen in the air, which lets the body tip over.
-			if (Physics.Raycast(((Component)this).transform.position, -Vector3.up, distToGround + 0.1f))
+			if (Physics.Raycast(transform.position, -Vector3.up, distToGround + 0.1f))
 			{
 				EstaNoChao = true;
 				ThisRigidbody.freezeRotation = true;
@@ -401,26 +401,26 @@ public class PlayerMovement : MonoBehaviour
 				ThisRigidbody.freezeRotation = false;
 			}
 			// Steering is blocked above height 5.92 and while airborne.
-			if (!(((Component)this).transform.position.y > 5.92f) && CanTurn && IsRunning && !IsDown && !LifeP1.Respaw && !IsThrowObject && EstaNoChao)
+			if (!(transform.position.y > 5.92f) && CanTurn && IsRunning && !IsDown && !LifeP1.Respaw && !IsThrowObject && EstaNoChao)
 			{
 				if (ControlType == 1)
 				{
 					if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0)
 					{
-						float x = ((Component)this).transform.rotation.x;
+						float x = transform.rotation.x;
 						float targetAngle = angle;
-						Quaternion rotation = ((Component)this).transform.rotation;
+						Quaternion rotation = transform.rotation;
 						Vector3 eulerAngles = new Vector3(x, targetAngle, rotation.z);
-						((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(eulerAngles), (float)SpeedRotation * Time.deltaTime);
+						transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(eulerAngles), (float)SpeedRotation * Time.deltaTime);
 					}
 					if (moveJoystick.position.x == 0 && moveJoystick.position.y == 0)
 					{
-						float currentY = ((Component)this).transform.rotation.eulerAngles.y;
-						Quaternion currentRotation = ((Component)this).transform.rotation;
+						float currentY = transform.rotation.eulerAngles.y;
+						Quaternion currentRotation = transform.rotation;
 						Vector3 currentEuler = currentRotation.eulerAngles;
 						currentEuler.y = currentY;
 						currentRotation.eulerAngles = currentEuler;
-						((Component)this).transform.rotation = currentRotation;
+						transform.rotation = currentRotation;
 					}
 					// && binds tighter than ||, so a nonzero x alone updates the angle, and the
 					// extra checks apply only when x is zero.
@@ -434,19 +434,19 @@ public class PlayerMovement : MonoBehaviour
 				}
 				if (ControlType == 0)
 				{
-					MaxRotation = new Vector3(((Component)this).transform.rotation.x, MaxRotationAngleY, ((Component)this).transform.rotation.z);
-					MinRotation = new Vector3(((Component)this).transform.rotation.x, MinRotationAngleY, ((Component)this).transform.rotation.z);
+					MaxRotation = new Vector3(transform.rotation.x, MaxRotationAngleY, transform.rotation.z);
+					MinRotation = new Vector3(transform.rotation.x, MinRotationAngleY, transform.rotation.z);
 					if (RotationForRight)
 					{
-						((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(MaxRotation), (float)SpeedRotation * Time.deltaTime);
+						transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(MaxRotation), (float)SpeedRotation * Time.deltaTime);
 					}
 					if (RotationForLeft)
 					{
-						((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(MinRotation), (float)SpeedRotation * Time.deltaTime);
+						transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(MinRotation), (float)SpeedRotation * Time.deltaTime);
 					}
 					if (!RotationForRight && !RotationForLeft)
 					{
-						((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, Quaternion.Euler(0f, 270f, 0f), (float)SpeedRotation * Time.deltaTime);
+						transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(0f, 270f, 0f), (float)SpeedRotation * Time.deltaTime);
 					}
 				}
 			}
@@ -457,7 +457,7 @@ public class PlayerMovement : MonoBehaviour
 			}
 			// eulerAngles.y lies in 0 to 360. Yaw outside [Min, Max] disables turning until the
 			// clamps below pull it back to the edge.
-			if (!(((Component)this).transform.rotation.eulerAngles.y < MinRotationAngleY) && !(((Component)this).transform.rotation.eulerAngles.y > MaxRotationAngleY))
+			if (!(transform.rotation.eulerAngles.y < MinRotationAngleY) && !(transform.rotation.eulerAngles.y > MaxRotationAngleY))
 			{
 				CanTurn = true;
 			}
@@ -465,23 +465,23 @@ public class PlayerMovement : MonoBehaviour
 			{
 				CanTurn = false;
 			}
-			if (!(((Component)this).transform.rotation.eulerAngles.y > MinRotationAngleY))
+			if (!(transform.rotation.eulerAngles.y > MinRotationAngleY))
 			{
 				float clampedMinY = MinRotationAngleY;
-				Quaternion minRotation = ((Component)this).transform.rotation;
+				Quaternion minRotation = transform.rotation;
 				Vector3 minEuler = minRotation.eulerAngles;
 				minEuler.y = clampedMinY;
 				minRotation.eulerAngles = minEuler;
-				((Component)this).transform.rotation = minRotation;
+				transform.rotation = minRotation;
 			}
-			if (!(((Component)this).transform.rotation.eulerAngles.y < MaxRotationAngleY))
+			if (!(transform.rotation.eulerAngles.y < MaxRotationAngleY))
 			{
 				float clampedMaxY = MaxRotationAngleY;
-				Quaternion maxRotation = ((Component)this).transform.rotation;
+				Quaternion maxRotation = transform.rotation;
 				Vector3 maxEuler = maxRotation.eulerAngles;
 				maxEuler.y = clampedMaxY;
 				maxRotation.eulerAngles = maxEuler;
-				((Component)this).transform.rotation = maxRotation;
+				transform.rotation = maxRotation;
 			}
 			if (IsThrowObject || IsDead)
 			{
@@ -516,7 +516,7 @@ public class PlayerMovement : MonoBehaviour
 			}
 			// A pitch of 60 to 105 or 240 to 285 degrees means the body has fallen forward or
 			// back, so it stops and the balance flags clear.
-			if (!(((Component)this).transform.rotation.eulerAngles.x < (float)60) && ((Component)this).transform.rotation.eulerAngles.x <= 105f || !(((Component)this).transform.rotation.eulerAngles.x < (float)240) && !(((Component)this).transform.rotation.eulerAngles.x > 285f))
+			if (!(transform.rotation.eulerAngles.x < (float)60) && transform.rotation.eulerAngles.x <= 105f || !(transform.rotation.eulerAngles.x < (float)240) && !(transform.rotation.eulerAngles.x > 285f))
 			{
 				Atualspeed = 0f;
 				EquilibrarParaTras = false;
@@ -531,7 +531,7 @@ public class PlayerMovement : MonoBehaviour
 			}
 			if (!(Atualspeed <= 0f))
 			{
-				((Component)this).transform.Translate(0f, 0f, Atualspeed * Time.fixedDeltaTime);
+				transform.Translate(0f, 0f, Atualspeed * Time.fixedDeltaTime);
 			}
 			// Speed bands select the state: (0, 1.5] walks, (1.5, 9) runs, and 9 and above uses
 			// state 21. With MinSpeed 7, the cap reaches 9 only at Level 20.
@@ -601,7 +601,7 @@ public class PlayerMovement : MonoBehaviour
 			PlayerAnimator.speed = 1f;
 			TimeExit -= Time.fixedDeltaTime;
 			CameraDirectionGO.transform.parent = null;
-			CameraDirectionGO.transform.LookAt(((Component)this).transform);
+			CameraDirectionGO.transform.LookAt(transform);
 			Atualspeed -= 5f * Time.fixedDeltaTime;
 			if (!(TimeExit >= 2f) && !(TimeExit <= 1.8f))
 			{
@@ -617,16 +617,16 @@ public class PlayerMovement : MonoBehaviour
 			if (!(TimeExit >= -1f))
 			{
 				MyOnlineNameGO.SetActive(false);
-				if (!(((Component)this).transform.rotation.eulerAngles.x >= (float)30))
+				if (!(transform.rotation.eulerAngles.x >= (float)30))
 				{
-					float deadX = ((Component)this).transform.rotation.eulerAngles.x + RotateDeadSpeed * Time.fixedDeltaTime;
-					Quaternion deadRotation = ((Component)this).transform.rotation;
+					float deadX = transform.rotation.eulerAngles.x + RotateDeadSpeed * Time.fixedDeltaTime;
+					Quaternion deadRotation = transform.rotation;
 					Vector3 deadEuler = deadRotation.eulerAngles;
 					deadEuler.x = deadX;
 					deadRotation.eulerAngles = deadEuler;
-					((Component)this).transform.rotation = deadRotation;
+					transform.rotation = deadRotation;
 				}
-				((Component)this).transform.Translate(0f, MoveDeadSpeed * Time.fixedDeltaTime, 0f);
+				transform.Translate(0f, MoveDeadSpeed * Time.fixedDeltaTime, 0f);
 			}
 			if (!(TimeExit >= 0f))
 			{
@@ -650,7 +650,7 @@ public class PlayerMovement : MonoBehaviour
 				PlayerAnimator.SetTrigger("FADead");
 				// Strips every component but the listed types. This one stays so FixedUpdate keeps
 				// moving the body. The removals take effect at the end of the frame.
-				Component[] components = ((Component)this).GetComponents(typeof(Component));
+				Component[] components = GetComponents(typeof(Component));
 				foreach (Component component in components)
 				{
 					if (!(component is MeshFilter) && !(component is PlayerMovement) && !(component is NetworkView) && !(component is Transform) && !(component is Animator) && !(component is AudioSource))
@@ -698,15 +698,15 @@ public class PlayerMovement : MonoBehaviour
 		// The camera follows only during the first 2 s, while TimeExit is in (0, 2).
 		if (!(TimeExit >= 2f) && !(TimeExit <= 0f))
 		{
-			CameraDirectionGO.transform.LookAt(((Component)this).transform);
+			CameraDirectionGO.transform.LookAt(transform);
 		}
 		ThisRigidbody.freezeRotation = false;
-		float explosionX = ((Component)this).transform.rotation.eulerAngles.x + Atualspeed * Time.fixedDeltaTime;
-		Quaternion explosionRotation = ((Component)this).transform.rotation;
+		float explosionX = transform.rotation.eulerAngles.x + Atualspeed * Time.fixedDeltaTime;
+		Quaternion explosionRotation = transform.rotation;
 		Vector3 explosionEuler = explosionRotation.eulerAngles;
 		explosionEuler.x = explosionX;
 		explosionRotation.eulerAngles = explosionEuler;
-		((Component)this).transform.rotation = explosionRotation;
+		transform.rotation = explosionRotation;
 		TimeExit -= Time.fixedDeltaTime;
 		if (!(TimeExit >= 2f) && !(TimeExit <= 1.8f))
 		{
@@ -727,7 +727,7 @@ public class PlayerMovement : MonoBehaviour
 	public virtual IEnumerator MyDeadEffectExplosion()
 	{
 		yield return new WaitForSeconds(5f);
-		UnityEngine.Object.Destroy(((Component)this).gameObject);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 
 	/// <summary>
@@ -744,7 +744,7 @@ public class PlayerMovement : MonoBehaviour
 		CameraLookTest.PlayerDead = true;
 		CAFCamera.PlayerDead = true;
 		yield return new WaitForSeconds(0.1f);
-		UnityEngine.Object.Destroy(((Component)this).gameObject);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void SaveControlType()
@@ -792,7 +792,7 @@ public class PlayerMovement : MonoBehaviour
 		if (((Component)Col).tag == "Objects")
 		{
 			// Puts the camera pivot 6 units along +x from the runner.
-			float x = ((Component)this).transform.position.x + 6f;
+			float x = transform.position.x + 6f;
 			Vector3 position = CameraDirectionGO.transform.position;
 			position.x = x;
 			CameraDirectionGO.transform.position = position;
