@@ -282,15 +282,14 @@ public class BoxFracture : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider Col)
 	{
 		// Both players share one latch, so the first player to touch the crate breaks it and any
-		// later touch does nothing. The Object casts make this a reference comparison against the
-		// cached players.
-		if ((UnityEngine.Object)Col.gameObject == (UnityEngine.Object)PlayerP1 && !CallBoxFractureOneTime && !ThisIsBoxMetal)
+		// later touch does nothing.
+		if (Col.gameObject == PlayerP1 && !CallBoxFractureOneTime && !ThisIsBoxMetal)
 		{
 			CallBoxFractureOneTime = true;
 			StartCoroutine(BoxFractureEffect());
 		}
 
-		if ((UnityEngine.Object)Col.gameObject == (UnityEngine.Object)PlayerP2 && !CallBoxFractureOneTime && !ThisIsBoxMetal)
+		if (Col.gameObject == PlayerP2 && !CallBoxFractureOneTime && !ThisIsBoxMetal)
 		{
 			CallBoxFractureOneTime = true;
 			StartCoroutine(BoxFractureEffect());
