@@ -123,10 +123,10 @@ public class CAFCamera : MonoBehaviour
             {
                 // Only the branch for this client's own number runs. Carrying an object (Pegou) or
                 // sprinting widens the view, and otherwise it narrows.
-                if ((bool)Player1GO && EVMEVEXMultiplayerManager.MyClientNumber == 1) if (RuntimeServices.ToBool(TakeObject.Pegou) || PlayerMovement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
-                if ((bool)Player2GO && EVMEVEXMultiplayerManager.MyClientNumber == 2) if (RuntimeServices.ToBool(TakeObjectP2.Pegou) || Player2Movement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
-                if ((bool)Player3GO && EVMEVEXMultiplayerManager.MyClientNumber == 3) if (RuntimeServices.ToBool(TakeObjectP3.Pegou) || Player3Movement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
-                if ((bool)Player4GO && EVMEVEXMultiplayerManager.MyClientNumber == 4) if (RuntimeServices.ToBool(TakeObjectP4.Pegou) || Player4Movement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
+                if ((bool)Player1GO && EVMEVEXMultiplayerManager.MyClientNumber == 1) if (TakeObject.Pegou || PlayerMovement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
+                if ((bool)Player2GO && EVMEVEXMultiplayerManager.MyClientNumber == 2) if (TakeObjectP2.Pegou || Player2Movement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
+                if ((bool)Player3GO && EVMEVEXMultiplayerManager.MyClientNumber == 3) if (TakeObjectP3.Pegou || Player3Movement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
+                if ((bool)Player4GO && EVMEVEXMultiplayerManager.MyClientNumber == 4) if (TakeObjectP4.Pegou || Player4Movement.IsRunningStamina) { ThisCameraZoomIn = false; ThisCameraZoomOut = true; } else { ThisCameraZoomIn = true; ThisCameraZoomOut = false; }
             }
         }
         // Position only, at twice the rate of the normal glide. LateUpdate handles the rotation

@@ -87,7 +87,7 @@ public class CaptureTheFlagP1 : MonoBehaviour {
 		else
 			PegouFlag = false;
 
-		if (RuntimeServices.ToBool(PegouFlag))
+		if (PegouFlag)
 			OlheFlagBool = false;
 
 		// Points from the flag to the player; the 180 degree offset below turns the player to face
@@ -136,7 +136,7 @@ public class CaptureTheFlagP1 : MonoBehaviour {
 
 			// The ray reaches only 0.35 units ahead. Setting FlagTemDono here blocks a second
 			// pickup in the same step and by other players.
-			if (Physics.Raycast (RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f) && Colidido.transform.gameObject == FlagGO && !RuntimeServices.ToBool(PegouFlag) && !LifeP1.Respaw && !FlagCaptured && CAFPhysicsFlag.CanBeTaked && !RuntimeServices.ToBool(PegouFlag) && !RuntimeServices.ToBool(TakeObject.Pegou) && !CAFPhysicsFlag.FlagTemDono && CAFPhysicsFlag.Player1MoreClose) {
+			if (Physics.Raycast (RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f) && Colidido.transform.gameObject == FlagGO && !PegouFlag && !LifeP1.Respaw && !FlagCaptured && CAFPhysicsFlag.CanBeTaked && !PegouFlag && !TakeObject.Pegou && !CAFPhysicsFlag.FlagTemDono && CAFPhysicsFlag.Player1MoreClose) {
 				
 				print ("Colididooooooooooooooooooooooooooooooooooooooooooooooooooooooooooooo");
 				CAFPhysicsFlag.FlagTemDono = true;

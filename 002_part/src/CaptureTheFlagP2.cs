@@ -82,7 +82,7 @@ public class CaptureTheFlagP2 : MonoBehaviour
 		} else {
 			CaptureTheFlagP2.PegouFlag = false;
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.ToBool (CaptureTheFlagP2.PegouFlag)) {
+		if (CaptureTheFlagP2.PegouFlag) {
 			this.OlheFlagBool = false;
 		}
 		Vector3 zAODireita = this.transform.position - this.FlagGO.transform.position;
@@ -129,12 +129,12 @@ public class CaptureTheFlagP2 : MonoBehaviour
 			// must hold before a pickup starts.
 			if (Physics.Raycast (this.RayTrans.transform.position, this.RayTrans.transform.forward, out this.Colidido, 0.35f)) {
 				if (this.Colidido.transform.gameObject == this.FlagGO) {
-					if (!Boo.Lang.Runtime.RuntimeServices.ToBool (CaptureTheFlagP2.PegouFlag)) {
+					if (!CaptureTheFlagP2.PegouFlag) {
 						if (!LifeP2.Respaw) {
 							if (!this.FlagCaptured) {
 								if (CAFPhysicsFlag.CanBeTaked) {
-									if (!Boo.Lang.Runtime.RuntimeServices.ToBool (CaptureTheFlagP2.PegouFlag)) {
-										if (!Boo.Lang.Runtime.RuntimeServices.ToBool (TakeObject.Pegou)) {
+									if (!CaptureTheFlagP2.PegouFlag) {
+										if (!TakeObject.Pegou) {
 											if (!CAFPhysicsFlag.FlagTemDono) {
 												if (CAFPhysicsFlag.Player2MoreClose) {
 													print ("Colididooooooooooooooooooooooooooooooooooooooooooooooooooooooooooooo");

@@ -35,7 +35,7 @@ public class FATouchButtonsPractice : MonoBehaviour
 	{
 		// Throwing needs a held object. Pegou is tested through Boo's truthiness rather than as a
 		// plain bool.
-		if(ThisisButton1 && Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
+		if(ThisisButton1 && TakeObjectPractice.Pegou)
 		{
 				TakeObjectPractice.LanceObjeto = true;
 				PlayerMovementPractice.IsThrowObject = true;

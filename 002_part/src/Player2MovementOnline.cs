@@ -283,7 +283,7 @@ public class Player2MovementOnline : MonoBehaviour
 
                     if (inFront)
                     {
-                        if (Colidido.transform.gameObject == ColliderArena && RuntimeServices.ToBool(TakeObject.Pegou) == false && RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == false)
+                        if (Colidido.transform.gameObject == ColliderArena && TakeObject.Pegou == false && CaptureTheFlagP1.PegouFlag == false)
                         {
                             Atualspeed = Atualspeed - 9 * Time.fixedDeltaTime;
                             HitWall = true;
@@ -305,7 +305,7 @@ public class Player2MovementOnline : MonoBehaviour
                     // and away from a wall. It never stacks with wall braking.
                     if (IsDown == true)
                     {
-                        if (RuntimeServices.ToBool(TakeObject.Pegou) == false && RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == false)
+                        if (TakeObject.Pegou == false && CaptureTheFlagP1.PegouFlag == false)
                         {
                             if (EstaNoChao == true)
                             {
@@ -321,7 +321,7 @@ public class Player2MovementOnline : MonoBehaviour
 
                     // Carrying, leaving the ground or touching a wall clears IsDown, so it must be
                     // set again to last.
-                    if (RuntimeServices.ToBool(TakeObject.Pegou) == true || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == true || EstaNoChao == false || HitWall == true)
+                    if (TakeObject.Pegou == true || CaptureTheFlagP1.PegouFlag == true || EstaNoChao == false || HitWall == true)
                     {
                         IsDown = false;
                     }
@@ -336,7 +336,7 @@ public class Player2MovementOnline : MonoBehaviour
                         {
                             if (HitWall == false)
                             {
-                                if (RuntimeServices.ToBool(TakeObject.Pegou) == false && RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == false)
+                                if (TakeObject.Pegou == false && CaptureTheFlagP1.PegouFlag == false)
                                 {
                                     Player2AnimationsOnline.AnimationEstado = 7;
                                 }
@@ -350,7 +350,7 @@ public class Player2MovementOnline : MonoBehaviour
                         {
                             if (HitWall == false)
                             {
-                                if (RuntimeServices.ToBool(TakeObject.Pegou) == false && RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == false)
+                                if (TakeObject.Pegou == false && CaptureTheFlagP1.PegouFlag == false)
                                 {
                                     Player2AnimationsOnline.AnimationEstado = 8;
                                 }
@@ -367,7 +367,7 @@ public class Player2MovementOnline : MonoBehaviour
                         {
                             if (HitWall == false)
                             {
-                                if (RuntimeServices.ToBool(TakeObject.Pegou) == false && RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == false)
+                                if (TakeObject.Pegou == false && CaptureTheFlagP1.PegouFlag == false)
                                 {
                                     JumpTime -= Time.fixedDeltaTime;
                                 }
@@ -378,7 +378,7 @@ public class Player2MovementOnline : MonoBehaviour
                     {
                         if (HitWall == false)
                         {
-                            if (RuntimeServices.ToBool(TakeObject.Pegou) == false && RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == false)
+                            if (TakeObject.Pegou == false && CaptureTheFlagP1.PegouFlag == false)
                             {
                                 Vector3 jumpVelocity = ThisRigidbody.velocity;
                                 jumpVelocity.y = jumpSpeed;
@@ -386,7 +386,7 @@ public class Player2MovementOnline : MonoBehaviour
                             }
                         }
                     }
-                    if (RuntimeServices.ToBool(TakeObject.Pegou) == true || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == true)
+                    if (TakeObject.Pegou == true || CaptureTheFlagP1.PegouFlag == true)
                     {
                         Jump = false;
                     }
@@ -591,7 +591,7 @@ public class Player2MovementOnline : MonoBehaviour
 
                     // Reads as (not running and on the ground) or carrying an object or flag. Any
                     // of these caps speed at walking pace, 1.5.
-                    if (IsRunning == false && EstaNoChao == true || RuntimeServices.ToBool(TakeObject.Pegou) == true || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == true)
+                    if (IsRunning == false && EstaNoChao == true || TakeObject.Pegou == true || CaptureTheFlagP1.PegouFlag == true)
                     {
                         if (Atualspeed >= 1.5f)
                         {
@@ -666,7 +666,7 @@ public class Player2MovementOnline : MonoBehaviour
                                 {
                                     if (LifeP1.ContactAnim2 == false)
                                     {
-                                        if (RuntimeServices.ToBool(TakeObject.Pegou) == false && RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == false)
+                                        if (TakeObject.Pegou == false && CaptureTheFlagP1.PegouFlag == false)
                                         {
                                             Player2AnimationsOnline.AnimationEstado = 1;
 
@@ -676,7 +676,7 @@ public class Player2MovementOnline : MonoBehaviour
                                         }
 
 
-                                        if (RuntimeServices.ToBool(TakeObject.Pegou) == true)
+                                        if (TakeObject.Pegou == true)
                                         {
                                             IsStoppedStamina = false;
                                             IsWalkingStamina = true;
@@ -684,7 +684,7 @@ public class Player2MovementOnline : MonoBehaviour
                                             Player2AnimationsOnline.AnimationEstado = 5;
                                         }
 
-                                        if (RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) == true)
+                                        if (CaptureTheFlagP1.PegouFlag == true)
                                         {
                                             if (IsDropFlag == false)
                                             {

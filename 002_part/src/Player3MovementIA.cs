@@ -229,7 +229,7 @@ public class Player3MovementIA : MonoBehaviour
         }
         // A 0.55-unit forward ray counts as a wall only when it hits the arena object. Walls are
         // ignored while an object or flag is carried. Speed drops by 9 per second.
-        if (Physics.Raycast(((Component)RayTrans).transform.position, ((Component)RayTrans).transform.forward, out Colidido, 0.55f) && ((Component)Colidido.transform).gameObject == ColliderArena && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+        if (Physics.Raycast(((Component)RayTrans).transform.position, ((Component)RayTrans).transform.forward, out Colidido, 0.55f) && ((Component)Colidido.transform).gameObject == ColliderArena && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
         {
             Atualspeed -= 9f * Time.fixedDeltaTime;
             HitWall = true;
@@ -247,31 +247,31 @@ public class Player3MovementIA : MonoBehaviour
         }
         // Being down is cancelled while carrying, airborne or at a wall. This is why the down
         // branch above also checks those conditions.
-        if (RuntimeServices.ToBool(TakeObjectP3IA.Pegou) || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) || !EstaNoChao || HitWall)
+        if (RuntimeServices.ToBool(TakeObjectP3IA.Pegou) || CaptureTheFlagP1.PegouFlag || !EstaNoChao || HitWall)
         {
             IsDown = false;
         }
         // Standing jump uses state 7 and moving jump uses state 8. Both need ground, no wall and
         // empty hands.
-        if (Jump && Atualspeed == 0f && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+        if (Jump && Atualspeed == 0f && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
         {
             Player3AnimationsPractice.AnimationEstado = 7;
         }
-        if (Jump && Atualspeed != 0f && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+        if (Jump && Atualspeed != 0f && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
         {
             Player3AnimationsPractice.AnimationEstado = 8;
         }
         // Jump wind-up: after about 0.3 s on the ground (JumpTime below 0.7) vertical speed is
         // forced to jumpSpeed every step. Leaving the ground resets JumpTime to 1.
-        if (Jump && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+        if (Jump && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
         {
             JumpTime -= Time.fixedDeltaTime;
         }
-        if (JumpTime < 0.7f && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+        if (JumpTime < 0.7f && !HitWall && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
         {
             ThisRigidbody.velocity = new Vector3(ThisRigidbody.velocity.x, jumpSpeed, ThisRigidbody.velocity.z);
         }
-        if (RuntimeServices.ToBool(TakeObjectP3IA.Pegou) || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+        if (RuntimeServices.ToBool(TakeObjectP3IA.Pegou) || CaptureTheFlagP1.PegouFlag)
         {
             Jump = false;
         }
@@ -448,7 +448,7 @@ public class Player3MovementIA : MonoBehaviour
         {
             Atualspeed = 3f;
         }
-        if (!(IsRunning || !EstaNoChao) || RuntimeServices.ToBool(TakeObjectP3IA.Pegou) || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+        if (!(IsRunning || !EstaNoChao) || RuntimeServices.ToBool(TakeObjectP3IA.Pegou) || CaptureTheFlagP1.PegouFlag)
         {
             if (!(Atualspeed < 1.5f))
             {
@@ -479,7 +479,7 @@ public class Player3MovementIA : MonoBehaviour
         // the flag, state 15, is set last and wins over state 5.
         if (!(Atualspeed <= 0f) && !(Atualspeed > 1.5f) && EstaNoChao && !Jump && !LifeP3IA.ContactAnim1 && !LifeP3IA.ContactAnim2)
         {
-            if (!RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+            if (!RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
             {
                 Player3AnimationsPractice.AnimationEstado = 1;
                 IsStoppedStamina = false;
@@ -493,7 +493,7 @@ public class Player3MovementIA : MonoBehaviour
                 IsRunningStamina = false;
                 Player3AnimationsPractice.AnimationEstado = 5;
             }
-            if (RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && !IsDropFlag)
+            if (CaptureTheFlagP1.PegouFlag && !IsDropFlag)
             {
                 IsStoppedStamina = false;
                 IsWalkingStamina = true;

@@ -330,7 +330,7 @@ public class PlayerMovement : MonoBehaviour
 			// carrying an object or the flag.
 			if (Physics.Raycast(((Component)RayTrans).transform.position, ((Component)RayTrans).transform.forward, out Colidido, 0.55f))
 			{
-				if (((Component)Colidido.transform).gameObject == ColliderArena && !RuntimeServices.ToBool(TakeObject.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+				if (((Component)Colidido.transform).gameObject == ColliderArena && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
 				{
 					// Deceleration of 9/s against acceleration of 4/s, so pressing into a wall
 					// loses a net 5/s.
@@ -348,37 +348,37 @@ public class PlayerMovement : MonoBehaviour
 			{
 				HitWall = false;
 			}
-			if (IsDown && !RuntimeServices.ToBool(TakeObject.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && EstaNoChao && !HitWall)
+			if (IsDown && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag && EstaNoChao && !HitWall)
 			{
 				Atualspeed -= 9f * Time.fixedDeltaTime;
 				PlayerAnimations.AnimationEstado = 9;
 			}
-			if (RuntimeServices.ToBool(TakeObject.Pegou) || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) || !EstaNoChao || HitWall)
+			if (TakeObject.Pegou || CaptureTheFlagP1.PegouFlag || !EstaNoChao || HitWall)
 			{
 				IsDown = false;
 			}
-			if (Jump && Atualspeed == 0f && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObject.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+			if (Jump && Atualspeed == 0f && EstaNoChao && !HitWall && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerAnimations.AnimationEstado = 7;
 			}
-			if (Jump && Atualspeed != 0f && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObject.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+			if (Jump && Atualspeed != 0f && EstaNoChao && !HitWall && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerAnimations.AnimationEstado = 8;
 			}
 			// Jump must stay held on the ground for 0.3 s, until JumpTime drops below 0.7. After
 			// that, vertical velocity is forced every step until the ground ray misses, and then
 			// JumpTime resets to 1.
-			if (Jump && EstaNoChao && !HitWall && !RuntimeServices.ToBool(TakeObject.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+			if (Jump && EstaNoChao && !HitWall && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				JumpTime -= Time.fixedDeltaTime;
 			}
-			if (!(JumpTime >= 0.7f) && !HitWall && !RuntimeServices.ToBool(TakeObject.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+			if (!(JumpTime >= 0.7f) && !HitWall && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				Vector3 jumpVelocity = ThisRigidbody.velocity;
 				jumpVelocity.y = jumpSpeed;
 				ThisRigidbody.velocity = jumpVelocity;
 			}
-			if (RuntimeServices.ToBool(TakeObject.Pegou) || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+			if (TakeObject.Pegou || CaptureTheFlagP1.PegouFlag)
 			{
 				Jump = false;
 			}
@@ -507,7 +507,7 @@ public class PlayerMovement : MonoBehaviour
 			}
 			// Reads as (not running and grounded) or carrying something. Either case caps speed at
 			// the walking limit of 1.5.
-			if (!IsRunning && EstaNoChao || RuntimeServices.ToBool(TakeObject.Pegou) || RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+			if (!IsRunning && EstaNoChao || TakeObject.Pegou || CaptureTheFlagP1.PegouFlag)
 			{
 				if (!(Atualspeed < 1.5f))
 				{
@@ -537,21 +537,21 @@ public class PlayerMovement : MonoBehaviour
 			// state 21. With MinSpeed 7, the cap reaches 9 only at Level 20.
 			if (!(Atualspeed <= 0f) && !(Atualspeed > 1.5f) && EstaNoChao && !Jump && !LifeP1.ContactAnim1 && !LifeP1.ContactAnim2)
 			{
-				if (!RuntimeServices.ToBool(TakeObject.Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag))
+				if (!TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
 				{
 					PlayerAnimations.AnimationEstado = 1;
 					IsStoppedStamina = false;
 					IsWalkingStamina = true;
 					IsRunningStamina = false;
 				}
-				if (RuntimeServices.ToBool(TakeObject.Pegou))
+				if (TakeObject.Pegou)
 				{
 					IsStoppedStamina = false;
 					IsWalkingStamina = true;
 					IsRunningStamina = false;
 					PlayerAnimations.AnimationEstado = 5;
 				}
-				if (RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && !IsDropFlag)
+				if (CaptureTheFlagP1.PegouFlag && !IsDropFlag)
 				{
 					IsStoppedStamina = false;
 					IsWalkingStamina = true;

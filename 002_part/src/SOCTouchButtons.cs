@@ -57,13 +57,13 @@ public class SOCTouchButtons : MonoBehaviour
 				SoccerFunnyP2.KickSoccerBall = true;
 			}
 			// A throw needs a held object, otherwise the press is ignored.
-			if (EVMEVEXMultiplayerManager.MyClientNumber == 3 && RuntimeServices.ToBool(TakeObjectP3.Pegou))
+			if (EVMEVEXMultiplayerManager.MyClientNumber == 3 && TakeObjectP3.Pegou)
 			{
 				VoiceSoundsP3.EnableAttackSoundGO = true;
 				TakeObjectP3.LanceObjeto = true;
 				Player3Movement.IsThrowObject = true;
 			}
-			if (EVMEVEXMultiplayerManager.MyClientNumber == 4 && RuntimeServices.ToBool(TakeObjectP4.Pegou))
+			if (EVMEVEXMultiplayerManager.MyClientNumber == 4 && TakeObjectP4.Pegou)
 			{
 				VoiceSoundsP4.EnableAttackSoundGO = true;
 				TakeObjectP4.LanceObjeto = true;

@@ -913,7 +913,7 @@ public class TakeObjectP3IA : MonoBehaviour
 				// for the next throw.
 				TimeLookBall = 1;
 			}
-			if (Colidido.transform.gameObject == BolaPraia2GO && !BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia2TemDono && !RuntimeServices.ToBool(Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && PegueBolaPraia2IA) {
+			if (Colidido.transform.gameObject == BolaPraia2GO && !BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia2TemDono && !RuntimeServices.ToBool(Pegou) && !CaptureTheFlagP1.PegouFlag && PegueBolaPraia2IA) {
 				Player3MovementIA.IsTakeObject = true;
 				BallsCheckStatusPrincipalMenu.BolaPraia2TemDono = true;
 				if (!EvitarLoop) {
@@ -923,7 +923,7 @@ public class TakeObjectP3IA : MonoBehaviour
 				Player3MovementIA.GoMoveIA = false;
 				TimeLookBall = 1;
 			}
-			if (Colidido.transform.gameObject == BolaPraia3GO && !BallsCheckStatusPrincipalMenu.BolaPraia3CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia3TemDono && !RuntimeServices.ToBool(Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && PegueBolaPraia3IA) {
+			if (Colidido.transform.gameObject == BolaPraia3GO && !BallsCheckStatusPrincipalMenu.BolaPraia3CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia3TemDono && !RuntimeServices.ToBool(Pegou) && !CaptureTheFlagP1.PegouFlag && PegueBolaPraia3IA) {
 				Player3MovementIA.IsTakeObject = true;
 				BallsCheckStatusPrincipalMenu.BolaPraia3TemDono = true;
 				if (!EvitarLoop) {
@@ -933,7 +933,7 @@ public class TakeObjectP3IA : MonoBehaviour
 				Player3MovementIA.GoMoveIA = false;
 				TimeLookBall = 1;
 			}
-			if (Colidido.transform.gameObject == BolaPraia4GO && !BallsCheckStatusPrincipalMenu.BolaPraia4CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia4TemDono && !RuntimeServices.ToBool(Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && PegueBolaPraia4IA) {
+			if (Colidido.transform.gameObject == BolaPraia4GO && !BallsCheckStatusPrincipalMenu.BolaPraia4CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia4TemDono && !RuntimeServices.ToBool(Pegou) && !CaptureTheFlagP1.PegouFlag && PegueBolaPraia4IA) {
 				Player3MovementIA.IsTakeObject = true;
 				BallsCheckStatusPrincipalMenu.BolaPraia4TemDono = true;
 				if (!EvitarLoop) {
@@ -943,7 +943,7 @@ public class TakeObjectP3IA : MonoBehaviour
 				Player3MovementIA.GoMoveIA = false;
 				TimeLookBall = 1;
 			}
-			if (Colidido.transform.gameObject == BolaPraia5GO && !BallsCheckStatusPrincipalMenu.BolaPraia5CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia5TemDono && !RuntimeServices.ToBool(Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && PegueBolaPraia5IA) {
+			if (Colidido.transform.gameObject == BolaPraia5GO && !BallsCheckStatusPrincipalMenu.BolaPraia5CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia5TemDono && !RuntimeServices.ToBool(Pegou) && !CaptureTheFlagP1.PegouFlag && PegueBolaPraia5IA) {
 				Player3MovementIA.IsTakeObject = true;
 				BallsCheckStatusPrincipalMenu.BolaPraia5TemDono = true;
 				if (!EvitarLoop) {
@@ -953,7 +953,7 @@ public class TakeObjectP3IA : MonoBehaviour
 				Player3MovementIA.GoMoveIA = false;
 				TimeLookBall = 1;
 			}
-			if (Colidido.transform.gameObject == BolaPraia6GO && !BallsCheckStatusPrincipalMenu.BolaPraia6CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia6TemDono && !RuntimeServices.ToBool(Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && PegueBolaPraia6IA) {
+			if (Colidido.transform.gameObject == BolaPraia6GO && !BallsCheckStatusPrincipalMenu.BolaPraia6CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia6TemDono && !RuntimeServices.ToBool(Pegou) && !CaptureTheFlagP1.PegouFlag && PegueBolaPraia6IA) {
 				Player3MovementIA.IsTakeObject = true;
 				BallsCheckStatusPrincipalMenu.BolaPraia6TemDono = true;
 				if (!EvitarLoop) {
@@ -963,7 +963,7 @@ public class TakeObjectP3IA : MonoBehaviour
 				Player3MovementIA.GoMoveIA = false;
 				TimeLookBall = 1;
 			}
-			if (Colidido.transform.gameObject == BolaPraia7GO && !BallsCheckStatusPrincipalMenu.BolaPraia7CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia7TemDono && !RuntimeServices.ToBool(Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && PegueBolaPraia7IA) {
+			if (Colidido.transform.gameObject == BolaPraia7GO && !BallsCheckStatusPrincipalMenu.BolaPraia7CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia7TemDono && !RuntimeServices.ToBool(Pegou) && !CaptureTheFlagP1.PegouFlag && PegueBolaPraia7IA) {
 				Player3MovementIA.IsTakeObject = true;
 				BallsCheckStatusPrincipalMenu.BolaPraia7TemDono = true;
 				if (!EvitarLoop) {
@@ -973,7 +973,7 @@ public class TakeObjectP3IA : MonoBehaviour
 				Player3MovementIA.GoMoveIA = false;
 				TimeLookBall = 1;
 			}
-			if (Colidido.transform.gameObject == BolaPraia8GO && !BallsCheckStatusPrincipalMenu.BolaPraia8CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia8TemDono && !RuntimeServices.ToBool(Pegou) && !RuntimeServices.ToBool(CaptureTheFlagP1.PegouFlag) && PegueBolaPraia8IA) {
+			if (Colidido.transform.gameObject == BolaPraia8GO && !BallsCheckStatusPrincipalMenu.BolaPraia8CauseDanos && !BallsCheckStatusPrincipalMenu.BolaPraia8TemDono && !RuntimeServices.ToBool(Pegou) && !CaptureTheFlagP1.PegouFlag && PegueBolaPraia8IA) {
 				Player3MovementIA.IsTakeObject = true;
 				BallsCheckStatusPrincipalMenu.BolaPraia8TemDono = true;
 				if (!EvitarLoop) {
