@@ -84,7 +84,7 @@ public class CaptureTheFlagP3 : MonoBehaviour
             PegouFlag = false;
         }
 
-        if ((bool)PegouFlag)
+        if (PegouFlag)
         {
             OlheFlagBool = false;
         }
@@ -138,7 +138,7 @@ public class CaptureTheFlagP3 : MonoBehaviour
 
             // Pickup needs a short 0.35 unit ray to hit the flag while nobody owns it, this player
             // is closest, not respawning and not in the post-capture cooldown.
-            if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f) && Colidido.transform.gameObject == FlagGO && !(bool)PegouFlag && !LifeP3.Respaw && !FlagCaptured && CAFPhysicsFlag.CanBeTaked && !(bool)PegouFlag && !Convert.ToBoolean(TakeObject.Pegou) && !CAFPhysicsFlag.FlagTemDono && CAFPhysicsFlag.Player3MoreClose)
+            if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f) && Colidido.transform.gameObject == FlagGO && !PegouFlag && !LifeP3.Respaw && !FlagCaptured && CAFPhysicsFlag.CanBeTaked && !PegouFlag && !TakeObject.Pegou && !CAFPhysicsFlag.FlagTemDono && CAFPhysicsFlag.Player3MoreClose)
             {
                 print("Colididooooooooooooooooooooooooooooooooooooooooooooooooooooooooooooo");
                 // Claim ownership immediately so no other player can start a pickup in the same

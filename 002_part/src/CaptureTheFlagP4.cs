@@ -65,7 +65,7 @@ public class CaptureTheFlagP4 : MonoBehaviour {
 		if(FlagGO.transform.parent == MaoDireita) PegouFlag = true;
 		else PegouFlag = false;
 
-		if((bool)PegouFlag) OlheFlagBool = false;
+		if(PegouFlag) OlheFlagBool = false;
 
 		Vector3 OlheFlagPosition = transform.position - FlagGO.transform.position;
 		
@@ -105,7 +105,7 @@ public class CaptureTheFlagP4 : MonoBehaviour {
 
 		// Pickup needs the flag within 0.35 units straight ahead, nobody holding it, no respawn
 		// and no recent capture, and this player to be the closest one.
-		if(Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f) && Colidido.transform.gameObject == FlagGO && !(bool)PegouFlag && !LifeP4.Respaw && !FlagCaptured && CAFPhysicsFlag.CanBeTaked && !(bool)PegouFlag && !TakeObject.Pegou && CAFPhysicsFlag.FlagTemDono == false && CAFPhysicsFlag.Player4MoreClose){
+		if(Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f) && Colidido.transform.gameObject == FlagGO && !PegouFlag && !LifeP4.Respaw && !FlagCaptured && CAFPhysicsFlag.CanBeTaked && !PegouFlag && !TakeObject.Pegou && CAFPhysicsFlag.FlagTemDono == false && CAFPhysicsFlag.Player4MoreClose){
 		print("Colididooooooooooooooooooooooooooooooooooooooooooooooooooooooooooooo");
 		// The flag is claimed at once so a second player cannot start a pickup during the
 		// animation.

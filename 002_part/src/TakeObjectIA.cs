@@ -216,7 +216,7 @@ if ((PegueBolaPraia)||(PegueBolaPraia2)||(PegueBolaPraia3)||(PegueBolaPraia4)||(
 }
 // When nothing is held, all throw state is cleared and the throw timer is reset to 1, so the throw
 // delay restarts on each new pick-up.
-if (!(bool) Pegou )
+if (!Pegou )
 {
 	LanceObjeto = false;
 LanceBolaPraia = false;
@@ -378,7 +378,7 @@ PegueBolaPraia8IA = false;
 // The player faces the targeted ball only when it is free (it has no parent), lying low, not in
 // the middle of a throw, and the look timer is idle. Each block clears the other seven look flags,
 // so at most one look flag is true after this section.
-if (!(bool) Pegou && BolaPraiaGO.transform.parent==null)
+if (!Pegou && BolaPraiaGO.transform.parent==null)
 {
 	if (BolaPraiaGO.transform.position.y < 0.11f && PegueBolaPraiaIA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -392,7 +392,7 @@ OlheBolaPraia7Bool = false;
 OlheBolaPraia8Bool = false;
 	}
 }
-if (!(bool) Pegou && BolaPraia2GO.transform.parent==null)
+if (!Pegou && BolaPraia2GO.transform.parent==null)
 {
 	if (BolaPraia2GO.transform.position.y < 0.11f && PegueBolaPraia2IA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -406,7 +406,7 @@ OlheBolaPraia7Bool = false;
 OlheBolaPraia8Bool = false;
 	}
 }
-if (!(bool) Pegou && BolaPraia3GO.transform.parent==null)
+if (!Pegou && BolaPraia3GO.transform.parent==null)
 {
 	if (BolaPraia3GO.transform.position.y < 0.11f && PegueBolaPraia3IA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -421,7 +421,7 @@ OlheBolaPraia8Bool = false;
 	}
 }
 
-if (!(bool) Pegou && BolaPraia4GO.transform.parent==null)
+if (!Pegou && BolaPraia4GO.transform.parent==null)
 {
 	if (BolaPraia4GO.transform.position.y < 0.11f && PegueBolaPraia4IA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -436,7 +436,7 @@ OlheBolaPraia8Bool = false;
 	}
 }
 
-if (!(bool) Pegou && BolaPraia5GO.transform.parent==null)
+if (!Pegou && BolaPraia5GO.transform.parent==null)
 {
 	if (BolaPraia5GO.transform.position.y < 0.11f && PegueBolaPraia5IA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -452,7 +452,7 @@ OlheBolaPraia8Bool = false;
 }
 
 
-if (!(bool) Pegou && BolaPraia6GO.transform.parent==null)
+if (!Pegou && BolaPraia6GO.transform.parent==null)
 {
 	if (BolaPraia6GO.transform.position.y < 0.11f && PegueBolaPraia6IA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -467,7 +467,7 @@ OlheBolaPraia8Bool = false;
 	}
 }
 
-if (!(bool) Pegou && BolaPraia7GO.transform.parent==null)
+if (!Pegou && BolaPraia7GO.transform.parent==null)
 {
 	if (BolaPraia7GO.transform.position.y < 0.11f && PegueBolaPraia7IA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -482,7 +482,7 @@ OlheBolaPraia8Bool = false;
 	}
 }
 
-if (!(bool) Pegou && BolaPraia8GO.transform.parent==null)
+if (!Pegou && BolaPraia8GO.transform.parent==null)
 {
 	if (BolaPraia8GO.transform.position.y < 0.11f && PegueBolaPraia8IA && !(bool) LanceObjeto && !StartTimeLookBall)
 	{
@@ -589,7 +589,7 @@ OlhePlayerIA1Bool = false;
 // kept.
 if(((!LifeP1IA.Respaw)))
 {
-if ((bool) Pegou)
+if (Pegou)
 {
 if (OlhePlayerIA1Bool)
 {
@@ -821,7 +821,7 @@ if (OlheBolaPraia8Bool)
 // Marking TemDono here reserves the ball so others cannot take it.
 if ((Physics.Raycast ( RayTrans.position,RayTrans.forward,out Colidido,0.35f)))  
 {
-if ((Colidido.transform.gameObject == BolaPraiaGO)&&!(BallsCheckStatusPrincipalMenu.BolaPraiaCauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraiaTemDono)&&!(bool) Pegou&&PegueBolaPraiaIA)
+if ((Colidido.transform.gameObject == BolaPraiaGO)&&!(BallsCheckStatusPrincipalMenu.BolaPraiaCauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraiaTemDono)&&!Pegou&&PegueBolaPraiaIA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraiaTemDono = true;
@@ -836,7 +836,7 @@ if ((Colidido.transform.gameObject == BolaPraiaGO)&&!(BallsCheckStatusPrincipalM
 		// This resets the look timer so that it starts fresh after this pick-up.
 		TimeLookBall = 1;
 	}
-if ((Colidido.transform.gameObject == BolaPraia2GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia2TemDono)&&!(bool) Pegou&&!(bool) CaptureTheFlagP1.PegouFlag&&PegueBolaPraia2IA)
+if ((Colidido.transform.gameObject == BolaPraia2GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia2TemDono)&&!Pegou&&!CaptureTheFlagP1.PegouFlag&&PegueBolaPraia2IA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraia2TemDono = true;
@@ -848,7 +848,7 @@ if ((Colidido.transform.gameObject == BolaPraia2GO)&&!(BallsCheckStatusPrincipal
 		PlayerMovementIA.GoMoveIA = false;
 		TimeLookBall = 1;
 	}
-if ((Colidido.transform.gameObject == BolaPraia3GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia3CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia3TemDono)&&!(bool) Pegou&&!(bool) CaptureTheFlagP1.PegouFlag&&PegueBolaPraia3IA)
+if ((Colidido.transform.gameObject == BolaPraia3GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia3CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia3TemDono)&&!Pegou&&!CaptureTheFlagP1.PegouFlag&&PegueBolaPraia3IA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraia3TemDono = true;
@@ -861,7 +861,7 @@ if ((Colidido.transform.gameObject == BolaPraia3GO)&&!(BallsCheckStatusPrincipal
 		TimeLookBall = 1;
 	}
 	
-if ((Colidido.transform.gameObject == BolaPraia4GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia4CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia4TemDono)&&!(bool) Pegou&&!(bool) CaptureTheFlagP1.PegouFlag&&PegueBolaPraia4IA)
+if ((Colidido.transform.gameObject == BolaPraia4GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia4CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia4TemDono)&&!Pegou&&!CaptureTheFlagP1.PegouFlag&&PegueBolaPraia4IA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraia4TemDono = true;
@@ -874,7 +874,7 @@ if ((Colidido.transform.gameObject == BolaPraia4GO)&&!(BallsCheckStatusPrincipal
 		TimeLookBall = 1;
 	}
 	
-	if ((Colidido.transform.gameObject == BolaPraia5GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia5CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia5TemDono)&&!(bool) Pegou&&!(bool) CaptureTheFlagP1.PegouFlag&&PegueBolaPraia5IA)
+	if ((Colidido.transform.gameObject == BolaPraia5GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia5CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia5TemDono)&&!Pegou&&!CaptureTheFlagP1.PegouFlag&&PegueBolaPraia5IA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraia5TemDono = true;
@@ -888,7 +888,7 @@ if ((Colidido.transform.gameObject == BolaPraia4GO)&&!(BallsCheckStatusPrincipal
 	}
 	
 	
-	if ((Colidido.transform.gameObject == BolaPraia6GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia6CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia6TemDono)&&!(bool) Pegou&&!(bool) CaptureTheFlagP1.PegouFlag&&PegueBolaPraia6IA)
+	if ((Colidido.transform.gameObject == BolaPraia6GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia6CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia6TemDono)&&!Pegou&&!CaptureTheFlagP1.PegouFlag&&PegueBolaPraia6IA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraia6TemDono = true;
@@ -901,7 +901,7 @@ if ((Colidido.transform.gameObject == BolaPraia4GO)&&!(BallsCheckStatusPrincipal
 		TimeLookBall = 1;
 	}
 	
-	if ((Colidido.transform.gameObject == BolaPraia7GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia7CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia7TemDono)&&!(bool) Pegou&&!(bool) CaptureTheFlagP1.PegouFlag&&PegueBolaPraia7IA)
+	if ((Colidido.transform.gameObject == BolaPraia7GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia7CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia7TemDono)&&!Pegou&&!CaptureTheFlagP1.PegouFlag&&PegueBolaPraia7IA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraia7TemDono = true;
@@ -914,7 +914,7 @@ if ((Colidido.transform.gameObject == BolaPraia4GO)&&!(BallsCheckStatusPrincipal
 		TimeLookBall = 1;
 	}
 	
-	if ((Colidido.transform.gameObject == BolaPraia8GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia8CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia8TemDono)&&!(bool) Pegou&&!(bool) CaptureTheFlagP1.PegouFlag&&PegueBolaPraia8IA)
+	if ((Colidido.transform.gameObject == BolaPraia8GO)&&!(BallsCheckStatusPrincipalMenu.BolaPraia8CauseDanos)&&!(BallsCheckStatusPrincipalMenu.BolaPraia8TemDono)&&!Pegou&&!CaptureTheFlagP1.PegouFlag&&PegueBolaPraia8IA)
 	{
 		PlayerMovementIA.IsTakeObject = true;
 		BallsCheckStatusPrincipalMenu.BolaPraia8TemDono = true;

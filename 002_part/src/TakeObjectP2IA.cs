@@ -221,7 +221,7 @@ public virtual
         }
 
  // With an empty hand, all pending throw state is cleared and the hold timer is reset to 1.
- if (!(bool)Pegou)
+ if (!Pegou)
  {
 
      LanceObjeto = false;
@@ -238,7 +238,7 @@ public virtual
 TimeIALanceObjeto = 1;
 }
 
-else if((bool)Pegou){
+else if(Pegou){
 
 TimeIALanceObjeto -= Time.fixedDeltaTime;
 
@@ -423,7 +423,7 @@ PegueBolaPraia5IA || PegueBolaPraia6IA || PegueBolaPraia7IA || PegueBolaPraia8IA
 
  // Locking onto a ball requires it to be free (no parent), resting low (y below 0.11), the current
  // target, and no throw or look cooldown in progress. Only one Olhe flag stays true at a time.
- if (!(bool)Pegou){
+ if (!Pegou){
 
      if( BolaPraiaGO.transform.parent == null )
     {
@@ -646,7 +646,7 @@ else
 if( !LifeP2IA.Respaw )
 
 {
-  if( (bool)Pegou ){
+  if( Pegou ){
 
     if( OlhePlayerIA1Bool == true )
     {
@@ -894,7 +894,7 @@ PegueBolaPraia8 = true;
 if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f )){
 
     if(Colidido.transform.gameObject == BolaPraiaGO && BallsCheckStatusPrincipalMenu.BolaPraiaCauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraiaTemDono == false && (bool)Pegou == false  && PegueBolaPraiaIA == true)
+          && BallsCheckStatusPrincipalMenu.BolaPraiaTemDono == false && Pegou == false  && PegueBolaPraiaIA == true)
     {
       Player2MovementIA.IsTakeObject = true;
        // Claiming ownership right away stops other players from starting a pickup of the same
@@ -911,7 +911,7 @@ if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out
     // Balls 2 to 8 also require that CaptureTheFlagP1.PegouFlag is false. Ball 1 does not check
     // it.
     if(Colidido.transform.gameObject == BolaPraia2GO && BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraia2TemDono == false && (bool)Pegou == false && (bool)CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia2IA == true)
+          && BallsCheckStatusPrincipalMenu.BolaPraia2TemDono == false && Pegou == false && CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia2IA == true)
     {
         Player2MovementIA.IsTakeObject = true;
        BallsCheckStatusPrincipalMenu.BolaPraia2TemDono = true;
@@ -923,7 +923,7 @@ if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out
     }
 
     if(Colidido.transform.gameObject == BolaPraia3GO && BallsCheckStatusPrincipalMenu.BolaPraia3CauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraia3TemDono == false && (bool)Pegou == false && (bool)CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia3IA == true)
+          && BallsCheckStatusPrincipalMenu.BolaPraia3TemDono == false && Pegou == false && CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia3IA == true)
     {
               Player2MovementIA.IsTakeObject = true;
        BallsCheckStatusPrincipalMenu.BolaPraia3TemDono = true;
@@ -935,7 +935,7 @@ if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out
     }
 
     if(Colidido.transform.gameObject == BolaPraia4GO && BallsCheckStatusPrincipalMenu.BolaPraia4CauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraia4TemDono == false && (bool)Pegou == false && (bool)CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia4IA == true)
+          && BallsCheckStatusPrincipalMenu.BolaPraia4TemDono == false && Pegou == false && CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia4IA == true)
     {
               Player2MovementIA.IsTakeObject = true;
        BallsCheckStatusPrincipalMenu.BolaPraia4TemDono = true;
@@ -947,7 +947,7 @@ if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out
     }
 
     if(Colidido.transform.gameObject == BolaPraia5GO && BallsCheckStatusPrincipalMenu.BolaPraia5CauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraia5TemDono == false && (bool)Pegou == false && (bool)CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia5IA == true)
+          && BallsCheckStatusPrincipalMenu.BolaPraia5TemDono == false && Pegou == false && CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia5IA == true)
     {
               Player2MovementIA.IsTakeObject = true;
        BallsCheckStatusPrincipalMenu.BolaPraia5TemDono = true;
@@ -959,7 +959,7 @@ if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out
     }
 
     if(Colidido.transform.gameObject == BolaPraia6GO && BallsCheckStatusPrincipalMenu.BolaPraia6CauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraia6TemDono == false && (bool)Pegou == false && (bool)CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia6IA == true)
+          && BallsCheckStatusPrincipalMenu.BolaPraia6TemDono == false && Pegou == false && CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia6IA == true)
     {
               Player2MovementIA.IsTakeObject = true;
        BallsCheckStatusPrincipalMenu.BolaPraia6TemDono = true;
@@ -971,7 +971,7 @@ if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out
     }
 
     if(Colidido.transform.gameObject == BolaPraia7GO && BallsCheckStatusPrincipalMenu.BolaPraia7CauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraia7TemDono == false && (bool)Pegou == false && (bool)CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia7IA == true)
+          && BallsCheckStatusPrincipalMenu.BolaPraia7TemDono == false && Pegou == false && CaptureTheFlagP1.PegouFlag == false && PegueBolaPraia7IA == true)
     {
               Player2MovementIA.IsTakeObject = true;
        BallsCheckStatusPrincipalMenu.BolaPraia7TemDono = true;
@@ -983,7 +983,7 @@ if( Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out
     }
 
     if(Colidido.transform.gameObject == BolaPraia8GO && BallsCheckStatusPrincipalMenu.BolaPraia8CauseDanos == false
-          && BallsCheckStatusPrincipalMenu.BolaPraia8TemDono == false && (bool)Pegou == false  && (bool)CaptureTheFlagP1.PegouFlag == false
+          && BallsCheckStatusPrincipalMenu.BolaPraia8TemDono == false && Pegou == false  && CaptureTheFlagP1.PegouFlag == false
           && PegueBolaPraia8IA == true)
     {
               Player2MovementIA.IsTakeObject = true;

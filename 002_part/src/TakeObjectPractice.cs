@@ -121,7 +121,7 @@ public class TakeObjectPractice : MonoBehaviour
         Pegou = true; else Pegou = false;
 		// When nothing is held, all pending throw requests are cleared, so a stale LanceObjeto
 		// cannot launch a ball picked up later.
-		if (!(bool) Pegou)
+		if (!Pegou)
 		{
 			LanceObjeto = false;
 			LanceBolaPraia = false;
@@ -369,7 +369,7 @@ public class TakeObjectPractice : MonoBehaviour
 			// that the other seven branches use.
 			if (Colidido.transform.gameObject == BolaPraiaGO && 
 			!BallsCheckStatus.BolaPraiaCauseDanos && !BallsCheckStatus.BolaPraiaTemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraiaTemDono = true;
@@ -385,7 +385,7 @@ public class TakeObjectPractice : MonoBehaviour
 			// already holding a ball, and the player does not hold the flag.
 			if (Colidido.transform.gameObject == BolaPraia2GO && 
 			!BallsCheckStatus.BolaPraia2CauseDanos && !BallsCheckStatus.BolaPraia2TemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				// The ownership flag is set at detection, before attaching, so this ball already
@@ -399,7 +399,7 @@ public class TakeObjectPractice : MonoBehaviour
 			}
 			if (Colidido.transform.gameObject == BolaPraia3GO && 
 			!BallsCheckStatus.BolaPraia3CauseDanos && !BallsCheckStatus.BolaPraia3TemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraia3TemDono = true;
@@ -411,7 +411,7 @@ public class TakeObjectPractice : MonoBehaviour
 			}
 			if (Colidido.transform.gameObject == BolaPraia4GO && 
 			!BallsCheckStatus.BolaPraia4CauseDanos && !BallsCheckStatus.BolaPraia4TemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraia4TemDono = true;
@@ -423,7 +423,7 @@ public class TakeObjectPractice : MonoBehaviour
 			}
 			if (Colidido.transform.gameObject == BolaPraia5GO && 
 			!BallsCheckStatus.BolaPraia5CauseDanos && !BallsCheckStatus.BolaPraia5TemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraia5TemDono = true;
@@ -435,7 +435,7 @@ public class TakeObjectPractice : MonoBehaviour
 			}
 			if (Colidido.transform.gameObject == BolaPraia6GO && 
 			!BallsCheckStatus.BolaPraia6CauseDanos && !BallsCheckStatus.BolaPraia6TemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraia6TemDono = true;
@@ -447,7 +447,7 @@ public class TakeObjectPractice : MonoBehaviour
 			}
 			if (Colidido.transform.gameObject == BolaPraia7GO && 
 			!BallsCheckStatus.BolaPraia7CauseDanos && !BallsCheckStatus.BolaPraia7TemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraia7TemDono = true;
@@ -459,7 +459,7 @@ public class TakeObjectPractice : MonoBehaviour
 			}
 			if (Colidido.transform.gameObject == BolaPraia8GO && 
 			!BallsCheckStatus.BolaPraia8CauseDanos && !BallsCheckStatus.BolaPraia8TemDono
-			&& !(bool)Pegou && !(bool)CaptureTheFlagP1.PegouFlag)
+			&& !Pegou && !CaptureTheFlagP1.PegouFlag)
 			{
 				PlayerMovementPractice.IsTakeObject = true;
 				BallsCheckStatus.BolaPraia8TemDono = true;
