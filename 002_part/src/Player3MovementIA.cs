@@ -229,7 +229,7 @@ public class Player3MovementIA : MonoBehaviour
         }
         // A 0.55-unit forward ray counts as a wall only when it hits the arena object. Walls are
         // ignored while an object or flag is carried. Speed drops by 9 per second.
-        if (Physics.Raycast(((Component)RayTrans).transform.position, ((Component)RayTrans).transform.forward, out Colidido, 0.55f) && ((Component)Colidido.transform).gameObject == ColliderArena && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
+        if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.55f) && Colidido.transform.gameObject == ColliderArena && !RuntimeServices.ToBool(TakeObjectP3IA.Pegou) && !CaptureTheFlagP1.PegouFlag)
         {
             Atualspeed -= 9f * Time.fixedDeltaTime;
             HitWall = true;

@@ -328,9 +328,9 @@ public class PlayerMovement : MonoBehaviour
 			}
 			// Only the arena collider within 0.55 units ahead counts as a wall, and never while
 			// carrying an object or the flag.
-			if (Physics.Raycast(((Component)RayTrans).transform.position, ((Component)RayTrans).transform.forward, out Colidido, 0.55f))
+			if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.55f))
 			{
-				if (((Component)Colidido.transform).gameObject == ColliderArena && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
+				if (Colidido.transform.gameObject == ColliderArena && !TakeObject.Pegou && !CaptureTheFlagP1.PegouFlag)
 				{
 					// Deceleration of 9/s against acceleration of 4/s, so pressing into a wall
 					// loses a net 5/s.
