@@ -406,10 +406,10 @@ using System.Collections;
 				if(!KickBomb)
 				if(!CreateBomb)
 		 	 {
-			 	// Both Atan2 arguments carry the same fixedDeltaTime, so it cancels. 57.29578
+			 	// Both Atan2 arguments carry the same fixedDeltaTime, so it cancels. Mathf.Rad2Deg
 			 	// turns radians into degrees. Joystick (1,0) gives 0° and (0,1) gives -90° because
 			 	// y is negated.
-			 	angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime,moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f;
+			 	angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime,moveJoystick.position.x * Time.fixedDeltaTime) * Mathf.Rad2Deg;
 			
 			
 				// The gain is 4 per second, capped later at 3.5, or at 1.5 when not running. From

@@ -296,10 +296,10 @@ public class BomberChallengeP4 : MonoBehaviour
 										if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao == true && KickBomb == false && CreateBomb == false)
 										{
 												// Both joystick axes are scaled by the same step, so
-												// the step cancels in Atan2; 57.29578 converts
+												// the step cancels in Atan2; Mathf.Rad2Deg converts
 												// radians to degrees, and negating y makes forward
 												// stick map to a heading about the vertical axis.
-												angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f;
+												angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * Mathf.Rad2Deg;
 												Atualspeed += 4 * Time.fixedDeltaTime; 
 										}       
         				}

@@ -260,7 +260,7 @@ public class DangerBridgeP1 : MonoBehaviour
 				// Steering angle in degrees from joystick x and negated y; both parts are scaled
 				// by the same fixedDeltaTime, so the ratio and the Atan2 result are unchanged.
 				// Example: x=1, y=0 gives 0 degrees; x=0, y=1 gives -90.
-				angle = Mathf.Atan2((-moveJoystick.position.y) * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f;
+				angle = Mathf.Atan2((-moveJoystick.position.y) * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * Mathf.Rad2Deg;
 				Atualspeed += 4f * Time.fixedDeltaTime;
 			}
 			if (LifeP1.Respaw) Atualspeed -= 9f * Time.fixedDeltaTime;

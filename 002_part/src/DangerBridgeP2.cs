@@ -325,9 +325,9 @@ public class DangerBridgeP2 : UnityEngine.MonoBehaviour
 			if ( (moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !IsDown )
 			{
 				// Scaling both Atan2 arguments by the same positive step leaves the angle
-				// unchanged; 57.29578 converts radians to degrees. For example, stick (1, 0) gives
+				// unchanged; Mathf.Rad2Deg converts radians to degrees. For example, stick (1, 0) gives
 				// 0 and stick (0, 1) gives -90.
-				angle = UnityEngine.Mathf.Atan2(-moveJoystick.position.y * UnityEngine.Time.fixedDeltaTime, moveJoystick.position.x * UnityEngine.Time.fixedDeltaTime) * 57.29578f;
+				angle = UnityEngine.Mathf.Atan2(-moveJoystick.position.y * UnityEngine.Time.fixedDeltaTime, moveJoystick.position.x * UnityEngine.Time.fixedDeltaTime) * UnityEngine.Mathf.Rad2Deg;
 				Atualspeed = Atualspeed + 4 * UnityEngine.Time.fixedDeltaTime;
 			}
 			if ( LifeP2.Respaw )

@@ -276,9 +276,9 @@ public class Player2Movement : MonoBehaviour {
 				if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !IsDown){
 
 						// Both Atan2 arguments are scaled by the same fixedDeltaTime, so it
-						// cancels out. 57.29578 converts radians to degrees. Joystick (1,0) gives
+						// cancels out. Mathf.Rad2Deg converts radians to degrees. Joystick (1,0) gives
 						// 0°, and (0,1) gives atan2(-1,0) = -90°.
-						angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f;
+						angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * Mathf.Rad2Deg;
 						
 						// Accelerates at 4/s. With the 3.5 cap below, going from 0 to full speed
 						// takes about 0.875 s before any drains are applied.

@@ -367,9 +367,9 @@ public class Player3Movement : MonoBehaviour
 				/// Calcula o angulo de acordo com o joystick
 				if((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !IsDown)
 				{
-					// 57.29578 converts radians to degrees. Scaling both arguments by the step
+					// Mathf.Rad2Deg converts radians to degrees. Scaling both arguments by the step
 					// leaves the angle unchanged: stick (1,0) gives 0°, (0,1) gives -90°.
-					angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime,moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f;
+					angle = Mathf.Atan2(-moveJoystick.position.y * Time.fixedDeltaTime,moveJoystick.position.x * Time.fixedDeltaTime) * Mathf.Rad2Deg;
 					
 					// Holding the stick adds 4/s; the caps further down keep the result in range.
 					Atualspeed += 4 * Time.fixedDeltaTime;

@@ -426,10 +426,10 @@ public class PlayerMovement : MonoBehaviour
 					// extra checks apply only when x is zero.
 					if (moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && CanTurn)
 					{
-						// The fixedDeltaTime factors cancel inside Atan2. 57.29578 converts
+						// The fixedDeltaTime factors cancel inside Atan2. Mathf.Rad2Deg converts
 						// radians to degrees. Example: stick straight up, (0, 1), gives atan2(-1,
 						// 0) = -90°, the same heading as 270.
-						angle = Mathf.Atan2((0f - moveJoystick.position.y) * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f;
+						angle = Mathf.Atan2((0f - moveJoystick.position.y) * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * Mathf.Rad2Deg;
 					}
 				}
 				if (ControlType == 0)

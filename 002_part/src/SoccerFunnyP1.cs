@@ -189,9 +189,9 @@ public class SoccerFunnyP1 : MonoBehaviour
 
 				// Any stick input counts only while on the ground and not kicking.
 				if ((moveJoystick.position.x != 0 || moveJoystick.position.y != 0) && EstaNoChao && !KickSoccerBall) {
-					// 57.29578 converts radians to degrees. The fixedDeltaTime factor cancels
+					// Mathf.Rad2Deg converts radians to degrees. The fixedDeltaTime factor cancels
 					// inside Atan2 and leaves the angle unchanged.
-					angle = Mathf.Atan2 (-moveJoystick.position.y * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * 57.29578f; 
+					angle = Mathf.Atan2 (-moveJoystick.position.y * Time.fixedDeltaTime, moveJoystick.position.x * Time.fixedDeltaTime) * Mathf.Rad2Deg; 
 					Atualspeed += 4f * Time.fixedDeltaTime;
 				}
 			}
