@@ -23,8 +23,8 @@ public class DABButtonsFinish : MonoBehaviour
     {
         NetView = GetComponent<NetworkView>();
         ThisText = (Text)GetComponent(typeof(Text));
-        if (((UnityEngine.Object)gameObject).name == "ProximaPartidaText") ThisIsButtonContinuarGO = true;
-        if (((UnityEngine.Object)gameObject).name == "ResultadosText") ThisIsButtonVerResultadosGO = true;
+        if (gameObject.name == "ProximaPartidaText") ThisIsButtonContinuarGO = true;
+        if (gameObject.name == "ResultadosText") ThisIsButtonVerResultadosGO = true;
         // Short delay before RoundCount and the network role are read.
         yield return new WaitForSeconds(0.1f);
         if (ThisIsButtonContinuarGO)

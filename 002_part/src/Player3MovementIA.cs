@@ -150,7 +150,7 @@ public class Player3MovementIA : MonoBehaviour
         // value stays.
         if ((bool)GameObject.Find("LeftJoystick"))
         {
-            moveJoystick = (Joystick)((Component)GameObject.Find("LeftJoystick").GetComponent("Joystick"));
+            moveJoystick = (Joystick)GameObject.Find("LeftJoystick").GetComponent("Joystick");
         }
         thisTransform = (Transform)GetComponent(typeof(Transform));
         character = (CharacterController)GetComponent(typeof(CharacterController));

@@ -23,7 +23,7 @@ public class PlayerAnimationsOnline : MonoBehaviour
 		NetView = GetComponent<NetworkView>();
 		// Each instance's Start sets the shared value back to 0, so a copy spawned later resets
 		// the state for every player in this process.
-		AnimationEstado = global::System.Convert.ToInt32(0);
+		AnimationEstado = 0;
 	}
 
 	public virtual void FixedUpdate()

@@ -789,7 +789,7 @@ public class PlayerMovement : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider Col)
 	{
-		if (((Component)Col).tag == "Objects")
+		if (Col.tag == "Objects")
 		{
 			// Puts the camera pivot 6 units along +x from the runner.
 			float x = transform.position.x + 6f;
@@ -802,7 +802,7 @@ public class PlayerMovement : MonoBehaviour
 				StartCoroutine(SecondSound());
 			}
 		}
-		if (((UnityEngine.Object)Col).name == "Left" || ((UnityEngine.Object)Col).name == "Right")
+		if (Col.name == "Left" || Col.name == "Right")
 		{
 			if (!IsDead)
 			{
@@ -811,7 +811,7 @@ public class PlayerMovement : MonoBehaviour
 		}
 		// PlaySplashWaterOneTime is never cleared in this class, so the splash plays once per
 		// lifetime.
-		if (((UnityEngine.Object)((Component)Col).gameObject).name == "Rio" && !PlaySplashWaterOneTime)
+		if (Col.gameObject.name == "Rio" && !PlaySplashWaterOneTime)
 		{
 			PlaySplashWaterOneTime = true;
 			ThisAudioSource.PlayOneShot(SplashWater);
