@@ -7,7 +7,6 @@ using System;
 using System.Linq;
 using UnityScript.Lang;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using Boo;
 
 /// <summary>
