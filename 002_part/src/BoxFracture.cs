@@ -127,8 +127,8 @@ public class BoxFracture : MonoBehaviour
 		ThisAudioSource = (AudioSource)GetComponent(typeof(AudioSource));
 		thisRidigbody = (Rigidbody)GetComponent(typeof(Rigidbody));
 		Fracture = false;
-		// The metal crates (Box5 to Box8) load no pieces in Start. If BoxFractureEffect runs on
-		// them, the piece fields are still unset.
+		// The metal crates (Box5 to Box8) load no pieces in Start, and a touch does not break
+		// them.
 		if (gameObject.name == "Box5" || gameObject.name == "Box6" || gameObject.name == "Box7" || gameObject.name == "Box8")
 		{
 			ThisIsBoxMetal = true;

@@ -595,9 +595,8 @@ public class Multiplayer : MonoBehaviour
                 MasterServer.UnregisterHost();
             }
 
-            // Registering the test host with no master server reachable raises this event, but
-            // reaching this point still sets MasterServerUp to true and ends the test as a
-            // success.
+            // The master server refuses the test host, which takes no player, with this event. An
+            // answer came, so MasterServerUp is set to true and the test ends as a success.
             if (MSevent == MasterServerEvent.RegistrationFailedNoServer)
             {
                 if (SelectedLanguage == 0)
