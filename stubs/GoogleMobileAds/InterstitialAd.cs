@@ -1,8 +1,8 @@
 // Stand-in for the Google Mobile Ads plug-in's interstitial ad (GoogleMobileAds.Api.InterstitialAd,
 // AdRequest), an ad service: no ad network answers on this machine, so an ad never shows here.
 // Loading one fails, a frame later as the SDK answers, with OnAdFailedToLoad carrying the SDK's
-// message in AdFailedToLoadEventArgs (001_Api/src). In Unity a plug-in's C# sources compile into
-// the game's assembly together with the scripts; so do these: Game.csproj compiles
+// message in AdFailedToLoadEventArgs (src/GoogleMobileAds/Api). In Unity a plug-in's C# sources
+// compile into the game's assembly together with the scripts; so do these: Game.csproj compiles
 // stubs/GoogleMobileAds and stubs/Stubs.csproj leaves it out. Only the members the game calls.
 using System;
 using UnityEngine;
