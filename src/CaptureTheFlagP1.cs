@@ -498,15 +498,12 @@ public class CaptureTheFlagP1 : MonoBehaviour {
 	[RPC]
 	public IEnumerator OnlineFireBallPlayer()
 	{
-		if (FireBallPlayerGO != null) {
-			FireBallPlayerGO.transform.parent = CAFireTrans;
-			FireBallPlayerGO.transform.localPosition = new Vector3(0, 0, 0);
-		}
-
 		FireEffect.SetActive(true);
 
 
 		if (FireBallPlayerGO != null) {
+			FireBallPlayerGO.transform.parent = CAFireTrans;
+			FireBallPlayerGO.transform.localPosition = new Vector3(0, 0, 0);
 			FireBallPlayerGO.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 			FireBallPlayerGO.GetComponent<Rigidbody>().velocity = CAFireTrans.forward * 50;
 		}

@@ -334,12 +334,10 @@ public class CaptureTheFlagP2 : MonoBehaviour
 	[RPC]
 	public virtual IEnumerator OnlineFireBallPlayer ()
 	{
+		this.FireEffect.SetActive (true);
 		if (this.FireBallPlayerGO != null) {
 			this.FireBallPlayerGO.transform.parent = this.CAFireTrans;
 			this.FireBallPlayerGO.transform.localPosition = new Vector3 (0, 0, 0);
-		}
-		this.FireEffect.SetActive (true);
-		if (this.FireBallPlayerGO != null) {
 			((Rigidbody)this.FireBallPlayerGO.GetComponent ("Rigidbody")).constraints = RigidbodyConstraints.None;
 			((Rigidbody)this.FireBallPlayerGO.GetComponent ("Rigidbody")).velocity = this.CAFireTrans.forward * 50;
 		}

@@ -292,12 +292,10 @@ public class CaptureTheFlagP4 : MonoBehaviour {
 
 	[RPC]
 	public IEnumerator OnlineFireBallPlayer(){
+		FireEffect.SetActive(true);
 		if(FireBallPlayerGO != null){
 		FireBallPlayerGO.transform.parent = CAFireTrans;
 		FireBallPlayerGO.transform.localPosition = new Vector3(0,0,0);
-		}
-		FireEffect.SetActive(true);
-		if(FireBallPlayerGO != null){
 		FireBallPlayerGO.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 		FireBallPlayerGO.GetComponent<Rigidbody>().velocity = CAFireTrans.forward * 50;
 		}
