@@ -516,10 +516,9 @@ public class BomberChallengeP2 : MonoBehaviour
 
 	[RPC]
 	public virtual void OnlineKickBomb(){
-		RaycastHit kickHit ;
-		if(Physics.Raycast (RayTrans.transform.position , RayTrans.transform.forward,out kickHit , 0.55f)){
-			for (int k = 0; k < Bombs2.Length ;k++){
-				if(kickHit.transform.gameObject == Bombs2 [k]) Bombs2 [k].GetComponent<Rigidbody>().velocity = (RayTrans.transform.forward * KickPower);
+		if(Physics.Raycast (RayTrans.transform.position , RayTrans.transform.forward,out Colidido , 0.55f)){
+			for (i2 = 0; i2< Bombs2.Length ;i2++){
+				if(Colidido.transform.gameObject == Bombs2 [i2]) Bombs2 [i2].GetComponent<Rigidbody>().velocity = (RayTrans.transform.forward * KickPower);
 			}
 		}
 	}
