@@ -211,7 +211,7 @@ public class OnlineTimeRoundOLY : UnityEngine.MonoBehaviour {
 		if (TimeRoundStart < 0f)
 		{
 			OnlineRoundStartOLY.RoundStartNow = true;
-			if (UnityEngine.Network.isServer && StopTime == false && timer > 0f)
+			if (UnityEngine.Network.isServer && StopTime == false)
 				timer -= UnityEngine.Time.fixedDeltaTime;
 			if (timer < 0f)
 				timer = 0f;
