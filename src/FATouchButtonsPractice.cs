@@ -33,8 +33,7 @@ public class FATouchButtonsPractice : MonoBehaviour
 
 	public virtual void OnClick()
 	{
-		// Throwing needs a held object. Pegou is tested through Boo's truthiness rather than as a
-		// plain bool.
+		// Throwing needs a held object.
 		if(ThisisButton1 && TakeObjectPractice.Pegou)
 		{
 				TakeObjectPractice.LanceObjeto = true;
