@@ -184,13 +184,14 @@ public class NetWorkChatNoMineReceive : MonoBehaviour {
 					ChatNetWorkControlMessages.AtualMessagePosY = 0;
 				}
 			}
-			yield return new WaitForSeconds(0.03f);
-			print("Aquiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiii");
-			ChatBackGroundGO.SetActive(false);
-			ChatBackGroundCanvas.enabled = true;
-			ScrollBarCanvas.enabled = true;
-			ChatGroupCanvas.enabled = true;
 		}
+		// The panel is closed again and its canvases restored whether or not there were lines.
+		yield return new WaitForSeconds(0.03f);
+		print("Aquiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiiii");
+		ChatBackGroundGO.SetActive(false);
+		ChatBackGroundCanvas.enabled = true;
+		ScrollBarCanvas.enabled = true;
+		ChatGroupCanvas.enabled = true;
 		
 	}
 }

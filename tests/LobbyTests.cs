@@ -92,13 +92,14 @@ public class LobbyTests
 			"== rpc CallKickPlayer(True) All", "== net close connection to player 2", "== net disconnect", "== master unregistered Sala da Ana");
 	}
 
-	// Also: as player 4 the slot-2 label follows the (now empty) slot-2 name.
+	// Also: as player 4 the slot-2 label follows the (now empty) slot-2 name, and a room closed
+	// with no chat lines left the chat panel open, with its canvases off.
 	[Fact]
 	public void PlayerIsKickedSeesTheRoomCloseAndLeaves()
 	{
 		PlayRun run = new PlayRun().Minigames("kick-leave-chat-client");
 		run.Shows("ChatOnlineGO(Clone): Bob: Bem-vinda", "ReceivedNewMessage = True", "== net the server closed the connection",
-			"ServerCloseRoomText: Voce foi retirado da sala.", "ServerCloseRoomText: O servidor fechou a sala.", "Jogador4Text: Ana",
+			"ServerCloseRoomText: Voce foi retirado da sala.", "ServerCloseRoomText: O servidor fechou a sala.", "ChatBackGround.active = False", "Jogador4Text: Ana",
 			"show Jogador4Text: Ana", "== rpc CallPlayer4Desconectou(True) Server", "== net disconnect");
 		run.ShowsNot("show Jogador2Text");
 		run.ShowsNot("== exception");
