@@ -316,9 +316,11 @@ public class EVMEVEXMultiplayerManager : MonoBehaviour
 	void StartServer (){ 
 		print("Chamou aqui"); 
 		 
-		// The password is assigned only when the field has text.
+		// An empty field clears the password an earlier room left behind.
 		if(!string.IsNullOrEmpty(InputFieldSenha.text))
 			Network.incomingPassword = InputFieldSenha.text;
+		else
+			Network.incomingPassword = string.Empty;
 		 
 		// NAT punchthrough is used only when the machine has no public address.
 		Network.InitializeServer(5, 25000, !Network.HavePublicAddress());

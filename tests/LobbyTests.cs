@@ -133,6 +133,19 @@ public class LobbyTests
 			"== rpc CallStartGame(True)", "== scene LoadingScreen1");
 	}
 
+	// A room made with an empty password field after a room with a password kept the old
+	// password, so the next room refused everyone.
+	[Fact]
+	public void ARoomKeepsItsPasswordAndLimitAndTheNextRoomIsOpen()
+	{
+		PlayRun run = new PlayRun().Minigames("include room-password-limit\nclick VoltarWaitRoom\nwait 3\nclick CriarButton\nwait 0.5\n"
+			+ "type InputFieldNomeSala \"Sala aberta\"\ntype InputFieldSenha \"\"\nclick CriarSalaButton\nwait 0.5\npeer join\nwait 0.5\n"
+			+ "peek MultiplayerManager EVMEVEXMultiplayerManager.numOfConnectedPlayers");
+		run.Shows("== net refused a player: InvalidPassword", "== net refused a player: InvalidPassword", "numOfConnectedPlayers = 1",
+			"numOfConnectedPlayers = 2", "== net refused a player: TooManyConnectedPlayers", "== master unregistered Sala da Ana",
+			"== master registered FightArenaMiniGames \"Sala aberta\"", "numOfConnectedPlayers = 2");
+	}
+
 	[Fact]
 	public void WrongRoomPasswordIsRefused()
 	{
