@@ -73,7 +73,7 @@ public partial class OlympicRaceP4 : MonoBehaviour {
 			MyAtualSpeed(Atualspeed);
 			OnlinePlayer4StopTimeCheckNoMine(Player4StopTimeCheckNoMine);
 		}
-		if(OnlineRoundStartOLY.RoundStartNow == true){
+		if(OnlineRoundStartOLY.RoundStartNow == true && OnlineEndGameOLY.EndGame == false){
 			if (Atualspeed > 0) {
 				transform.Translate (0, 0, Atualspeed * Time.fixedDeltaTime);	
 			}

@@ -48,6 +48,20 @@ public class OlympicRaceCaptureTheFlagTests
 		run.ShowsNot("Bob Venceu");
 	}
 
+	// Player 4's runner went on running, and its animation changing, after the race had ended.
+	[Fact]
+	public void PlayerFourStopsWhenTheRaceEnds()
+	{
+		PlayRun run = new PlayRun().Minigames("include start-olympic-race\npeer 1 instantiate PlayerP4 -1.7,0.64,-34.5\n" +
+			"until \"CheckRoundStartNow(True)\" 25\npeer 1 rpc PlayerP4(Clone) MyAtualSpeed 3\nwait 1\ntrigger CheckP1Time PlayerP1(Clone)\n" +
+			"peer 1 rpc PlayerP4(Clone) OnlinePlayer4StopTimeCheckNoMine true\nwait 0.5\npeek OnlineEndGameOLY.EndGame\n" +
+			"peek PlayerP4(Clone) Transform.position\nwait 1\npeek PlayerP4(Clone) Transform.position");
+		run.Shows("OnlinePlayersChegada(1, 0, 0, 2)", "EndGame = True");
+		string[] at = run.Lines.Where(l => l.StartsWith("== peek PlayerP4(Clone) Transform.position = ")).ToArray();
+		Assert.Equal(2, at.Length);
+		Assert.Equal(at[0], at[1]);
+	}
+
 	// Also: the host of a Capture The Flag room spawns the balls and the flag.
 	[Fact]
 	public void FlagBroughtHomeWinsTheRoundAndTheNextRoundStarts()
