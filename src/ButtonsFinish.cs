@@ -112,7 +112,7 @@ public class ButtonsFinish : MonoBehaviour
 
 			OnlineEndGameFA.EndGame = false;
 			OnlineRoundStartFA.RoundStartNow = false;
-			if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3)
+			if(OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3 || VoltarAoMenu)
 			CallNextRound = true;
 		}
 		if(!Network.isClient && !Network.isServer || (Network.isServer && Network.connections.Length == 0))

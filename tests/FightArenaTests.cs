@@ -112,8 +112,9 @@ public class FightArenaTests
 	}
 
 	// Davi's third trophy did not end the match (Player1Trofeus was tested twice and
-	// Player4Trofeus never). At the end the host waits for the others to leave, then goes back to
-	// the lobby. A player left alone wins the match (3 trophies), but player 4 was given 4.
+	// Player4Trofeus never). At the end the host goes back to the lobby, the others with it; its
+	// click did nothing while another player was still in. A player left alone wins the match
+	// (3 trophies), but player 4 was given 4.
 	[Fact]
 	public void TheMatchEndsAtThreeTrophiesAndTheLobbyFollows()
 	{
@@ -121,9 +122,9 @@ public class FightArenaTests
 		for (int round = 0; round < 3; round++)
 			s.Append(Others).Append(Throws(4, "PlayerP1(Clone)/Chest")).Append(Throws(4, "PlayerP2(Clone)/ChestP2")).Append(Throws(4, "PlayerP3(Clone)/ChestP3"))
 				.Append("until \"Player4WinText: Davi Venceu!\" 130\nuntil \"ProximaPartidaText\" 10\npeek OnlineTrofeusFA.Player4Trofeus\nclick ProximaPartidaText\nwait 0.5\n");
-		PlayRun run = new PlayRun().Minigames(s + "peer leave 1\npeer leave 2\npeer leave 3\nclick ProximaPartidaText\nuntil \"== scene MultiPlayerMenu\" 5");
+		PlayRun run = new PlayRun().Minigames(s + "until \"== scene MultiPlayerMenu\" 5");
 		run.Shows("Player4Trofeus = 1", "== scene FightArenaRound0", "Player4Trofeus = 2", "== scene FightArenaRound0",
-			"Player4WinText: Davi Venceu!", "ProximaPartidaText: Continuar", "Player4Trofeus = 3", "== net player 3 disconnected",
+			"Player4WinText: Davi Venceu!", "ProximaPartidaText: Continuar", "Player4Trofeus = 3", "== rpc CheckCallNextRound(True) Others",
 			"== scene LoadingScreenMenus", "== scene MultiPlayerMenu");
 		Assert.Equal(3, run.Lines.FindAll(l => l == "== scene FightArenaRound0").Count);
 
