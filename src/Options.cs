@@ -287,23 +287,38 @@ public class Options : MonoBehaviour
 		GraphicsValue = (int)GraphicsSlider.value;
 		TexturesValue = (int)TextureSlider.value;
 		LanguageValue = (int)LanguageSlider.value;
-		// Each toggle only sets its field to 1 here. Turning a toggle off does not change the
-		// field.
+		// Each toggle sets its field to 1 when on and to 0 when off.
 		if (ShowFPSToggle.isOn)
 		{
 			ShowFPSValue = 1;
+		}
+		else
+		{
+			ShowFPSValue = 0;
 		}
 		if (AutoLoginToggleToggle.isOn)
 		{
 			AutoLoginValue = 1;
 		}
+		else
+		{
+			AutoLoginValue = 0;
+		}
 		if (ShowAutoTutorialToggle.isOn)
 		{
 			ShowAutoTutorialValue = 1;
 		}
+		else
+		{
+			ShowAutoTutorialValue = 0;
+		}
 		if (UseRealTimeShadowsToggle.isOn)
 		{
 			UseRealTimeShadowsValue = 1;
+		}
+		else
+		{
+			UseRealTimeShadowsValue = 0;
 		}
 		if (TestGraphics)
 		{
@@ -511,7 +526,7 @@ public class Options : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Reads the toggle directly rather than ShowFPSValue, so turning it off is honoured here.
+	/// Reads the toggle directly rather than ShowFPSValue.
 	/// </summary>
 	public virtual IEnumerator ShowFPS2()
 	{

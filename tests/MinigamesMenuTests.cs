@@ -63,6 +63,10 @@ public class MinigamesMenuTests
 			"Light.shadows = Hard", "Canvas/BackToMenu.active = True", "== scene LoadingScreenMenus", "== scene PrincipalMenu");
 		run.ShowsNot("== prefs");
 		run.ShowsNot("== exception");
+		// A toggle turned off again left its field at 1.
+		run.Minigames("include obb-present\nclick OptionsButtonGO\nuntil \"== scene OptionsMenu\" 1\ntoggle ShowFPSToggle on\nwait 0.1\n"
+			+ "peek Options Options.ShowFPSValue\ntoggle ShowFPSToggle off\nwait 0.1\npeek Options Options.ShowFPSValue");
+		run.Shows("Options.ShowFPSValue = 1", "Options.ShowFPSValue = 0");
 	}
 
 	[Fact]
